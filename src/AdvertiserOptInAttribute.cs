@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Marker attribute carrying no data; only its presence on a field matters.
+/// </summary>
+public class AdvertiserOptInAttribute : PropertyAttribute
+{
+}
