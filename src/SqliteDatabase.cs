@@ -7,21 +7,6 @@ using System.Collections;
 
 using System.Data;
 
-/// <summary>
-/// SqliteException
-/// </summary>
-/// 
-public class SqliteException:Exception
-{
-	/// <summary>
-	/// Declared in the global namespace, so within these files the bare name SqliteException means
-	/// this type rather than the one from Mono.Data.Sqlite.
-	/// </summary>
-	public SqliteException( string message ) : base( message )
-	{	
-	}
-}
-
 public class SqliteDatabase : MonoBehaviour
 {
 	public delegate void DBInitializer_Callback();

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Data.SqlTypes;
 using System.Collections.Generic;
-using DAO.Utils;
 
 namespace  DAO
 {

@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using Datas;
 using System;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
-using Services;
 
 namespace DAO
 {

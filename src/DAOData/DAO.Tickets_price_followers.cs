@@ -4,8 +4,6 @@ using System.Text;
 using System.Data;
 using Mono.Data.Sqlite;
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.SceneManagement;
 using DAO;
 using Fields = DAO.Tickets_price_followers.Fields;
 using ConcurrencyOptions = DAO.Tickets_price_followers.ConcurrencyOptions;

@@ -1423,8 +1423,8 @@ namespace DAOData
 					    catch(Exception e)
 					    {
 						    // Storage-full failures are detected by message text and handed to the
-						    // disk-full handler instead of being rethrown. The cast assumes that
-						    // any exception with this message is a SqliteException.
+						    // disk-full handler instead of being rethrown; Mono.Data.Sqlite raises
+						    // them as its SqliteException.
 						    if(e.Message.Contains("is full"))
 						    {
 							    SqliteDatabase.HandleDiskFullException((SqliteException) e);
