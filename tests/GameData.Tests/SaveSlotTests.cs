@@ -15,6 +15,7 @@ namespace GameData.Tests
             string path = Save.OpenNew("slot1");
             Assert.True(File.Exists(path));
             Assert.Equal(path, DAO.SQL.DBPATH);
+            Assert.Equal("exclusive", new Mono.Data.Sqlite.SqliteCommand("PRAGMA locking_mode", DAO.SingletonConnection.connection).ExecuteScalar());
             DAO.Savegame game = new DAO.Savegame { Name = "first", Money = 12.5f };
             game.Save();
             Assert.Equal("first", new DAO.Savegame(game.Id).Name);
@@ -42,7 +43,7 @@ namespace GameData.Tests
             DAO.Savegames games = new DAO.Savegames();
             games.GetAll();
             Assert.Equal(SqliteDatabase.DBVersion, games[0].Db_version);
-            DAO.SQL.ExecuteNonQuery("DELETE FROM [life_objective]");
+            Assert.Equal(0, DAO.SQL.ExecuteNonQuery("DELETE FROM [life_objective]"));
         }
 
         [Fact]
