@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using Mono.Data.Sqlite;
 
 namespace DAOData
 {

@@ -350,7 +350,7 @@ namespace DAOData
                         // to the disk-full handler. Every other failure is rethrown wrapped with
                         // the SQL text.
                         if (ex.Message.Contains("is full"))
-                            SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((SqliteException)ex);
                         else
                             throw new Exception("SQL: " + cmd.CommandText, ex);
                     }
@@ -399,7 +399,7 @@ namespace DAOData
 					catch (Exception ex)
                     {
                         if (ex.Message.Contains("is full"))
-                            SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((SqliteException)ex);
                         else
                             throw new Exception("SQL: " + cmd.CommandText, ex);
                     }

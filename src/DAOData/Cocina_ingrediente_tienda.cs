@@ -501,9 +501,8 @@ namespace DAOData
 				}
 				catch(Exception ex)
 				{
-					// A disk-full error is handed to SqliteDatabase.HandleDiskFullException, and
-					// the cast assumes that exception is a SqliteException. Every other error is
-					// rethrown wrapped with the SQL text.
+					// A disk-full error is handed to SqliteDatabase.HandleDiskFullException. Every
+					// other error is rethrown wrapped with the SQL text.
 					if(ex.Message.Contains ("is full"))
 					{
 						SqliteDatabase.HandleDiskFullException ((SqliteException)ex);

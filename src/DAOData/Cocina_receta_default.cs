@@ -1,5 +1,6 @@
 using System;
 using DAO;
+using Mono.Data.Sqlite;
 using Fields = DAO.Cocina_receta_default.Fields;
 using ConcurrencyOptions = DAO.Cocina_receta_default.ConcurrencyOptions;
 

@@ -765,7 +765,7 @@ namespace DAOData
 			// only way past this check.
 			if (_isReadOnly && forceSave == false)
 			{
-				throw new ReadOnlyException("cocina_receta_especial is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("cocina_receta_especial is in a read-only state because only partial fields have been loaded!");
 			}
 
 
@@ -813,9 +813,8 @@ namespace DAOData
 					catch (Exception ex)
 					{
 						// Errors whose message contains "is full" go to the disk-full handler
-						// instead of being rethrown. The cast assumes the exception is a
-						// SqliteException, and the object stays dirty because the state updates
-						// after the call were skipped.
+						// instead of being rethrown, and the object stays dirty because the state
+						// updates after the call were skipped.
 						if (ex.Message.Contains("is full"))
 						{
 							SqliteDatabase.HandleDiskFullException((SqliteException) ex);

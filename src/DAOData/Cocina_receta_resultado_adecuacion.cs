@@ -1090,8 +1090,7 @@ namespace DAOData
 					catch(Exception ex)
 					{
 						// A full disk is recognised by message text and handed to the disk-full
-						// handler instead of being rethrown; the cast assumes that exception is a
-						// SqliteException.
+						// handler instead of being rethrown.
 						if (ex.Message.Contains("is full"))
                             SqliteDatabase.HandleDiskFullException((SqliteException)ex);
 						else

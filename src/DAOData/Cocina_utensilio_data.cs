@@ -1396,8 +1396,7 @@ namespace DAOData
 					catch (Exception exc)
 					{
 						// Only a failure whose message mentions "is full" is passed to the
-						// disk-full handler, and it is not rethrown here. The cast assumes such a
-						// failure is a SqliteException.
+						// disk-full handler, and it is not rethrown here.
 						if (exc.Message.Contains("is full"))
 						{
 							SqliteDatabase.HandleDiskFullException((SqliteException)exc);

@@ -473,8 +473,8 @@ namespace DAOData {
           }
           catch (Exception exc) {
             // Disk-full errors are detected by the message text and passed to the database-level
-            // handler instead of being rethrown; the cast assumes any such message comes from a
-            // SqliteException. After the handler runs, the record stays dirty and unsaved.
+            // handler instead of being rethrown. After the handler runs, the record stays dirty
+            // and unsaved.
             if (exc.Message.Contains("is full")) {
               SqliteDatabase.HandleDiskFullException((SqliteException) exc);
             } else {

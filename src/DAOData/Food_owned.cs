@@ -737,9 +737,6 @@ namespace DAOData
                         // later.
                         if (ex.Message.Contains("is full"))
                         {
-                            // The cast assumes any "is full" message came from a SqliteException.
-                            // Any other exception type with that text would throw
-                            // InvalidCastException.
                             SqliteDatabase.HandleDiskFullException((SqliteException)ex);
                         }
                         else
