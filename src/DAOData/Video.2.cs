@@ -13,7 +13,7 @@ namespace DAOData {
 	/// </summary>
 	public abstract partial class Video
 	{
-	    protected Video(long id, List<DAO.Video.Fields> fields) {
+	    protected Video(long id, List<DAO.Video.Fields> fields) : this() {
 			_concurrency = DAO.Video.ConcurrencyOptions.Ignore;
 			_isUpdate = true;
 			_isDirty = false;
@@ -26,7 +26,7 @@ namespace DAOData {
 			_oldPrimaryKeyValue = _id;
 		}
 
-	    protected Video(System.Data.DataRow dr) {
+	    protected Video(System.Data.DataRow dr) : this() {
 			_concurrency = DAO.Video.ConcurrencyOptions.Ignore;
 			_isUpdate = true;
 			_isReadOnly = false;

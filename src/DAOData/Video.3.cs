@@ -388,6 +388,33 @@ protected Video(System.Int64 id, DAO.Video.ConcurrencyOptions concurrency)
   // Swapping these two lines would record the pre-load key.
   _oldPrimaryKeyValue = _id;
 }
+
+/// <summary>
+/// Partial load with a concurrency mode. A non-empty field list makes the record read-only, as in
+/// the fields-only constructor. The dictionaries come from the constructor above it.
+/// </summary>
+protected Video(System.Int64 id, List<DAO.Video.Fields> fields, DAO.Video.ConcurrencyOptions concurrency) : this(concurrency)
+{
+  _isUpdate = true;
+  _isDirty = false;
+  _isReadOnly = (fields != null && fields.Count > 0);
+  Get(id, fields);
+  _oldPrimaryKeyValue = _id;
+}
+
+/// <summary>
+/// Builds the record from a row already read, with a concurrency mode. Fill takes the snapshot
+/// when the mode is not Ignore.
+/// </summary>
+protected Video(System.Data.DataRow dr, DAO.Video.ConcurrencyOptions concurrency) : this(concurrency)
+{
+  _isUpdate = true;
+  _isReadOnly = false;
+  Fill(dr);
+  // Fill goes through the setters, which set _isDirty, so it is cleared afterwards.
+  _isDirty = false;
+  _oldPrimaryKeyValue = _id;
+}
 #endregion
 
 }

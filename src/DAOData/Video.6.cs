@@ -390,9 +390,9 @@ namespace DAOData
 
 						// The snapshot is taken after the write, so it holds the values now in the
 						// database. A later update compares against it through IsDataEqual to
-						// detect changes made elsewhere. With ConcurrencyLevel.None no snapshot is
+						// detect changes made elsewhere. With Ignore no snapshot is
 						// kept, and no comparison is made.
-						if (_concurrency != ConcurrencyLevel.None)
+						if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);
 						}
@@ -404,8 +404,6 @@ namespace DAOData
 						// rethrown, and the record keeps its dirty, not-inserted state.
 						if (ex.Message.Contains("is full"))
 						{
-							// The cast assumes that any exception whose message contains "is full"
-							// is a SqliteException.
 							SqliteDatabase.HandleDiskFullException((SqliteException) ex);
 						}
 						else
@@ -746,7 +744,7 @@ namespace DAOData
 					cmd.Parameters.AddWithValue("@val77", _oldPrimaryKeyValue);
 
 				    // Check if row is concurrently out of sync
-				    if (_concurrency != ConcurrencyLevel.None && !IsDataEqual())
+				    if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore && !IsDataEqual())
                     {
                         throw new DAO.OutOfSyncException("video: Row is out of sync with database! Changes not written to database!");
                     }
@@ -769,7 +767,7 @@ namespace DAOData
 				        // The snapshot is refreshed from the values just written, so the next
 				        // concurrency check compares against this save rather than the previous
 				        // one.
-				        if (_concurrency != ConcurrencyLevel.None)
+				        if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore)
 				        {
 				            _concurrencyArray = GetSerializedObject(this);
 				        }

@@ -717,5 +717,877 @@ namespace DAOData
 		}
 
 	#endregion Constructors
+
+	#region Properties
+
+		/// <summary>The setter is protected because the key comes from the database.</summary>
+		public virtual long Id
+		{
+			get { return _id; }
+			protected set
+			{
+				_id = value;
+				_isDirty = true;
+			}
+		}
+
+		public virtual long Id_savegame
+		{
+			get { return _id_savegame; }
+			set
+			{
+				_id_savegame = value;
+				_isDirty = true;
+				UnsetNull(Fields.Id_savegame);
+			}
+		}
+
+		public virtual long Id_channel
+		{
+			get { return _id_channel; }
+			set
+			{
+				_id_channel = value;
+				_isDirty = true;
+				UnsetNull(Fields.Id_channel);
+			}
+		}
+
+		public virtual long Id_youtuber
+		{
+			get { return _id_youtuber; }
+			set
+			{
+				_id_youtuber = value;
+				_isDirty = true;
+				UnsetNull(Fields.Id_youtuber);
+			}
+		}
+
+		public virtual long Video_type
+		{
+			get { return _video_type; }
+			set
+			{
+				_video_type = value;
+				_isDirty = true;
+				UnsetNull(Fields.Video_type);
+			}
+		}
+
+		public virtual string Title
+		{
+			get { return _title; }
+			set
+			{
+				_title = value;
+				_isDirty = true;
+				if (value == null)
+				{
+					SetNull(Fields.Title);
+				}
+				else
+				{
+					UnsetNull(Fields.Title);
+				}
+			}
+		}
+
+		public virtual long Status
+		{
+			get { return _status; }
+			set
+			{
+				_status = value;
+				_isDirty = true;
+				UnsetNull(Fields.Status);
+			}
+		}
+
+		public virtual long Views
+		{
+			get { return _views; }
+			set
+			{
+				_views = value;
+				_isDirty = true;
+				UnsetNull(Fields.Views);
+			}
+		}
+
+		public virtual long Subscribers
+		{
+			get { return _subscribers; }
+			set
+			{
+				_subscribers = value;
+				_isDirty = true;
+				UnsetNull(Fields.Subscribers);
+			}
+		}
+
+		public virtual long Likes
+		{
+			get { return _likes; }
+			set
+			{
+				_likes = value;
+				_isDirty = true;
+				UnsetNull(Fields.Likes);
+			}
+		}
+
+		public virtual long Dislikes
+		{
+			get { return _dislikes; }
+			set
+			{
+				_dislikes = value;
+				_isDirty = true;
+				UnsetNull(Fields.Dislikes);
+			}
+		}
+
+		public virtual long Extra_id
+		{
+			get { return _extra_id; }
+			set
+			{
+				_extra_id = value;
+				_isDirty = true;
+				UnsetNull(Fields.Extra_id);
+			}
+		}
+
+		public virtual long Channel_type
+		{
+			get { return _channel_type; }
+			set
+			{
+				_channel_type = value;
+				_isDirty = true;
+				UnsetNull(Fields.Channel_type);
+			}
+		}
+
+		public virtual float Money
+		{
+			get { return _money; }
+			set
+			{
+				_money = value;
+				_isDirty = true;
+				UnsetNull(Fields.Money);
+			}
+		}
+
+		public virtual float Score_script
+		{
+			get { return _score_script; }
+			set
+			{
+				_score_script = value;
+				_isDirty = true;
+				UnsetNull(Fields.Score_script);
+			}
+		}
+
+		public virtual float Score_acting
+		{
+			get { return _score_acting; }
+			set
+			{
+				_score_acting = value;
+				_isDirty = true;
+				UnsetNull(Fields.Score_acting);
+			}
+		}
+
+		public virtual float Score_audio
+		{
+			get { return _score_audio; }
+			set
+			{
+				_score_audio = value;
+				_isDirty = true;
+				UnsetNull(Fields.Score_audio);
+			}
+		}
+
+		public virtual float Score_video
+		{
+			get { return _score_video; }
+			set
+			{
+				_score_video = value;
+				_isDirty = true;
+				UnsetNull(Fields.Score_video);
+			}
+		}
+
+		public virtual float Score_edition
+		{
+			get { return _score_edition; }
+			set
+			{
+				_score_edition = value;
+				_isDirty = true;
+				UnsetNull(Fields.Score_edition);
+			}
+		}
+
+		public virtual float Render_time
+		{
+			get { return _render_time; }
+			set
+			{
+				_render_time = value;
+				_isDirty = true;
+				UnsetNull(Fields.Render_time);
+			}
+		}
+
+		public virtual float Upload_time
+		{
+			get { return _upload_time; }
+			set
+			{
+				_upload_time = value;
+				_isDirty = true;
+				UnsetNull(Fields.Upload_time);
+			}
+		}
+
+		public virtual float Published_time
+		{
+			get { return _published_time; }
+			set
+			{
+				_published_time = value;
+				_isDirty = true;
+				UnsetNull(Fields.Published_time);
+			}
+		}
+
+		public virtual float Start_phase_time
+		{
+			get { return _start_phase_time; }
+			set
+			{
+				_start_phase_time = value;
+				_isDirty = true;
+				UnsetNull(Fields.Start_phase_time);
+			}
+		}
+
+		public virtual float Subscribers_views
+		{
+			get { return _subscribers_views; }
+			set
+			{
+				_subscribers_views = value;
+				_isDirty = true;
+				UnsetNull(Fields.Subscribers_views);
+			}
+		}
+
+		public virtual float Like_ratio_external_factor
+		{
+			get { return _like_ratio_external_factor; }
+			set
+			{
+				_like_ratio_external_factor = value;
+				_isDirty = true;
+				UnsetNull(Fields.Like_ratio_external_factor);
+			}
+		}
+
+		public virtual float Like_ratio
+		{
+			get { return _like_ratio; }
+			set
+			{
+				_like_ratio = value;
+				_isDirty = true;
+				UnsetNull(Fields.Like_ratio);
+			}
+		}
+
+		public virtual float Video_age
+		{
+			get { return _video_age; }
+			set
+			{
+				_video_age = value;
+				_isDirty = true;
+				UnsetNull(Fields.Video_age);
+			}
+		}
+
+		public virtual long Last_total_views
+		{
+			get { return _last_total_views; }
+			set
+			{
+				_last_total_views = value;
+				_isDirty = true;
+				UnsetNull(Fields.Last_total_views);
+			}
+		}
+
+		public virtual string Progress_values
+		{
+			get { return _progress_values; }
+			set
+			{
+				_progress_values = value;
+				_isDirty = true;
+				if (value == null)
+				{
+					SetNull(Fields.Progress_values);
+				}
+				else
+				{
+					UnsetNull(Fields.Progress_values);
+				}
+			}
+		}
+
+		public virtual string Views_graf
+		{
+			get { return _views_graf; }
+			set
+			{
+				_views_graf = value;
+				_isDirty = true;
+				if (value == null)
+				{
+					SetNull(Fields.Views_graf);
+				}
+				else
+				{
+					UnsetNull(Fields.Views_graf);
+				}
+			}
+		}
+
+		public virtual long Video_effects
+		{
+			get { return _video_effects; }
+			set
+			{
+				_video_effects = value;
+				_isDirty = true;
+				UnsetNull(Fields.Video_effects);
+			}
+		}
+
+		public virtual long Audio_effects
+		{
+			get { return _audio_effects; }
+			set
+			{
+				_audio_effects = value;
+				_isDirty = true;
+				UnsetNull(Fields.Audio_effects);
+			}
+		}
+
+		public virtual long Num_clips
+		{
+			get { return _num_clips; }
+			set
+			{
+				_num_clips = value;
+				_isDirty = true;
+				UnsetNull(Fields.Num_clips);
+			}
+		}
+
+		public virtual long Id_group_pc
+		{
+			get { return _id_group_pc; }
+			set
+			{
+				_id_group_pc = value;
+				_isDirty = true;
+				UnsetNull(Fields.Id_group_pc);
+			}
+		}
+
+		public virtual long Puntos_puzzle_edicion
+		{
+			get { return _puntos_puzzle_edicion; }
+			set
+			{
+				_puntos_puzzle_edicion = value;
+				_isDirty = true;
+				UnsetNull(Fields.Puntos_puzzle_edicion);
+			}
+		}
+
+		public virtual float Virality
+		{
+			get { return _virality; }
+			set
+			{
+				_virality = value;
+				_isDirty = true;
+				UnsetNull(Fields.Virality);
+			}
+		}
+
+		public virtual long Starting_trending_1
+		{
+			get { return _starting_trending_1; }
+			set
+			{
+				_starting_trending_1 = value;
+				_isDirty = true;
+				UnsetNull(Fields.Starting_trending_1);
+			}
+		}
+
+		public virtual long Starting_trending_2
+		{
+			get { return _starting_trending_2; }
+			set
+			{
+				_starting_trending_2 = value;
+				_isDirty = true;
+				UnsetNull(Fields.Starting_trending_2);
+			}
+		}
+
+		public virtual float Trending_video_type
+		{
+			get { return _trending_video_type; }
+			set
+			{
+				_trending_video_type = value;
+				_isDirty = true;
+				UnsetNull(Fields.Trending_video_type);
+			}
+		}
+
+		public virtual long Last_subscribers_views
+		{
+			get { return _last_subscribers_views; }
+			set
+			{
+				_last_subscribers_views = value;
+				_isDirty = true;
+				UnsetNull(Fields.Last_subscribers_views);
+			}
+		}
+
+		public virtual float Promo_factor
+		{
+			get { return _promo_factor; }
+			set
+			{
+				_promo_factor = value;
+				_isDirty = true;
+				UnsetNull(Fields.Promo_factor);
+			}
+		}
+
+		public virtual float Target_knowledge_entertainment
+		{
+			get { return _target_knowledge_entertainment; }
+			set
+			{
+				_target_knowledge_entertainment = value;
+				_isDirty = true;
+				UnsetNull(Fields.Target_knowledge_entertainment);
+			}
+		}
+
+		public virtual float Target_serious_humour
+		{
+			get { return _target_serious_humour; }
+			set
+			{
+				_target_serious_humour = value;
+				_isDirty = true;
+				UnsetNull(Fields.Target_serious_humour);
+			}
+		}
+
+		public virtual float Target_age
+		{
+			get { return _target_age; }
+			set
+			{
+				_target_age = value;
+				_isDirty = true;
+				UnsetNull(Fields.Target_age);
+			}
+		}
+
+		public virtual float Target_sex
+		{
+			get { return _target_sex; }
+			set
+			{
+				_target_sex = value;
+				_isDirty = true;
+				UnsetNull(Fields.Target_sex);
+			}
+		}
+
+		public virtual float Target_adequation
+		{
+			get { return _target_adequation; }
+			set
+			{
+				_target_adequation = value;
+				_isDirty = true;
+				UnsetNull(Fields.Target_adequation);
+			}
+		}
+
+		public virtual long Cam_resolution
+		{
+			get { return _cam_resolution; }
+			set
+			{
+				_cam_resolution = value;
+				_isDirty = true;
+				UnsetNull(Fields.Cam_resolution);
+			}
+		}
+
+		public virtual long Mic_filter
+		{
+			get { return _mic_filter; }
+			set
+			{
+				_mic_filter = value;
+				_isDirty = true;
+				UnsetNull(Fields.Mic_filter);
+			}
+		}
+
+		public virtual long Mic_recording
+		{
+			get { return _mic_recording; }
+			set
+			{
+				_mic_recording = value;
+				_isDirty = true;
+				UnsetNull(Fields.Mic_recording);
+			}
+		}
+
+		public virtual long Energy_points
+		{
+			get { return _energy_points; }
+			set
+			{
+				_energy_points = value;
+				_isDirty = true;
+				UnsetNull(Fields.Energy_points);
+			}
+		}
+
+		public virtual long Render_points
+		{
+			get { return _render_points; }
+			set
+			{
+				_render_points = value;
+				_isDirty = true;
+				UnsetNull(Fields.Render_points);
+			}
+		}
+
+		public virtual float Total_score_contents
+		{
+			get { return _total_score_contents; }
+			set
+			{
+				_total_score_contents = value;
+				_isDirty = true;
+				UnsetNull(Fields.Total_score_contents);
+			}
+		}
+
+		public virtual float Total_score_quality
+		{
+			get { return _total_score_quality; }
+			set
+			{
+				_total_score_quality = value;
+				_isDirty = true;
+				UnsetNull(Fields.Total_score_quality);
+			}
+		}
+
+		public virtual float Total_score_edition
+		{
+			get { return _total_score_edition; }
+			set
+			{
+				_total_score_edition = value;
+				_isDirty = true;
+				UnsetNull(Fields.Total_score_edition);
+			}
+		}
+
+		public virtual float Rendered_time
+		{
+			get { return _rendered_time; }
+			set
+			{
+				_rendered_time = value;
+				_isDirty = true;
+				UnsetNull(Fields.Rendered_time);
+			}
+		}
+
+		public virtual float Uploaded_time
+		{
+			get { return _uploaded_time; }
+			set
+			{
+				_uploaded_time = value;
+				_isDirty = true;
+				UnsetNull(Fields.Uploaded_time);
+			}
+		}
+
+		public virtual float Money_crowdfunding
+		{
+			get { return _money_crowdfunding; }
+			set
+			{
+				_money_crowdfunding = value;
+				_isDirty = true;
+				UnsetNull(Fields.Money_crowdfunding);
+			}
+		}
+
+		public virtual float Interest
+		{
+			get { return _interest; }
+			set
+			{
+				_interest = value;
+				_isDirty = true;
+				UnsetNull(Fields.Interest);
+			}
+		}
+
+		public virtual long Automatic
+		{
+			get { return _automatic; }
+			set
+			{
+				_automatic = value;
+				_isDirty = true;
+				UnsetNull(Fields.Automatic);
+			}
+		}
+
+		public virtual long Publish_asap
+		{
+			get { return _publish_asap; }
+			set
+			{
+				_publish_asap = value;
+				_isDirty = true;
+				UnsetNull(Fields.Publish_asap);
+			}
+		}
+
+		public virtual long Copyright
+		{
+			get { return _copyright; }
+			set
+			{
+				_copyright = value;
+				_isDirty = true;
+				UnsetNull(Fields.Copyright);
+			}
+		}
+
+		public virtual long Strike
+		{
+			get { return _strike; }
+			set
+			{
+				_strike = value;
+				_isDirty = true;
+				UnsetNull(Fields.Strike);
+			}
+		}
+
+		public virtual long Strike_fixed
+		{
+			get { return _strike_fixed; }
+			set
+			{
+				_strike_fixed = value;
+				_isDirty = true;
+				UnsetNull(Fields.Strike_fixed);
+			}
+		}
+
+		public virtual long Views_organic
+		{
+			get { return _views_organic; }
+			set
+			{
+				_views_organic = value;
+				_isDirty = true;
+				UnsetNull(Fields.Views_organic);
+			}
+		}
+
+		public virtual long Views_subcribers
+		{
+			get { return _views_subcribers; }
+			set
+			{
+				_views_subcribers = value;
+				_isDirty = true;
+				UnsetNull(Fields.Views_subcribers);
+			}
+		}
+
+		public virtual long Id_interviewed
+		{
+			get { return _id_interviewed; }
+			set
+			{
+				_id_interviewed = value;
+				_isDirty = true;
+				UnsetNull(Fields.Id_interviewed);
+			}
+		}
+
+		public virtual long Scene
+		{
+			get { return _scene; }
+			set
+			{
+				_scene = value;
+				_isDirty = true;
+				UnsetNull(Fields.Scene);
+			}
+		}
+
+		public virtual float Publish_date
+		{
+			get { return _publish_date; }
+			set
+			{
+				_publish_date = value;
+				_isDirty = true;
+				UnsetNull(Fields.Publish_date);
+			}
+		}
+
+		public virtual float Absolute_score
+		{
+			get { return _absolute_score; }
+			set
+			{
+				_absolute_score = value;
+				_isDirty = true;
+				UnsetNull(Fields.Absolute_score);
+			}
+		}
+
+		public virtual float Percent_score
+		{
+			get { return _percent_score; }
+			set
+			{
+				_percent_score = value;
+				_isDirty = true;
+				UnsetNull(Fields.Percent_score);
+			}
+		}
+
+		public virtual long Extra_id2
+		{
+			get { return _extra_id2; }
+			set
+			{
+				_extra_id2 = value;
+				_isDirty = true;
+				UnsetNull(Fields.Extra_id2);
+			}
+		}
+
+		public virtual long Croma
+		{
+			get { return _croma; }
+			set
+			{
+				_croma = value;
+				_isDirty = true;
+				UnsetNull(Fields.Croma);
+			}
+		}
+
+		public virtual long Extra_id3
+		{
+			get { return _extra_id3; }
+			set
+			{
+				_extra_id3 = value;
+				_isDirty = true;
+				UnsetNull(Fields.Extra_id3);
+			}
+		}
+
+		public virtual long Collaborator_extra
+		{
+			get { return _collaborator_extra; }
+			set
+			{
+				_collaborator_extra = value;
+				_isDirty = true;
+				UnsetNull(Fields.Collaborator_extra);
+			}
+		}
+
+		public virtual long Num_likes_comments
+		{
+			get { return _num_likes_comments; }
+			set
+			{
+				_num_likes_comments = value;
+				_isDirty = true;
+				UnsetNull(Fields.Num_likes_comments);
+			}
+		}
+
+		public virtual long Colab_interest
+		{
+			get { return _colab_interest; }
+			set
+			{
+				_colab_interest = value;
+				_isDirty = true;
+				UnsetNull(Fields.Colab_interest);
+			}
+		}
+
+		public virtual long Money_spent
+		{
+			get { return _money_spent; }
+			set
+			{
+				_money_spent = value;
+				_isDirty = true;
+				UnsetNull(Fields.Money_spent);
+			}
+		}
+
+	#endregion Properties
 	}
 }

@@ -561,8 +561,7 @@ namespace DAOData
 					}
 					catch (Exception e) {
 						// Only the storage-full error is routed to the disk-full handler, and then
-						// no exception is rethrown, so Save returns with _isDirty still true. The
-						// cast assumes that error is a SqliteException.
+						// no exception is rethrown, so Save returns with _isDirty still true.
 						if (e.Message.Contains("is full")) {
 							SqliteDatabase.HandleDiskFullException((SqliteException)e);
        					}

@@ -483,8 +483,8 @@ namespace DAOData
 					catch(Exception e)
 					{
                         // A full-disk failure is matched by message text and handed to
-                        // HandleDiskFullException, not rethrown. The cast assumes that exception
-                        // is a SqliteException, and after it the object stays dirty and unsaved.
+                        // HandleDiskFullException, not rethrown, and after it the object stays
+                        // dirty and unsaved.
                         if (e.Message.Contains("is full"))
                         {
                             SqliteDatabase.HandleDiskFullException((SqliteException)e);
