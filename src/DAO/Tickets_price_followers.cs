@@ -50,5 +50,9 @@ namespace DAO
         /// Get the PrimaryKeyName for this LayerGen object.
         /// </summary>
         new public static String LgPrimaryKeyName { get { return LayerGenPrimaryKey; } }
+
+        public enum ConcurrencyOptions { Ignore, Strict };
+
+        public enum Fields { Id, Minimum_followers, Price, Percentage_sold };
 	}
 }

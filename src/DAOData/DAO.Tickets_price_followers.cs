@@ -670,7 +670,7 @@ namespace DAOData
             }
             if ( _isReadOnly && !forceSave)
             {
-                throw new ReadOnlyException("tickets_price_followers is in a read-only state because only partial fields have been loaded!");
+                throw new DAO.ReadOnlyException("tickets_price_followers is in a read-only state because only partial fields have been loaded!");
             }
             if (!_isUpdate)
             {
@@ -721,8 +721,7 @@ namespace DAOData
                     catch (System.Exception ex)
                     {
                         // Errors whose message contains "is full" are passed to the disk-full
-                        // handler and not rethrown; the cast to SqliteException assumes only the
-                        // provider raises such messages.
+                        // handler and not rethrown.
                         if (ex.Message.Contains("is full"))
                         {
                             SqliteDatabase.HandleDiskFullException((SqliteException)ex);

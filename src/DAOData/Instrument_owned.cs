@@ -500,9 +500,8 @@ namespace DAOData {
 					}
 					catch (Exception ex) {
 						// Only exceptions whose message contains "is full" go to the disk-full
-						// handler, and the cast assumes those are SqliteException. In that path
-						// nothing is rethrown here, and _isDirty stays true because the assignment
-						// above was not reached.
+						// handler. In that path nothing is rethrown here, and _isDirty stays true
+						// because the assignment above was not reached.
 						if(ex.Message.Contains("is full"))
 							SqliteDatabase.HandleDiskFullException((SqliteException) ex);
 						else

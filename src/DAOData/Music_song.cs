@@ -1281,9 +1281,7 @@ namespace DAOData {
 					// and are not rethrown here. The object then stays dirty, with _isUpdate still
 					// false.
 					if (ex.Message.Contains( "is full" )) {
-						// The cast assumes that any exception with this message is a
-						// SqliteException.
-						SqliteDatabase.HandleDiskFullException((SqliteException)ex);
+						SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
 					}
 					else {
 						throw new System.Exception("SQL: " + cmd.CommandText, ex);
@@ -1344,7 +1342,7 @@ namespace DAOData {
 						// This is the same disk-full routing as in the insert. Here the object
 						// also stays dirty with its old key.
 						if (ex.Message.Contains("is full")) {
-							SqliteDatabase.HandleDiskFullException((SqliteException)ex);
+							SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
 						}
 						else {
 							throw new System.Exception("SQL: " + cmd.CommandText, ex);

@@ -1623,11 +1623,10 @@ namespace DAOData
 					{
 
 						// The disk-full case is recognised by its message text and passed to the
-						// shared handler instead of being rethrown. The cast assumes the exception
-						// is that handler's SqliteException type.
+						// shared handler instead of being rethrown.
 						if ( exc.Message.Contains("is full") )
 						{
-							SqliteDatabase.HandleDiskFullException((global::SqliteException)exc);
+							SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)exc);
 						}
 						else
 						{
@@ -1696,7 +1695,7 @@ namespace DAOData
 						{
 							if ( exc.Message.Contains("is full") )
 							{
-								SqliteDatabase.HandleDiskFullException((global::SqliteException)exc);
+								SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)exc);
 							}
 							else
 							{

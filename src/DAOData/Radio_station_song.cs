@@ -571,9 +571,8 @@ namespace DAOData {
                     catch (Exception ex)
                     {
                         // Only errors whose message mentions a full database are passed to the
-                        // disk-full handler, and the cast assumes those are SqliteException. In
-                        // that case nothing is rethrown here and the object stays dirty and not
-                        // yet inserted.
+                        // disk-full handler. In that case nothing is rethrown here and the object
+                        // stays dirty and not yet inserted.
                         if (ex.Message.Contains("is full"))
                         {
                             SqliteDatabase.HandleDiskFullException((SqliteException)ex);

@@ -613,8 +613,7 @@ namespace DAOData
                     catch (Exception ex)
                     {
                         // Only a failure whose message contains "is full" is handed to the
-                        // disk-full handler, and the cast assumes that exception is a
-                        // SqliteException. In that case nothing is rethrown here, and the object
+                        // disk-full handler. In that case nothing is rethrown here, and the object
                         // stays dirty and in insert mode.
                         if (ex.Message.Contains("is full"))
                         {

@@ -663,7 +663,7 @@ namespace DAOData {
 			// An object loaded with only some columns would overwrite the missing columns with
 			// empty values. Only forceSave lets such a save through.
 			if (_isReadOnly && !forceSave)
-				throw new ReadOnlyException("radio_station_data is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("radio_station_data is in a read-only state because only partial fields have been loaded!");
 
 			#region INSERT
 
