@@ -874,9 +874,8 @@ namespace DAOData
                     catch (Exception e)
                     {
                         // Only an error whose message contains "is full" goes to the disk-full
-                        // handler, and the cast assumes it is a SqliteException. In that case the
-                        // state updates above were skipped, so the record stays dirty and in
-                        // insert mode.
+                        // handler. In that case the state updates above were skipped, so the
+                        // record stays dirty and in insert mode.
                         if (e.Message.Contains("is full"))
                             SqliteDatabase.HandleDiskFullException((SqliteException)e);
                         else

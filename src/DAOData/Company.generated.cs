@@ -624,7 +624,7 @@ namespace DAOData
 			}
 			if (_isReadOnly && !forceSave)
 			{
-				throw new ReadOnlyException("company is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("company is in a read-only state because only partial fields have been loaded!");
 			}
             
 			SqliteConnection singleton;

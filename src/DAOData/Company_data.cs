@@ -732,8 +732,7 @@ namespace DAOData
                     catch (Exception ex)
                     {
                         // Errors whose message contains "is full" are passed to the disk-full
-                        // handler instead of being wrapped. The cast assumes that exception is a
-                        // SqliteException.
+                        // handler instead of being wrapped.
                         if (ex.Message.Contains("is full"))
                         {
                             SqliteDatabase.HandleDiskFullException((SqliteException)ex);

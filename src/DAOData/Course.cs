@@ -1434,8 +1434,7 @@ namespace DAOData
 	                catch (Exception exc)
 	                {
 	                    // A disk-full error is recognised only by its message text and handed to
-	                    // SqliteDatabase.HandleDiskFullException instead of being rethrown. The
-	                    // cast assumes that error is a SqliteException.
+	                    // SqliteDatabase.HandleDiskFullException instead of being rethrown.
 	                    if (exc.Message.Contains("is full"))
 	                        SqliteDatabase.HandleDiskFullException((SqliteException) exc);
                         else

@@ -1220,7 +1220,7 @@ namespace DAOData
 						// true and _isUpdate stays false, so a later Save tries the insert again.
 						if (ex.Message.Contains("is full"))
 						{
-							SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+							SqliteDatabase.HandleDiskFullException((SqliteException)ex);
 						}
 						else
 						{
@@ -1282,7 +1282,7 @@ namespace DAOData
 					{
 						if (ex.Message.Contains("is full"))
 						{
-							SqliteDatabase.HandleDiskFullException((global::SqliteException)ex);
+							SqliteDatabase.HandleDiskFullException((SqliteException)ex);
 						}
 						else
 						{

@@ -3,6 +3,8 @@ using System.Data;
 using System.Collections.Generic;
 using Mono.Data.Sqlite;
 using DAO;
+using Fields = DAO.Network_user.Fields;
+using ConcurrencyOptions = DAO.Network_user.ConcurrencyOptions;
 
 namespace DAOData
 {
@@ -1242,7 +1244,7 @@ namespace DAOData
 			// Make sure this object is allowed to save to the database - there are some circumstances where it is not,
 			// such as when it is populated only with values from a few fields in a select statement.
 			if (_isReadOnly && !forceSave)
-				throw new ReadOnlyException("network_user is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("network_user is in a read-only state because only partial fields have been loaded!");
 
 			// _isUpdate is false only for new instances and after Delete, so those take the INSERT
 			// path.
@@ -1295,8 +1297,7 @@ namespace DAOData
 					catch (Exception ex)
 					{
 						// Only messages containing "is full" go to the disk-full handler. Every
-						// other failure is rethrown with the SQL text attached. This depends on
-						// the exception being a SqliteException for the cast to work.
+						// other failure is rethrown with the SQL text attached.
 						if (ex.Message.Contains("is full"))
 							SqliteDatabase.HandleDiskFullException((SqliteException)ex);
 						else

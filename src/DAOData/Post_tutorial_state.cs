@@ -591,8 +591,7 @@ public abstract class Post_tutorial_state
                 catch (Exception e)
                 {
                     // Disk-full errors are detected by message text and handed to SqliteDatabase.
-                    // Other errors are rethrown with the SQL text. The cast assumes that message
-                    // only comes from a SqliteException.
+                    // Other errors are rethrown with the SQL text.
                     if (e.Message.Contains("is full"))
                     {
                         SqliteDatabase.HandleDiskFullException((SqliteException) e);

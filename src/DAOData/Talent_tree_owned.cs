@@ -653,8 +653,7 @@ namespace DAOData
 					catch (Exception exc)
 					{
                         // A disk-full SQLite error is passed to the handler and not rethrown, so
-                        // the object stays dirty and still counts as new. The cast assumes such a
-                        // message only comes from a SqliteException.
+                        // the object stays dirty and still counts as new.
                         if (exc.Message.Contains("is full"))
                         {
                             SqliteDatabase.HandleDiskFullException((SqliteException)exc);
