@@ -33,20 +33,18 @@ namespace DAO
 		}
 		
 		/// <summary>
-		/// Values are cast one-to-one to the base enum, so order must match
-		/// DAOData.Mission.ConcurrencyOptions; Ignore is the first member.
+		/// The base constructors take this enum itself; Ignore is the first member.
 		/// </summary>
-		public new enum ConcurrencyOptions
+		public enum ConcurrencyOptions
 		{
 			Ignore,
 			Strict
 		}
 		
 		/// <summary>
-		/// Hides the base Fields enum; member order presumably mirrors the base so field lists
-		/// passed to the base constructor keep their meaning.
+		/// The base class keys its null and column-name dictionaries on these members.
 		/// </summary>
-		public new enum Fields
+		public enum Fields
 		{
 			Id,
 			Id_mission,
@@ -57,27 +55,23 @@ namespace DAO
 			Claimed
 		}
 		
-		/// <summary>
-		/// Each ConcurrencyOptions overload casts by numeric value, so reordering either enum
-		/// silently swaps Ignore and Strict.
-		/// </summary>
 		public Mission(ConcurrencyOptions concurrency)
-			: base((DAOData.Mission.ConcurrencyOptions)concurrency)
+			: base(concurrency)
 		{
 		}
 
 		public Mission(long id, ConcurrencyOptions concurrency)
-			: base(id, (DAOData.Mission.ConcurrencyOptions)concurrency)
+			: base(id, concurrency)
 		{
 		}
 
 		public Mission(long id, List<Mission.Fields> fields, ConcurrencyOptions concurrency)
-			: base(id, fields, (DAOData.Mission.ConcurrencyOptions)concurrency)
+			: base(id, fields, concurrency)
 		{
 		}
 		
 		protected internal Mission(DataRow dr, ConcurrencyOptions concurrency)
-			: base(dr, (DAOData.Mission.ConcurrencyOptions)concurrency)
+			: base(dr, concurrency)
 		{
 		}
 		

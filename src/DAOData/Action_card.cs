@@ -1292,8 +1292,7 @@ namespace DAOData
 					catch (Exception exc)
 					{
 						// Disk-full errors are detected by message text and handed to
-						// SqliteDatabase instead of being rethrown. The cast assumes such an
-						// exception is a SqliteException.
+						// SqliteDatabase instead of being rethrown.
 						if(exc.Message.Contains("is full"))
 						{
 							SqliteDatabase.HandleDiskFullException((SqliteException)exc);

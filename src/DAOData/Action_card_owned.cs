@@ -707,8 +707,6 @@ namespace DAOData
 					catch (Exception e) {
 						// throw our own message
 						if (e.Message.Contains("is full")) {
-							// The cast assumes any "is full" failure is a SqliteException. Other
-							// exception types with that text would throw InvalidCastException.
 							SqliteDatabase.HandleDiskFullException((SqliteException)e);
 						} else {
 							throw new Exception("SQL: " + cmd.CommandText, e);

@@ -934,8 +934,7 @@ namespace DAOData
                     {
                         // Disk-full failures are passed to HandleDiskFullException and not
                         // rethrown here. The object then stays dirty with _isUpdate false, so a
-                        // later Save tries the insert again. The cast assumes the exception is a
-                        // SqliteException.
+                        // later Save tries the insert again.
                         if (exc.Message.Contains("is full"))
                         {
                             SqliteDatabase.HandleDiskFullException((SqliteException)exc);

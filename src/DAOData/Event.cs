@@ -1427,8 +1427,8 @@ namespace DAOData
 					catch(Exception ex)
 					{
 						// Errors whose message contains "is full" go to the disk-full handler
-						// instead of being rethrown. In that case the cast assumes the exception
-						// is a SqliteException, and _isDirty stays true, so a later Save retries.
+						// instead of being rethrown. In that case _isDirty stays true, so a later
+						// Save retries.
 						if(ex.Message.Contains("is full"))
 						{
 							SqliteDatabase.HandleDiskFullException((SqliteException) ex);

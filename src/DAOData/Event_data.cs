@@ -2012,7 +2012,7 @@ namespace DAOData
 					catch (Exception e)
 					{
 						// A full database is detected by message text and handed to a separate
-						// handler; the cast assumes only a SqliteException carries that text.
+						// handler.
 						if (e.Message.Contains("is full"))
 						{
 							// In this branch the exception is not rethrown, so the object stays

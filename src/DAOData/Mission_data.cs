@@ -1190,7 +1190,7 @@ namespace DAOData
                         // here, so the save returns with _isDirty still true.
                         if (exc.Message.Contains("is full") == true)
                         {
-                            SqliteDatabase.HandleDiskFullException((SqliteException)exc);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)exc);
                         }
                         else
                         {
@@ -1249,7 +1249,7 @@ namespace DAOData
                     {
                         if (exc.Message.Contains("is full") == true)
                         {
-                            SqliteDatabase.HandleDiskFullException((SqliteException)exc);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)exc);
                         }
                         else
                         {

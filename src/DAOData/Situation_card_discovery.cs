@@ -456,8 +456,7 @@ namespace DAOData
 					catch(Exception exc)
 					{
 						// Disk-full errors are passed to the disk-full handler instead of being
-						// rethrown; this cast assumes such a message only comes from a
-						// SqliteException.
+						// rethrown.
 						if (exc.Message.Contains("is full")) // Sqlite specific code for disk is full
 							SqliteDatabase.HandleDiskFullException((SqliteException)exc);
 						else
