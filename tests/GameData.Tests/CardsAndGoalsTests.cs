@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace GameData.Tests
@@ -11,11 +12,23 @@ namespace GameData.Tests
             RoundTrip.Check<DAO.Situation_card, DAO.Situation_cards>();
         }
 
-        [Fact(Skip = "situation_card_discovery has no column but its key id_situation, whose setter is protected: a new record is never dirty, so Save inserts nothing and the round trip stops at its first step")]
+        /// <summary>
+        /// The table holds only its key, the id of a discovered card, whose setter is protected: a
+        /// row comes in through SQL, and the DAO classes load, list and delete it.
+        /// </summary>
+        [Fact]
         public void SituationCardDiscoveryRecords()
         {
             Save.OpenNew("situation_card_discovery");
-            RoundTrip.Check<DAO.Situation_card_discovery, DAO.Situation_card_discoverys>();
+            DAO.SQL.ExecuteNonQuery("INSERT INTO [situation_card_discovery] ([id_situation]) VALUES ({0})", 42);
+            DAO.Situation_card_discovery found = new DAO.Situation_card_discovery(42);
+            Assert.Equal(42, found.Id_situation);
+            DAO.Situation_card_discoverys all = new DAO.Situation_card_discoverys();
+            all.GetBySqlStatement("SELECT * FROM [situation_card_discovery] WHERE [id_situation]={0}", 42);
+            Assert.Equal(42, Assert.Single(all).Id_situation);
+            found.Delete();
+            Exception e = Assert.ThrowsAny<Exception>(() => new DAO.Situation_card_discovery(42));
+            Assert.IsType<DAO.RowNotFoundException>(e.InnerException);
         }
 
         [Fact]
