@@ -522,7 +522,7 @@ string sql="SELECT ";
 			// read-only check.
 			if (!_isDirty) return;
 			if (!forceSave && _isReadOnly)
-				throw new ReadOnlyException("cloth_owned is in a read-only state because only partial fields have been loaded!");
+				throw new DAO.ReadOnlyException("cloth_owned is in a read-only state because only partial fields have been loaded!");
 			// _isUpdate is false only for objects built without loading, or after Delete.
 			if (!_isUpdate)
 			{
@@ -703,9 +703,9 @@ string sql="SELECT ";
 		/// </param>
 		private byte[] GetSerializedObject(Cloth_owned cls)
 		{
-			// Each value is turned to decimal text and joined without separators, so the snapshot
-			// is the three numbers written back to back, e.g. 12, 3, 45 gives the bytes of
-			// "12345".
+			// Each value is turned to decimal text ended by ';', so the snapshot is the three
+			// numbers one after another, e.g. 12, 3, 45 gives the bytes of "12;3;45;", and 1, 23, 45
+			// ("1;23;45;") stays apart from it.
 			byte[] val1 = ObjectToByteArray(cls.Id);
 			byte[] val2 = ObjectToByteArray(cls.Id_savegame);
 			byte[] val3 = ObjectToByteArray(cls.Id_cloth);
@@ -756,7 +756,7 @@ string sql="SELECT ";
 			{
 				return new byte[0];
 			}
-			return System.Text.Encoding.UTF8.GetBytes(obj.ToString());
+			return System.Text.Encoding.UTF8.GetBytes(obj.ToString() + ";");
 		}		
 		#endregion
 

@@ -1070,7 +1070,7 @@ namespace DAOData
                     {
                         // A disk-full error is detected by its message text and passed to
                         // HandleDiskFullException instead of being rethrown. The object then stays
-                        // dirty with _isUpdate still false. The cast assumes the exception is a
+                        // dirty with _isUpdate still false. Mono.Data.Sqlite raises it as its
                         // SqliteException.
                         if (e.Message.Contains("is full"))
                         {

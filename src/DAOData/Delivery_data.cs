@@ -864,7 +864,7 @@ namespace DAOData
 					catch (Exception ex)
 					{
 						// Only failures whose message contains "is full" go to the disk-full
-						// handler, and that path assumes the exception is a SqliteException. Every
+						// handler; Mono.Data.Sqlite raises them as its SqliteException. Every
 						// other error is rethrown wrapped with the SQL text.
 						if(ex.Message.Contains("is full"))
 						{

@@ -1569,7 +1569,7 @@ namespace DAOData
 						// text.
 						if (ex.Message.Contains("is full"))
 						{
-							SqliteDatabase.HandleDiskFullException((SqliteException)(object)ex);
+							SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)(object)ex);
 						}
 						else
 						{
@@ -1779,7 +1779,7 @@ namespace DAOData
 					{
 						if (ex.Message.Contains("is full"))
 						{
-							SqliteDatabase.HandleDiskFullException((SqliteException)(object)ex);
+							SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)(object)ex);
 						}
 						else
 						{

@@ -504,9 +504,9 @@ namespace DAOData
                     catch (Exception ex)
                     {
                         // Storage-full errors are recognised by message text, and the exception is
-                        // cast to SqliteException. Any other error type carrying that text would
-                        // make the cast throw. Once handled, the error is not rethrown, and
-                        // _isDirty stays true so the row can be saved again.
+                        // cast to SqliteException, which is what Mono.Data.Sqlite raises for them.
+                        // Once handled, the error is not rethrown, and _isDirty stays true so the
+                        // row can be saved again.
                         if (ex.Message.Contains("is full"))
                         {
                             SqliteDatabase.HandleDiskFullException((SqliteException)ex);

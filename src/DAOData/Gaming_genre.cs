@@ -794,7 +794,7 @@ namespace DAOData
                         // disk-full handler instead of being rethrown.
                         if(ex.Message.Contains("is full"))
                         {
-                            SqliteDatabase.HandleDiskFullException((SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
                         }
                         else
                         {
@@ -843,7 +843,7 @@ namespace DAOData
 					} catch(System.Exception ex) { 
                         if(ex.Message.Contains("is full"))
                         {
-                            SqliteDatabase.HandleDiskFullException((SqliteException)ex);
+                            SqliteDatabase.HandleDiskFullException((Mono.Data.Sqlite.SqliteException)ex);
                         }
                         else
                         {

@@ -1035,7 +1035,7 @@ namespace DAOData
           catch (Exception err)
           {
             // A "database or disk is full" failure is passed to the disk-full handler instead of
-            // being rethrown. The cast assumes such an error is always a SqliteException.
+            // being rethrown. Mono.Data.Sqlite raises such an error as its SqliteException.
             if (err.Message.Contains("is full"))
               SqliteDatabase.HandleDiskFullException((SqliteException) err);
             else

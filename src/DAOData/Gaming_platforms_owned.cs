@@ -733,9 +733,9 @@ namespace DAOData
 			}
 
             /// <summary>
-            /// Each column is turned into invariant-culture text, and the texts are concatenated in
-            /// a fixed order without separators. For example, Id 12 and Id_savegame 3 contribute
-            /// "12" then "3". The order must stay the same in both snapshots being compared.
+            /// Each column is turned into invariant-culture text ended by ';', and the texts are
+            /// concatenated in a fixed order. For example, Id 12 and Id_savegame 3 contribute
+            /// "12;" then "3;". The order must stay the same in both snapshots being compared.
             /// </summary>
             private byte[] GetSerializedObject(Gaming_platforms_owned cls)
 			{
@@ -761,7 +761,7 @@ namespace DAOData
 					return new byte[0];
 				// InvariantCulture keeps the text independent of the device locale, so two
 				// snapshots of equal values always produce equal bytes.
-				return Encoding.UTF8.GetBytes( Convert.ToString( obj, CultureInfo.InvariantCulture ) );
+				return Encoding.UTF8.GetBytes( Convert.ToString( obj, CultureInfo.InvariantCulture ) + ";" );
 			}
 			#endregion
 			#region Protected Constants

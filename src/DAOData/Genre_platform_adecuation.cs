@@ -693,9 +693,9 @@ public abstract class Genre_platform_adecuation
   }
 
   /// <summary>
-  /// Joins the invariant-culture text of each field in a fixed order: Id, Genre, Platform,
-  /// Channel_type, Score. Example: 12, 3, 4, 1, 80 give the UTF-8 bytes of "12341 80" without the
-  /// space, that is "1234180".
+  /// Joins the invariant-culture text of each field, ended by ';', in a fixed order: Id, Genre,
+  /// Platform, Channel_type, Score. Example: 12, 3, 4, 1, 80 give the UTF-8 bytes of
+  /// "12;3;4;1;80;", which 1, 23, 4, 1, 80 ("1;23;4;1;80;") cannot match.
   /// </summary>
   private byte[] GetSerializedObject(Genre_platform_adecuation cls)
   {
@@ -742,7 +742,7 @@ public abstract class Genre_platform_adecuation
     // A null object gives an empty array, so it adds nothing to the snapshot.
     if (obj == null)
       return new byte[0];
-    return System.Text.Encoding.UTF8.GetBytes(System.Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture));
+    return System.Text.Encoding.UTF8.GetBytes(System.Convert.ToString(obj, System.Globalization.CultureInfo.InvariantCulture) + ";");
   }
 }
 }

@@ -1459,7 +1459,7 @@ namespace DAOData
                         // A disk-full error is detected by its message text and passed to the
                         // handler instead of being rethrown. In that case no exception reaches the
                         // caller, and _isDirty stays true because the success lines were never
-                        // reached. The cast assumes the error is a SqliteException.
+                        // reached. Mono.Data.Sqlite raises the error as its SqliteException.
                         if (e.Message.Contains("is full")) {
                             SqliteDatabase.HandleDiskFullException((SqliteException)e);
                         }

@@ -1530,7 +1530,7 @@ namespace DAOData {
 				} catch(Exception e) {
 					// A full disk is recognised only by the words "is full" in the message. That
 					// path hands the exception to SqliteDatabase and does not rethrow here, and
-					// the cast assumes it is a SqliteException. Every other failure is rethrown
+					// Mono.Data.Sqlite raises it as its SqliteException. Every other failure is rethrown
 					// with the SQL text attached.
 					if(e.Message.Contains("is full"))
 						SqliteDatabase.HandleDiskFullException((SqliteException) e);
