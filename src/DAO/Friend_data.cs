@@ -31,8 +31,7 @@ namespace DAO
     }
   
     /// <summary>
-    /// Redeclares the base enum so callers can name the options through this type; the constructors
-    /// cast by underlying value, so members must stay in the same order as the base enum.
+    /// The options callers name through this type; the DAOData base takes this enum itself.
     /// </summary>
     public new enum ConcurrencyOptions
     {
@@ -41,22 +40,22 @@ namespace DAO
     }
   
     public Friend_data(ConcurrencyOptions concurrency)
-    : base((DAOData.Friend_data.ConcurrencyOptions) concurrency)
+    : base(concurrency)
     {
     }
   
     public Friend_data(long id, ConcurrencyOptions concurrency)
-    : base(id, (DAOData.Friend_data.ConcurrencyOptions) concurrency)
+    : base(id, concurrency)
     {
     }
   
     public Friend_data(long id, List<Fields> fields, ConcurrencyOptions concurrency)
-    : base(id, fields, (DAOData.Friend_data.ConcurrencyOptions) concurrency)
+    : base(id, fields, concurrency)
     {
     }
   
     protected internal Friend_data(DataRow dr, ConcurrencyOptions concurrency)
-    : base(dr, (DAOData.Friend_data.ConcurrencyOptions) concurrency)
+    : base(dr, concurrency)
     {
     }
 

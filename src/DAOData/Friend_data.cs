@@ -918,7 +918,7 @@ namespace DAOData
 			// saving it requires forceSave.
 			if (_isReadOnly && !forceSave)
 			{
-                throw new ReadOnlyException(LayerGenTableName + " is in a read-only state because only partial fields have been loaded!");
+                throw new DAO.ReadOnlyException(LayerGenTableName + " is in a read-only state because only partial fields have been loaded!");
             }
 
 			SqliteConnection conn;

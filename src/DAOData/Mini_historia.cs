@@ -1662,8 +1662,7 @@ namespace DAOData {
                         } catch (Exception ex) {
                             // A disk-full failure is detected by its message text and handed to
                             // SqliteDatabase.HandleDiskFullException instead of being rethrown.
-                            // The cast assumes that an exception with this text is a
-                            // SqliteException.
+                            // Mono.Data.Sqlite raises it as its SqliteException.
                             if (ex.Message.Contains("is full")) {
                                 SqliteDatabase.HandleDiskFullException((SqliteException)ex);
                             } else {

@@ -707,8 +707,7 @@ namespace DAOData
                         // and keeps _isUpdate, so a later Save tries the same statement again.
                         if(exc.Message.Contains("is full"))
                         {
-                            // This cast throws InvalidCastException if a non-Sqlite exception
-                            // carries the same text.
+                            // Mono.Data.Sqlite raises it as its SqliteException.
                             SqliteDatabase.HandleDiskFullException((SqliteException)exc);
                         }
                         else

@@ -565,7 +565,7 @@ namespace DAOData {
 						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Completado) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _completado } );
 						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame } );
 						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Paso) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _paso } );
-						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Decimal) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Decimal) { Value = _time } );
+						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Single) { Value = _time } );
 						
 						object rid = cmd.ExecuteScalar();
 						// ExecuteScalar returns the result of the trailing "SELECT
@@ -608,7 +608,7 @@ namespace DAOData {
 					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Completado) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _completado } );
 					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame } );
 					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Paso) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _paso } );
-					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Decimal) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Decimal) { Value = _time } );
+					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Single) { Value = _time } );
 					
 					// The WHERE clause matches on the key as it was when last loaded or saved, not
 					// on the current _id. It is bound separately from the SET values for that

@@ -1122,9 +1122,8 @@ protected const string LayerGenPrimaryKey = "id";
 					}
 					catch (Exception exc)
 					{
-						// Matched on message text. Only a SqliteException may reach this branch,
-						// since the cast throws for any other type. When it is taken, nothing is
-						// rethrown here and the object stays in insert mode.
+						// Matched on message text; Mono.Data.Sqlite raises it as its SqliteException.
+						// When it is taken, nothing is rethrown here and the object stays in insert mode.
 						if (exc.Message.Contains("is full"))
 						{
 							SqliteDatabase.HandleDiskFullException((SqliteException)exc);

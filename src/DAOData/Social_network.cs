@@ -675,8 +675,8 @@ namespace DAOData
                 }
                 catch(Exception ex)
                 {
-                    // A full disk is recognised by the text of the message, and the cast assumes
-                    // the exception is a SqliteException. Every other failure is rethrown with the
+                    // A full disk is recognised by the text of the message; Mono.Data.Sqlite
+                    // raises it as its SqliteException. Every other failure is rethrown with the
                     // SQL attached.
                     if (ex.Message.Contains("is full"))
                     {

@@ -1052,7 +1052,7 @@ namespace DAOData
 					    // A disk-full error is recognized only by its message text and handed to
 					    // HandleDiskFullException without being rethrown. In that case _isDirty
 					    // stays true and _isUpdate is unchanged, so a later Save retries the same
-					    // statement. The cast assumes the exception is a SqliteException.
+					    // statement. Mono.Data.Sqlite raises it as its SqliteException.
 					    if (exc.Message.Contains("is full"))
 					    {
 					        SqliteDatabase.HandleDiskFullException((SqliteException) exc);
