@@ -1448,9 +1448,9 @@ namespace DAOData {
 		private string _core_data;
 
 		/// <summary>
-		/// Concatenates the invariant-culture text of every property in declaration order into one
-		/// byte array. It is only used for equality checks, never decoded. For example, Id 42
-		/// contributes the two bytes of "42", and a null Name contributes none.
+		/// Concatenates the invariant-culture text of every property, ended by ';', in declaration
+		/// order into one byte array. It is only used for equality checks, never decoded. For
+		/// example, Id 42 contributes the three bytes of "42;", and a null Name contributes none.
 		/// </summary>
 		private byte[] GetSerializedObject(Music_song cls) {
 			byte[] id = ObjectToByteArray(cls.Id);
@@ -1531,7 +1531,7 @@ namespace DAOData {
 			if(obj == null) { return new byte[0]; }
 			System.IFormattable formattable = obj as System.IFormattable;
 			string text = formattable != null ? formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString();
-			return System.Text.Encoding.UTF8.GetBytes(text);
+			return System.Text.Encoding.UTF8.GetBytes(text + ";");
 		}
 			/// <summary>
 			/// This is fixed at construction. When it is Ignore, no snapshot is ever taken and Save

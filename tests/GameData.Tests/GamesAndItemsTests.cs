@@ -150,6 +150,15 @@ namespace GameData.Tests
             platform.Save();
             strictPlatform.Active = 4;
             Assert.Throws<DAO.OutOfSyncException>(() => strictPlatform.Save());
+
+            DAO.Music_song song = new DAO.Music_song { Id_genre = 1, Id_company_discografica = 23 };
+            song.Save();
+            DAO.Music_song strictSong = new DAO.Music_song(song.Id, DAO.Music_song.ConcurrencyOptions.Strict);
+            song.Id_genre = 12;
+            song.Id_company_discografica = 3;
+            song.Save();
+            strictSong.Hype = 4;
+            Assert.Throws<DAO.OutOfSyncException>(() => strictSong.Save());
         }
     }
 }
