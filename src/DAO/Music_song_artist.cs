@@ -189,10 +189,10 @@ namespace DAOData
 		protected Music_song_artist(long id)
 		{
 			_isUpdate = true;
-			_isDirty = false;
 			_isReadOnly = false;
 			_connectionString = ConnectionString;
 			Get(id);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
 		}
 		#endregion
@@ -621,14 +621,14 @@ namespace DAOData
 		#region Concurrency
 		/// <summary>
 		/// Builds the snapshot used for concurrency checks. It is the Id as 8 bytes followed by the
-		/// BinaryWriter form of Name, a length prefix and then the characters. A null Name adds no
-		/// bytes.
+		/// BinaryWriter form of Name, a length prefix and then the characters. A null Name is
+		/// serialized as an empty string, as it is stored.
 		/// </summary>
 		private byte[] GetSerializedObject(Music_song_artist cls)
 		{
 			List<byte[]> objs = new List<byte[]> {
 				ObjectToByteArray(cls.Id)
-					,ObjectToByteArray(cls.Name)
+					,ObjectToByteArray(cls.Name ?? string.Empty)
 			};
 			// Concatenates the per-field arrays in order. For example, an 8-byte Id plus a 6-byte
 			// encoded "Alice" gives 14 bytes.
