@@ -13,16 +13,16 @@ namespace DAO
         {
 			int count = 0;
 			int pcount = 1;
-			Dictionary<string, string> dictParams = new Dictionary<string, string>();
-			// Placeholders are numbered by position in sqlParams. Strings become named parameters;
-			// other values are inlined as text.
+			Dictionary<string, object> dictParams = new Dictionary<string, object>();
+			// Placeholders are numbered by position in sqlParams. Every value becomes a named
+			// parameter.
 			foreach (var o in sqlParams)
             {
 				if (o is string)
 				{
 					// The quoted form is replaced first so '{0}' loses its quotes; otherwise it
 					// would become '@val1', a literal string. For example, sql "name='{0}' AND
-					// n={1}" with ("a", 5) becomes "name=@val1 AND n=5".
+					// n={1}" with ("a", 5) becomes "name=@val1 AND n=@val2".
 					sql = sql.Replace("'{" + count + "}'", "@val" + pcount);
 					sql = sql.Replace("{" + count + "}", "@val" + pcount);
 					dictParams.Add("@val" + pcount, (string)o);
@@ -30,12 +30,15 @@ namespace DAO
 				}
 				else
 				{
-					// Non-string values are written as their ToString() text, so their format
-					// follows the current culture. A null entry throws here.
-					sql = sql.Replace("{" + count + "}", o.ToString());
+					// Non-string values are bound as parameters, so their format does not depend
+					// on the current culture. A null entry is bound as NULL.
+					sql = sql.Replace("'{" + count + "}'", "@val" + pcount);
+					sql = sql.Replace("{" + count + "}", "@val" + pcount);
+					dictParams.Add("@val" + pcount, o ?? DBNull.Value);
+					pcount++;
 				}
-				// count follows every argument, while pcount only follows strings, so "@valN"
-				// numbers can differ from placeholder indexes.
+				// count and pcount both follow every argument, so "@valN" is the placeholder
+				// index plus one.
 				count++;
             }
 
