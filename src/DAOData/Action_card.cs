@@ -1469,7 +1469,7 @@ namespace DAOData
 			private byte[] GetSerializedObject(Action_card cls)
 			{
 				byte[] id = ObjectToByteArray(cls.Id);
-				byte[] title = ObjectToByteArray(cls.Title);
+				byte[] title = ObjectToByteArray(cls.Title ?? string.Empty);
 				byte[] channel_type = ObjectToByteArray(cls.Channel_type);
 				byte[] section = ObjectToByteArray(cls.Section);
 				byte[] target_age = ObjectToByteArray(cls.Target_age);
