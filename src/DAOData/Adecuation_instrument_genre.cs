@@ -522,6 +522,8 @@ public abstract class Adecuation_instrument_genre
                         }
                     }
 
+                    this._isDirty = false;
+
                     // The snapshot is taken only once all columns are read, so it reflects the
                     // loaded state.
                     if (_concurrency != DAO.Adecuation_instrument_genre.ConcurrencyOptions.Ignore)
