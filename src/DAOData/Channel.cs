@@ -1166,10 +1166,10 @@ namespace DAOData {
 								SetNull(Fields.Status);
 							else
 							{
-								// Here the float is a direct unboxing cast, unlike Fill, which
-								// uses Convert.ToSingle. It only succeeds when the reader hands
-								// back a boxed float.
-								Status = (float)dr["status"];
+								// Here the float goes through Convert.ToSingle, as in Fill, so a
+								// boxed double from the reader is accepted as well as a boxed
+								// float.
+								Status = (float)Convert.ToSingle(dr["status"]);
 								UnsetNull(Fields.Status);
 							}
 							if(!HasField("id_savegame",dr) || dr.IsDBNull(dr.GetOrdinal("id_savegame")))
@@ -1344,14 +1344,14 @@ namespace DAOData {
 								SetNull(Fields.Last_video_date);
 							else
 							{
-								Last_video_date = (float)dr["last_video_date"];
+								Last_video_date = (float)Convert.ToSingle(dr["last_video_date"]);
 								UnsetNull(Fields.Last_video_date);
 							}
 							if(!HasField("creation_date",dr) || dr.IsDBNull(dr.GetOrdinal("creation_date")))
 								SetNull(Fields.Creation_date);
 							else
 							{
-								Creation_date = (float)dr["creation_date"];
+								Creation_date = (float)Convert.ToSingle(dr["creation_date"]);
 								UnsetNull(Fields.Creation_date);
 							}
 							if(!HasField("num_videos",dr) || dr.IsDBNull(dr.GetOrdinal("num_videos")))
@@ -1365,7 +1365,7 @@ namespace DAOData {
 								SetNull(Fields.Video_needed);
 							else
 							{
-								Video_needed = (float)dr["video_needed"];
+								Video_needed = (float)Convert.ToSingle(dr["video_needed"]);
 								UnsetNull(Fields.Video_needed);
 							}
 							if(!HasField("record_creativity",dr) || dr.IsDBNull(dr.GetOrdinal("record_creativity")))
