@@ -716,16 +716,16 @@ namespace DAOData
                                 this.SetNull(DAO.Channel_stats.Fields.Status);
                             else
                             {
-                                // This is an unboxing cast, so the reader must return a boxed
-                                // Single. Fill converts instead.
-                                this.Status = (Single)reader["status"];
+                                // Converted as in Fill, so a boxed Double from a REAL column is
+                                // accepted.
+                                this.Status = Convert.ToSingle(reader["status"]);
                                 this.UnsetNull(DAO.Channel_stats.Fields.Status);
                             }
                             if (!this.HasField("money", reader) || reader.IsDBNull(reader.GetOrdinal("money")))
                                 this.SetNull(DAO.Channel_stats.Fields.Money);
                             else
                             {
-                                this.Money = (Single)reader["money"];
+                                this.Money = Convert.ToSingle(reader["money"]);
                                 this.UnsetNull(DAO.Channel_stats.Fields.Money);
                             }
                         }
