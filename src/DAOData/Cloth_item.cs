@@ -1598,8 +1598,7 @@ namespace DAOData
                   while(reader.Read())
                   {
                      // The properties are set through their setters, which marks the object dirty.
-                     // The _isDirty = false set before the constructors call Get does not undo
-                     // this.
+                     // The flag is cleared again once the row has been read.
                      this.Id = (Int64)reader[LayerGenPrimaryKey]; UnsetNull(DAO.Cloth_item.Fields.Id);
                      // A column left out of a partial SELECT is treated the same as a stored NULL.
                      // HasField is checked first, because GetOrdinal throws for a column the
@@ -1610,9 +1609,9 @@ namespace DAOData
                      }
                      else
                      {
-                        // This is a direct unboxing cast, so it only succeeds when the provider
-                        // returns the value as a boxed float.
-                        this.Price = (float)reader["price"]; UnsetNull(DAO.Cloth_item.Fields.Price);
+                        // Convert.ToSingle accepts the value whether the provider returns it as a
+                        // boxed double, float or integer.
+                        this.Price = Convert.ToSingle(reader["price"]); UnsetNull(DAO.Cloth_item.Fields.Price);
                      }
                      if(!HasField("level", reader)|| reader.IsDBNull(reader.GetOrdinal("level")))
                      {
@@ -1812,6 +1811,8 @@ namespace DAOData
                         this.Season = (Int64)reader["season"]; UnsetNull(DAO.Cloth_item.Fields.Season);
                      }
                   }               
+                  // Values just read from the database are not changes.
+                  _isDirty = false;
                   // The snapshot is taken after all values are loaded. For a partial load, the
                   // columns not selected are snapshotted with their default values.
                   if(_concurrency != DAO.Cloth_item.ConcurrencyOptions.Ignore)
