@@ -416,6 +416,7 @@ string sql="SELECT ";
 								SetNull(DAO.Cloth_owned.Fields.Id_cloth);
 							}
 						}
+						_isDirty = false;
 						// The snapshot is taken after all fields are set, so it matches what
 						// IsDataEqual later rebuilds from a fresh load.
 						if (_concurrency != DAO.Cloth_owned.ConcurrencyOptions.Ignore)
