@@ -990,7 +990,7 @@ namespace DAOData
 
                         _isUpdate = true;
                         _isDirty = false;
-                        if (_concurrency != ConcurrencyOptions.Ignore) _concurrencyArray = GetSerializedObject(this);
+                        if (_concurrency != ConcurrencyOptions.Ignore) _concurrencyArray = GetSerializedObject(new DAO.Cocina_desafio_data(_id));
                     }
                     catch (Exception e)
                     {
@@ -1043,7 +1043,7 @@ namespace DAOData
                         _isDirty = false;
                         // The snapshot is refreshed after each successful write so the next check
                         // compares against what was just stored.
-                        if (_concurrency != ConcurrencyOptions.Ignore) _concurrencyArray = GetSerializedObject(this);
+                        if (_concurrency != ConcurrencyOptions.Ignore) _concurrencyArray = GetSerializedObject(new DAO.Cocina_desafio_data(_id));
                     }
                     catch (Exception e)
                     {
