@@ -522,6 +522,8 @@ namespace DAOData
                                 SetNull(DAO.Cocina_ingrediente_adecuacion.Fields.Adecuacion);
                             
                         }
+                        // A freshly loaded row does not count as changed.
+                        _isDirty = false;
                         // The snapshot is taken after every field is assigned, so it reflects the
                         // row exactly as read.
                         if (_concurrency != DAO.Cocina_ingrediente_adecuacion.ConcurrencyOptions.Ignore)
