@@ -1036,6 +1036,8 @@ namespace DAOData
 							}
 						}
 
+						_isDirty = false;
+
 						// The snapshot is taken only after every field is populated, so it
 						// reflects the row exactly as read.
 						if (_concurrency != ConcurrencyOptions.Ignore)
@@ -1369,15 +1371,15 @@ namespace DAOData
 		/// Builds the concurrency snapshot by concatenating the per-field bytes in a fixed order:
 		/// Id, then the twelve data fields. The order must stay the same between the snapshot and
 		/// the comparison in IsDataEqual, or every save would be reported out of sync. A null
-		/// string contributes zero bytes.
+		/// string is serialized as an empty string, which is what Save stores for it.
 		/// </summary>
 		private byte[] GetSerializedObject(Cocina_ingrediente_data cls)
 		{
 			byte[][] parts = new byte[][]
 			{
 				this.ObjectToByteArray(cls.Id),
-				this.ObjectToByteArray(cls.Nombre),
-				this.ObjectToByteArray(cls.Imagen),
+				this.ObjectToByteArray(cls.Nombre ?? string.Empty),
+				this.ObjectToByteArray(cls.Imagen ?? string.Empty),
 				this.ObjectToByteArray(cls.Id_familia),
 				this.ObjectToByteArray(cls.Peso),
 				this.ObjectToByteArray(cls.Calidad),
