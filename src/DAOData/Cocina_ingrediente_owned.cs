@@ -716,6 +716,8 @@ namespace DAOData
 		                }
 		                        }
 
+                        _isDirty = false;
+
                         if (_concurrency != ConcurrencyOptions.Ignore)
                             _concurrencyArray = GetSerializedObject(this);
                     }
