@@ -366,6 +366,7 @@ namespace DAOData
 								SetNull(Fields.Id_savegame);
 							}
 						  }
+						_isDirty = false;
 					}
 					
 					if(_concurrency != ConcurrencyOptions.Ignore)
