@@ -580,6 +580,8 @@ namespace DAOData
                             }
                         }
 
+                        _isDirty = false;
+
                         // Taken only after the read loop finishes, so the snapshot matches the
                         // fully loaded state.
                         if(_concurrency != DAO.Cocina_minijuego_tema_alimento.ConcurrencyOptions.Ignore)
