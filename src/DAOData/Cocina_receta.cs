@@ -912,10 +912,9 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								// An unboxing cast: it needs the provider to return the value as a
-								// boxed float; a boxed double or long throws. Fill uses
-								// Convert.ToSingle instead and accepts either.
-								this.Adecuacion = ((float) reader["adecuacion"]);
+								// Convert.ToSingle accepts the value whether the provider boxes it
+								// as a float, a double or a long, the same as Fill.
+								this.Adecuacion = Convert.ToSingle(reader["adecuacion"]);
 								UnsetNull(Fields.Adecuacion);
 							}
 							if (!HasField("valoracion", reader) || reader.IsDBNull(reader.GetOrdinal("valoracion")))
@@ -924,7 +923,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Valoracion = ((float) reader["valoracion"]);
+								this.Valoracion = Convert.ToSingle(reader["valoracion"]);
 								UnsetNull(Fields.Valoracion);
 							}
 							if (!HasField("trending_start", reader) || reader.IsDBNull(reader.GetOrdinal("trending_start")))
@@ -933,7 +932,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Trending_start = ((float) reader["trending_start"]);
+								this.Trending_start = Convert.ToSingle(reader["trending_start"]);
 								UnsetNull(Fields.Trending_start);
 							}
 							if (!HasField("trending_grow", reader) || reader.IsDBNull(reader.GetOrdinal("trending_grow")))
@@ -942,7 +941,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Trending_grow = ((float) reader["trending_grow"]);
+								this.Trending_grow = Convert.ToSingle(reader["trending_grow"]);
 								UnsetNull(Fields.Trending_grow);
 							}
 							if (!HasField("trending_decrease", reader) || reader.IsDBNull(reader.GetOrdinal("trending_decrease")))
@@ -951,7 +950,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Trending_decrease = ((float) reader["trending_decrease"]);
+								this.Trending_decrease = Convert.ToSingle(reader["trending_decrease"]);
 								UnsetNull(Fields.Trending_decrease);
 							}
 							if (!HasField("trending_date_change", reader) || reader.IsDBNull(reader.GetOrdinal("trending_date_change")))
@@ -960,7 +959,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Trending_date_change = ((float) reader["trending_date_change"]);
+								this.Trending_date_change = Convert.ToSingle(reader["trending_date_change"]);
 								UnsetNull(Fields.Trending_date_change);
 							}
 							if (!HasField("trending_current", reader) || reader.IsDBNull(reader.GetOrdinal("trending_current")))
@@ -969,7 +968,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Trending_current = ((float) reader["trending_current"]);
+								this.Trending_current = Convert.ToSingle(reader["trending_current"]);
 								UnsetNull(Fields.Trending_current);
 							}
 							if (!HasField("hype", reader) || reader.IsDBNull(reader.GetOrdinal("hype")))
@@ -978,7 +977,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Hype = ((float) reader["hype"]);
+								this.Hype = Convert.ToSingle(reader["hype"]);
 								UnsetNull(Fields.Hype);
 							}
 							if (!HasField("launch_date", reader) || reader.IsDBNull(reader.GetOrdinal("launch_date")))
@@ -987,7 +986,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Launch_date = ((float) reader["launch_date"]);
+								this.Launch_date = Convert.ToSingle(reader["launch_date"]);
 								UnsetNull(Fields.Launch_date);
 							}
 							if (!HasField("retire_date", reader) || reader.IsDBNull(reader.GetOrdinal("retire_date")))
@@ -996,7 +995,7 @@ public abstract class Cocina_receta
 							}
 							else
 							{
-								this.Retire_date = ((float) reader["retire_date"]);
+								this.Retire_date = Convert.ToSingle(reader["retire_date"]);
 								UnsetNull(Fields.Retire_date);
 							}
 							if (!HasField("user_created", reader) || reader.IsDBNull(reader.GetOrdinal("user_created")))
