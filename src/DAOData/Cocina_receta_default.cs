@@ -1563,19 +1563,19 @@ namespace DAOData
 							if(HasField("id_ingrediente3", reader) && !reader.IsDBNull(reader.GetOrdinal("id_ingrediente3"))) {Id_ingrediente3 = (long)reader["id_ingrediente3"];UnsetNull(Fields.Id_ingrediente3);}else{SetNull(Fields.Id_ingrediente3);}
 							if(HasField("id_ingrediente4", reader) && !reader.IsDBNull(reader.GetOrdinal("id_ingrediente4"))) {Id_ingrediente4 = (long)reader["id_ingrediente4"];UnsetNull(Fields.Id_ingrediente4);}else{SetNull(Fields.Id_ingrediente4);}
 							if(HasField("peso", reader) && !reader.IsDBNull(reader.GetOrdinal("peso"))) {Peso = (long)reader["peso"];UnsetNull(Fields.Peso);}else{SetNull(Fields.Peso);}
-							// The direct (float) unbox requires the reader to return a boxed float
-							// for this column. Any other boxed type throws InvalidCastException,
-							// which the catch below wraps.
-							if(HasField("adecuacion", reader) && !reader.IsDBNull(reader.GetOrdinal("adecuacion"))) {Adecuacion = (float)reader["adecuacion"];UnsetNull(Fields.Adecuacion);}else{SetNull(Fields.Adecuacion);}
-							if(HasField("valoracion", reader) && !reader.IsDBNull(reader.GetOrdinal("valoracion"))) {Valoracion = (float)reader["valoracion"];UnsetNull(Fields.Valoracion);}else{SetNull(Fields.Valoracion);}
-							if(HasField("trending_start", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_start"))) {Trending_start = (float)reader["trending_start"];UnsetNull(Fields.Trending_start);}else{SetNull(Fields.Trending_start);}
-							if(HasField("trending_grow", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_grow"))) {Trending_grow = (float)reader["trending_grow"];UnsetNull(Fields.Trending_grow);}else{SetNull(Fields.Trending_grow);}
-							if(HasField("trending_decrease", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_decrease"))) {Trending_decrease = (float)reader["trending_decrease"];UnsetNull(Fields.Trending_decrease);}else{SetNull(Fields.Trending_decrease);}
-							if(HasField("trending_date_change", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_date_change"))) {Trending_date_change = (float)reader["trending_date_change"];UnsetNull(Fields.Trending_date_change);}else{SetNull(Fields.Trending_date_change);}
-							if(HasField("trending_current", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_current"))) {Trending_current = (float)reader["trending_current"];UnsetNull(Fields.Trending_current);}else{SetNull(Fields.Trending_current);}
-							if(HasField("hype", reader) && !reader.IsDBNull(reader.GetOrdinal("hype"))) {Hype = (float)reader["hype"];UnsetNull(Fields.Hype);}else{SetNull(Fields.Hype);}
-							if(HasField("launch_date", reader) && !reader.IsDBNull(reader.GetOrdinal("launch_date"))) {Launch_date = (float)reader["launch_date"];UnsetNull(Fields.Launch_date);}else{SetNull(Fields.Launch_date);}
-							if(HasField("retire_date", reader) && !reader.IsDBNull(reader.GetOrdinal("retire_date"))) {Retire_date = (float)reader["retire_date"];UnsetNull(Fields.Retire_date);}else{SetNull(Fields.Retire_date);}
+							// Convert.ToSingle accepts any numeric box, such as a double from a
+							// REAL column, and narrows it to float. Conversion errors are wrapped
+							// by the catch below.
+							if(HasField("adecuacion", reader) && !reader.IsDBNull(reader.GetOrdinal("adecuacion"))) {Adecuacion = System.Convert.ToSingle(reader["adecuacion"]);UnsetNull(Fields.Adecuacion);}else{SetNull(Fields.Adecuacion);}
+							if(HasField("valoracion", reader) && !reader.IsDBNull(reader.GetOrdinal("valoracion"))) {Valoracion = System.Convert.ToSingle(reader["valoracion"]);UnsetNull(Fields.Valoracion);}else{SetNull(Fields.Valoracion);}
+							if(HasField("trending_start", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_start"))) {Trending_start = System.Convert.ToSingle(reader["trending_start"]);UnsetNull(Fields.Trending_start);}else{SetNull(Fields.Trending_start);}
+							if(HasField("trending_grow", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_grow"))) {Trending_grow = System.Convert.ToSingle(reader["trending_grow"]);UnsetNull(Fields.Trending_grow);}else{SetNull(Fields.Trending_grow);}
+							if(HasField("trending_decrease", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_decrease"))) {Trending_decrease = System.Convert.ToSingle(reader["trending_decrease"]);UnsetNull(Fields.Trending_decrease);}else{SetNull(Fields.Trending_decrease);}
+							if(HasField("trending_date_change", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_date_change"))) {Trending_date_change = System.Convert.ToSingle(reader["trending_date_change"]);UnsetNull(Fields.Trending_date_change);}else{SetNull(Fields.Trending_date_change);}
+							if(HasField("trending_current", reader) && !reader.IsDBNull(reader.GetOrdinal("trending_current"))) {Trending_current = System.Convert.ToSingle(reader["trending_current"]);UnsetNull(Fields.Trending_current);}else{SetNull(Fields.Trending_current);}
+							if(HasField("hype", reader) && !reader.IsDBNull(reader.GetOrdinal("hype"))) {Hype = System.Convert.ToSingle(reader["hype"]);UnsetNull(Fields.Hype);}else{SetNull(Fields.Hype);}
+							if(HasField("launch_date", reader) && !reader.IsDBNull(reader.GetOrdinal("launch_date"))) {Launch_date = System.Convert.ToSingle(reader["launch_date"]);UnsetNull(Fields.Launch_date);}else{SetNull(Fields.Launch_date);}
+							if(HasField("retire_date", reader) && !reader.IsDBNull(reader.GetOrdinal("retire_date"))) {Retire_date = System.Convert.ToSingle(reader["retire_date"]);UnsetNull(Fields.Retire_date);}else{SetNull(Fields.Retire_date);}
 						}
 						// The snapshot is taken after every field is set, so it matches the row as
 						// read.
