@@ -97,6 +97,7 @@ namespace DAOData
 			this._isReadOnly = false;
 			this._connectionString = ConnectionString;
 			Get(id);
+			_isDirty = false;
 			this._oldPrimaryKeyValue = _id;
 		}
 
@@ -114,6 +115,7 @@ namespace DAOData
 			this._isReadOnly = (fields != null && fields.Count > 0);
 			this._connectionString = ConnectionString;
 			Get(id, fields);
+			_isDirty = false;
 			this._oldPrimaryKeyValue = _id;
 		}
 
@@ -159,6 +161,7 @@ namespace DAOData
 			this._isReadOnly = false;
 			this._connectionString = ConnectionString;
 			Get(id);
+			_isDirty = false;
 			this._oldPrimaryKeyValue = _id;
 		}
 
@@ -176,6 +179,7 @@ namespace DAOData
 			this._isReadOnly = (fields != null && fields.Count > 0);
 			this._connectionString = ConnectionString;
 			Get(id, fields);
+			_isDirty = false;
 			this._oldPrimaryKeyValue = _id;
 		}
 
@@ -1000,14 +1004,15 @@ namespace DAOData
 		/// <summary>
 		/// Builds the snapshot compared by IsDataEqual: each field is converted to bytes and
 		/// concatenated in a fixed order. Int64 fields take 8 bytes each. Nombre takes its
-		/// BinaryWriter length prefix plus its characters, and a null Nombre takes zero bytes.
+		/// BinaryWriter length prefix plus its characters, and a null Nombre counts as an empty
+		/// string, as Save writes it.
 		/// Changing the field order or the encoding changes every snapshot, so old and new
 		/// snapshots stop matching.
 		/// </summary>
 		private byte[] GetSerializedObject(Cocina_receta_especial cls)
 		{
 			byte[] source = ObjectToByteArray(cls.Id);
-			byte[] source1 = ObjectToByteArray(cls.Nombre);
+			byte[] source1 = ObjectToByteArray(cls.Nombre ?? string.Empty);
 			byte[] source2 = ObjectToByteArray(cls.Gastronomia);
 			byte[] source3 = ObjectToByteArray(cls.Ingrediente1);
 			byte[] source4 = ObjectToByteArray(cls.Ingrediente2);
