@@ -898,6 +898,8 @@ namespace DAOData
 							}	
 						}
 
+						_isDirty = false;
+
 						// The snapshot is taken after all fields are set, so it matches the values
 						// just read.
 						if (_concurrency != ConcurrencyOptions.Ignore)
