@@ -1027,9 +1027,9 @@ namespace DAOData
 							}
 							else
 							{
-								// Direct casts here require the provider to return exactly float
-								// or long. Fill uses Convert.ToSingle for the floats instead.
-								Traction = (float)reader["traction"];
+								// Direct casts here require the provider to return exactly long.
+								// The floats use Convert.ToSingle, as in Fill.
+								Traction = Convert.ToSingle(reader["traction"]);
 								UnsetNull(Fields.Traction);
 							}
 
@@ -1043,7 +1043,7 @@ namespace DAOData
 							}
 							else
 							{
-								Price = (float)reader["price"];
+								Price = Convert.ToSingle(reader["price"]);
 								UnsetNull(Fields.Price);
 							}
 
@@ -1204,6 +1204,8 @@ namespace DAOData
 
 
 						}
+
+						_isDirty = false;
 
 						// The snapshot is taken after every column has been read, so it reflects
 						// the loaded row and not a half-filled state.
