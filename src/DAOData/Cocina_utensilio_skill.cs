@@ -474,7 +474,7 @@ namespace DAOData
 						while (reader.Read())
 						{
 							// Id is set through its property, which marks the object dirty; the
-							// constructors reset _isDirty only after this call.
+							// flag is cleared once the row has been read.
 							Id = (long)reader[LayerGenPrimaryKey];
 							UnsetNull(Fields.Id);
 							
@@ -510,6 +510,7 @@ namespace DAOData
 								UnsetNull(Fields.Skill_bonus);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						_concurrencyArray = GetSerializedObject(this);
 					}
