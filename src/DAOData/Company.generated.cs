@@ -524,6 +524,7 @@ namespace DAOData
 							}
 						}
 					}
+					_isDirty = false;
 					// The snapshot is taken only after all fields are read, so it reflects the
 					// loaded row.
 					if (_concurrency != DAO.Company.ConcurrencyOptions.Ignore)
