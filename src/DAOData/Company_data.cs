@@ -187,6 +187,7 @@ namespace DAOData
             _connectionString = ConnectionString;
 
             this.Get(id);
+            _isDirty = false;
 
             _oldPrimaryKeyValue = _id;
         }
@@ -205,6 +206,7 @@ namespace DAOData
             _connectionString = ConnectionString;
 
             this.Get(id, fields);
+            _isDirty = false;
 
             _oldPrimaryKeyValue = _id;
         }
