@@ -1138,9 +1138,9 @@ namespace DAOData
 								SetNull(DAO.Course.Fields.Price);
 							else
 							{
-								// This is a direct unboxing cast, so it succeeds only if the
-								// reader returns a float for this column.
-								Price = (float)dr["price"];
+								// Convert.ToSingle accepts whatever numeric type the reader
+								// returns for this column.
+								Price = Convert.ToSingle(dr["price"]);
 								UnsetNull(DAO.Course.Fields.Price);
 							}
 							if (!HasField("cost_hunger", dr) || dr.IsDBNull(dr.GetOrdinal("cost_hunger")))
@@ -1222,6 +1222,7 @@ namespace DAOData
 							}
                         }
 
+		                _isDirty = false;
 		                // The snapshot comes after the read loop, so it holds the loaded values
 		                // and not the defaults.
 		                if (_concurrency != DAO.Course.ConcurrencyOptions.Ignore)
