@@ -355,7 +355,7 @@ namespace DAOData
                         }
                         // Assignments go through the property setters, which mark the object
                         // dirty; the load constructors reset that flag afterwards, except the
-                        // id-based ones, which set it before loading.
+                        // id-only ones, which set it before loading.
                         while (reader.Read())
                         {
                             //id
@@ -681,6 +681,7 @@ namespace DAOData
             _internalNameDictionary = new Dictionary<Fields, string>() { { Fields.Id, LayerGenPrimaryKey }, { Fields.Id_savegame, "id_savegame" }, { Fields.Course_type, "course_type" }, { Fields.Progress, "progress" }, { Fields.Done, "done" }, { Fields.Id_youtuber, "id_youtuber" },  };
 
             this.Get(id, fields);
+            this._isDirty = false;
 
             this._oldPrimaryKeyValue = this._id;
 
@@ -751,6 +752,7 @@ namespace DAOData
             _internalNameDictionary = new Dictionary<Fields, string>() { { Fields.Id, LayerGenPrimaryKey }, { Fields.Id_savegame, "id_savegame" }, { Fields.Course_type, "course_type" }, { Fields.Progress, "progress" }, { Fields.Done, "done" }, { Fields.Id_youtuber, "id_youtuber" },  };
 
             this.Get(id, fields);
+            this._isDirty = false;
 
             this._oldPrimaryKeyValue = this._id;
 
