@@ -711,6 +711,7 @@ namespace DAOData
 								SetNull(DAO.Delivery_data.Fields.Id_savegame);
 							}
 						}
+						_isDirty = false;
 						// The snapshot is taken after every setter has run, so it reflects the
 						// values just loaded.
 						if(_concurrency != DAO.Delivery_data.ConcurrencyOptions.Ignore)
