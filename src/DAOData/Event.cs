@@ -1112,10 +1112,9 @@ namespace DAOData
 							else
 							{
 
-								// This is a direct unbox to float, while Fill uses
-								// Convert.ToSingle. A REAL column that the reader returns as
-								// double will throw here.
-								this.Day = (float)dr["day"];
+								// Convert.ToSingle, as in Fill, accepts a REAL column that the
+								// reader returns as double.
+								this.Day = Convert.ToSingle(dr["day"]);
 								UnsetNull(DAO.Event.Fields.Day);
 
 							}
