@@ -1639,10 +1639,9 @@ namespace DAOData
 							}
 							else
 							{
-								// A direct unboxing cast requires the provider to hand back a
-								// float for this column, unlike Fill, which uses Convert.ToSingle
-								// and accepts double.
-								Energy_per_hour = (float)reader["energy_per_hour"];
+								// Convert.ToSingle accepts a double or a float for this column,
+								// the same as Fill.
+								Energy_per_hour = Convert.ToSingle(reader["energy_per_hour"]);
 								UnsetNull(Fields.Energy_per_hour);
 							}
 
@@ -1652,7 +1651,7 @@ namespace DAOData
 							}
 							else
 							{
-								Hunger_per_hour = (float)reader["hunger_per_hour"];
+								Hunger_per_hour = Convert.ToSingle(reader["hunger_per_hour"]);
 								UnsetNull(Fields.Hunger_per_hour);
 							}
 
@@ -1662,7 +1661,7 @@ namespace DAOData
 							}
 							else
 							{
-								Social_per_hour = (float)reader["social_per_hour"];
+								Social_per_hour = Convert.ToSingle(reader["social_per_hour"]);
 								UnsetNull(Fields.Social_per_hour);
 							}
 
@@ -1672,7 +1671,7 @@ namespace DAOData
 							}
 							else
 							{
-								Motivation_per_hour = (float)reader["motivation_per_hour"];
+								Motivation_per_hour = Convert.ToSingle(reader["motivation_per_hour"]);
 								UnsetNull(Fields.Motivation_per_hour);
 							}
 
@@ -1692,7 +1691,7 @@ namespace DAOData
 							}
 							else
 							{
-								Time = (float)reader["time"];
+								Time = Convert.ToSingle(reader["time"]);
 								UnsetNull(Fields.Time);
 							}
 
