@@ -560,6 +560,9 @@ namespace DAOData
                                 UnsetNull(Fields.Quantity);
                             }
                         }
+                        // Loading assigns through the setters, so the freshly loaded state is
+                        // marked clean here.
+                        _isDirty = false;
                         // run this if concurrency is turned on
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
