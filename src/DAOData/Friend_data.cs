@@ -779,7 +779,7 @@ namespace DAOData
 							if (!HasField("level", dr) || dr.IsDBNull(dr.GetOrdinal("level"))) { SetNull(Fields.Level); }
 							else
 							{
-								Level = (float) dr["level"];
+								Level = Convert.ToSingle(dr["level"]);
 								UnsetNull(Fields.Level);
 							}
 							if (!HasField("affinity", dr) || dr.IsDBNull(dr.GetOrdinal("affinity"))) { SetNull(Fields.Affinity); }
