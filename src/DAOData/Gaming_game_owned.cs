@@ -107,6 +107,7 @@ namespace DAOData
             _isDirty = false;
             _isReadOnly = false;
             Get(id);
+            _isDirty = false;
             _oldPrimaryKeyValue = _id;
         }
 
@@ -121,6 +122,7 @@ namespace DAOData
             // column.
             _isReadOnly = (fields != null && fields.Count > 0);
             Get(id, fields);
+            _isDirty = false;
             _oldPrimaryKeyValue = _id;
         }
 
