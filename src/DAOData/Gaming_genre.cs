@@ -653,6 +653,8 @@ namespace DAOData
 							}
 						}
 
+						_isDirty = false;
+
 						// The snapshot is taken after the read loop; with Ignore concurrency no
 						// snapshot is kept, and _concurrencyArray stays null.
 						if(_concurrency != ConcurrencyOptions.Ignore)
