@@ -761,9 +761,8 @@ namespace DAOData
                         }
                         else
                         {
-                            // This is an unboxing cast, so it works only if the provider returns
-                            // the column as a float. Fill uses Convert.ToSingle instead.
-                            Anounce_date = (System.Single) reader["anounce_date"];
+                            // Convert.ToSingle accepts any numeric column type, as in Fill.
+                            Anounce_date = Convert.ToSingle(reader["anounce_date"]);
                             UnsetNull(Fields.Anounce_date);
                         }
                         if (!HasField("launch_date", reader) || reader.IsDBNull(reader.GetOrdinal("launch_date")))
@@ -772,7 +771,7 @@ namespace DAOData
                         }
                         else
                         {
-                            Launch_date = (System.Single) reader["launch_date"];
+                            Launch_date = Convert.ToSingle(reader["launch_date"]);
                             UnsetNull(Fields.Launch_date);
                         }
                         if (!HasField("anounce_retire_date", reader) || reader.IsDBNull(reader.GetOrdinal("anounce_retire_date")))
@@ -781,7 +780,7 @@ namespace DAOData
                         }
                         else
                         {
-                            Anounce_retire_date = (System.Single) reader["anounce_retire_date"];
+                            Anounce_retire_date = Convert.ToSingle(reader["anounce_retire_date"]);
                             UnsetNull(Fields.Anounce_retire_date);
                         }
                         if (!HasField("retire_date", reader) || reader.IsDBNull(reader.GetOrdinal("retire_date")))
@@ -790,7 +789,7 @@ namespace DAOData
                         }
                         else
                         {
-                            Retire_date = (System.Single) reader["retire_date"];
+                            Retire_date = Convert.ToSingle(reader["retire_date"]);
                             UnsetNull(Fields.Retire_date);
                         }
                         if (!HasField("traction", reader) || reader.IsDBNull(reader.GetOrdinal("traction")))
@@ -799,7 +798,7 @@ namespace DAOData
                         }
                         else
                         {
-                            Traction = (System.Single) reader["traction"];
+                            Traction = Convert.ToSingle(reader["traction"]);
                             UnsetNull(Fields.Traction);
                         }
                         if (!HasField("price", reader) || reader.IsDBNull(reader.GetOrdinal("price")))
@@ -808,7 +807,7 @@ namespace DAOData
                         }
                         else
                         {
-                            Price = (System.Single) reader["price"];
+                            Price = Convert.ToSingle(reader["price"]);
                             UnsetNull(Fields.Price);
                         }
                         if (!HasField("name", reader) || reader.IsDBNull(reader.GetOrdinal("name")))
@@ -1183,8 +1182,8 @@ namespace DAOData
     /// Builds the snapshot used for change detection. The property values are concatenated in a
     /// fixed order, so two snapshots compare byte for byte only if this order never changes. Longs
     /// take 8 bytes and floats take 4. With Name "Abc" and Image null, the result is 8 + 6*4 + 4 +
-    /// 0 + 5*8 = 76 bytes, because a BinaryWriter string carries a 1-byte length prefix for short
-    /// strings.
+    /// 1 + 5*8 = 77 bytes, because a BinaryWriter string carries a 1-byte length prefix for short
+    /// strings and a null string is written as an empty one.
     /// </summary>
     private byte[] GetSerializedObject(Gaming_platform cls)
     {
@@ -1195,8 +1194,8 @@ namespace DAOData
       byte[] propBytes5 = ObjectToByteArray(cls.Retire_date);
       byte[] propBytes6 = ObjectToByteArray(cls.Traction);
       byte[] propBytes7 = ObjectToByteArray(cls.Price);
-      byte[] propBytes8 = ObjectToByteArray(cls.Name);
-      byte[] propBytes9 = ObjectToByteArray(cls.Image);
+      byte[] propBytes8 = ObjectToByteArray(cls.Name ?? string.Empty);
+      byte[] propBytes9 = ObjectToByteArray(cls.Image ?? string.Empty);
       byte[] propBytes10 = ObjectToByteArray(cls.Is_mobile);
       byte[] propBytes11 = ObjectToByteArray(cls.Digital_games);
       byte[] propBytes12 = ObjectToByteArray(cls.Physical_games);
@@ -1224,8 +1223,8 @@ namespace DAOData
     
     /// <summary>
     /// Re-reads the row by Id through the concrete DAO.Gaming_platform class and compares its
-    /// snapshot with the one taken at load or save. Any field that differs, including a null string
-    /// against an empty one, counts as out of sync.
+    /// snapshot with the one taken at load or save. Any field that differs counts as out of sync;
+    /// a null string and an empty one compare equal.
     /// </summary>
     protected bool IsDataEqual()
     {
@@ -1254,8 +1253,8 @@ namespace DAOData
     /// </summary>
     private byte[] ObjectToByteArray(object obj)
     {
-        // A null value contributes zero bytes. A null Name or Image therefore shortens the
-        // snapshot instead of adding a marker.
+        // A null value contributes zero bytes. Name and Image are passed as empty strings
+        // when null, so they still add their length prefix.
         if (obj == null)
             return new byte[0];
         using (var ms = new MemoryStream())
