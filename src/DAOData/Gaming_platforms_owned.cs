@@ -653,6 +653,7 @@ namespace DAOData
 									UnsetNull( Fields.Active );
 								}
 							}
+							_isDirty = false;
 							// The baseline is taken only when concurrency checking is on. With
 							// Ignore, _concurrencyArray stays null.
 							if( _concurrency != ConcurrencyOptions.Ignore )
