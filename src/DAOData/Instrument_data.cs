@@ -129,6 +129,7 @@ namespace DAOData
 			// Get must run before the old key is recorded, so the update later matches the row
 			// that was actually loaded.
 			Get(id);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
             
 		}
@@ -172,6 +173,7 @@ namespace DAOData
 															};
 
 			Get(id, fields);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
             
 		}
@@ -301,6 +303,7 @@ namespace DAOData
 															};
 
 			Get(id);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
             
 		}
@@ -342,6 +345,7 @@ namespace DAOData
 															};
 
 			Get(id, fields);
+			_isDirty = false;
 			_oldPrimaryKeyValue = _id;
             
 		}
@@ -811,10 +815,9 @@ namespace DAOData
                             }
                             else
                             {
-                                // The direct cast assumes the reader returns this column as a
-                                // float; Fill uses Convert.ToSingle instead because DataRow values
-                                // may come back as another numeric type.
-                                Traction = (float)dr["traction"];
+                                // Convert.ToSingle is used, as in Fill, because the reader may
+                                // return this column as another numeric type.
+                                Traction = Convert.ToSingle(dr["traction"]);
                                 UnsetNull(Fields.Traction);
                             }
                             if (!HasField("price", dr) || dr.IsDBNull( dr.GetOrdinal("price")))
@@ -823,7 +826,7 @@ namespace DAOData
                             }
                             else
                             {
-                                Price = (float)dr["price"];
+                                Price = Convert.ToSingle(dr["price"]);
                                 UnsetNull(Fields.Price);
                             }
                             if (!HasField("name", dr) || dr.IsDBNull( dr.GetOrdinal("name")))
