@@ -185,6 +185,7 @@ namespace DAOData {
 
             // With no row for this id, the constructor throws the wrapped not-found exception.
             Get(id);
+            _isDirty = false;
 
             _oldPrimaryKeyValue = _id;
         }
