@@ -525,7 +525,7 @@ namespace DAOData
 
                             if (HasField("date_response", dr) && !dr.IsDBNull(dr.GetOrdinal("date_response")))
                             {
-                                Date_response = (float) dr["date_response"];
+                                Date_response = System.Convert.ToSingle(dr["date_response"]);
                                 UnsetNull(Fields.Date_response);
                             }
                             else
