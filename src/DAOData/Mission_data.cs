@@ -110,6 +110,7 @@ namespace DAOData
             _internalNameDictionary.Add(DAO.Mission_data.Fields.Rewardxp_perc, "rewardxp_perc");
             // Loads the full row. A missing id throws from the constructor, wrapped in Exception.
             Get(id);
+            _isDirty = false;
             _oldPrimaryKeyValue = _id;
         }
 
@@ -151,6 +152,7 @@ namespace DAOData
             _internalNameDictionary.Add(DAO.Mission_data.Fields.Extraitem, "extraitem");
             _internalNameDictionary.Add(DAO.Mission_data.Fields.Rewardxp_perc, "rewardxp_perc");
             Get(id, fields);
+            _isDirty = false;
             _oldPrimaryKeyValue = _id;
         }
 
@@ -269,6 +271,7 @@ namespace DAOData
             _internalNameDictionary.Add(DAO.Mission_data.Fields.Extraitem, "extraitem");
             _internalNameDictionary.Add(DAO.Mission_data.Fields.Rewardxp_perc, "rewardxp_perc");
             Get(id);
+            _isDirty = false;
             _oldPrimaryKeyValue = _id;
         }
 
@@ -308,6 +311,7 @@ namespace DAOData
             _internalNameDictionary.Add(DAO.Mission_data.Fields.Extraitem, "extraitem");
             _internalNameDictionary.Add(DAO.Mission_data.Fields.Rewardxp_perc, "rewardxp_perc");
             Get(id, fields);
+            _isDirty = false;
             _oldPrimaryKeyValue = _id;
         }
 
