@@ -115,9 +115,8 @@ namespace DAOData {
 				{ Fields.Launch_date, "launch_date" },
 				{ Fields.Retire_date, "retire_date" },
 				{ Fields.Core_data, "core_data" }			};
-			// The load goes through the property setters, which would mark the object dirty. The
-			// constructor still returns with _isDirty as set above only if Get leaves it, which
-			// the setters do not, so Save writes the loaded values back once.
+			// The load goes through the property setters, which mark the object dirty. Get clears
+			// the flag once the row has been read, so Save does nothing until a property changes.
 			Get(id);
 			// Set after the load, so later updates target the row that was read.
 			_oldPrimaryKeyValue = _id;
@@ -1056,14 +1055,13 @@ namespace DAOData {
 							UnsetNull(Fields.Rating);
 						}
 						if(!HasField("duration", reader) || reader.IsDBNull(reader.GetOrdinal("duration"))) {SetNull(Fields.Duration);} else {
-							// This is a direct unboxing cast, unlike the Convert.ToSingle used in
-							// Fill. It succeeds only if the reader returns the column boxed as a
-							// float.
-							Duration = (float)reader["duration"];
+							// Convert.ToSingle, as in Fill, accepts the column whether the reader
+							// boxes it as a double or a float.
+							Duration = System.Convert.ToSingle(reader["duration"]);
 							UnsetNull(Fields.Duration);
 						}
 						if(!HasField("price", reader) || reader.IsDBNull(reader.GetOrdinal("price"))) {SetNull(Fields.Price);} else {
-							Price = (float)reader["price"];
+							Price = System.Convert.ToSingle(reader["price"]);
 							UnsetNull(Fields.Price);
 						}
 						if(!HasField("royalties_level", reader) || reader.IsDBNull(reader.GetOrdinal("royalties_level"))) {SetNull(Fields.Royalties_level);} else {
@@ -1075,35 +1073,35 @@ namespace DAOData {
 							UnsetNull(Fields.Composed);
 						}
 						if(!HasField("trending_start", reader) || reader.IsDBNull(reader.GetOrdinal("trending_start"))) {SetNull(Fields.Trending_start);} else {
-							Trending_start = (float)reader["trending_start"];
+							Trending_start = System.Convert.ToSingle(reader["trending_start"]);
 							UnsetNull(Fields.Trending_start);
 						}
 						if(!HasField("trending_grow", reader) || reader.IsDBNull(reader.GetOrdinal("trending_grow"))) {SetNull(Fields.Trending_grow);} else {
-							Trending_grow = (float)reader["trending_grow"];
+							Trending_grow = System.Convert.ToSingle(reader["trending_grow"]);
 							UnsetNull(Fields.Trending_grow);
 						}
 						if(!HasField("trending_decrease", reader) || reader.IsDBNull(reader.GetOrdinal("trending_decrease"))) {SetNull(Fields.Trending_decrease);} else {
-							Trending_decrease = (float)reader["trending_decrease"];
+							Trending_decrease = System.Convert.ToSingle(reader["trending_decrease"]);
 							UnsetNull(Fields.Trending_decrease);
 						}
 						if(!HasField("trending_date_change", reader) || reader.IsDBNull(reader.GetOrdinal("trending_date_change"))) {SetNull(Fields.Trending_date_change);} else {
-							Trending_date_change = (float)reader["trending_date_change"];
+							Trending_date_change = System.Convert.ToSingle(reader["trending_date_change"]);
 							UnsetNull(Fields.Trending_date_change);
 						}
 						if(!HasField("trending_current", reader) || reader.IsDBNull(reader.GetOrdinal("trending_current"))) {SetNull(Fields.Trending_current);} else {
-							Trending_current = (float)reader["trending_current"];
+							Trending_current = System.Convert.ToSingle(reader["trending_current"]);
 							UnsetNull(Fields.Trending_current);
 						}
 						if(!HasField("hype", reader) || reader.IsDBNull(reader.GetOrdinal("hype"))) {SetNull(Fields.Hype);} else {
-							Hype = (float)reader["hype"];
+							Hype = System.Convert.ToSingle(reader["hype"]);
 							UnsetNull(Fields.Hype);
 						}
 						if(!HasField("launch_date", reader) || reader.IsDBNull(reader.GetOrdinal("launch_date"))) {SetNull(Fields.Launch_date);} else {
-							Launch_date = (float)reader["launch_date"];
+							Launch_date = System.Convert.ToSingle(reader["launch_date"]);
 							UnsetNull(Fields.Launch_date);
 						}
 						if(!HasField("retire_date", reader) || reader.IsDBNull(reader.GetOrdinal("retire_date"))) {SetNull(Fields.Retire_date);} else {
-							Retire_date = (float)reader["retire_date"];
+							Retire_date = System.Convert.ToSingle(reader["retire_date"]);
 							UnsetNull(Fields.Retire_date);
 						}
 						if(!HasField("core_data", reader) || reader.IsDBNull(reader.GetOrdinal("core_data"))) {SetNull(Fields.Core_data);} else {
@@ -1111,6 +1109,8 @@ namespace DAOData {
 							UnsetNull(Fields.Core_data);
 						}
 					}
+					// The loaded values match the row, so nothing is unsaved yet.
+					_isDirty = false;
 					// The snapshot is taken after every column has been read, so it reflects the
 					// row exactly as it was loaded.
 					if (_concurrency != ConcurrencyOptions.Ignore) {
