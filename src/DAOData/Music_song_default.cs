@@ -1427,6 +1427,8 @@ namespace DAOData
 							}
 						}
 
+						_isDirty = false;
+
 						// The snapshot is taken once after reading, so it matches what IsDataEqual
 						// re-reads later.
 						if (_concurrency != ConcurrencyOptions.Ignore)
