@@ -459,6 +459,8 @@ namespace DAOData {
 							
 						}
 						
+						_isDirty = false;
+						
 						// The snapshot is taken only after the read loop finishes, so it matches
 						// the values just loaded.
 						if (_concurrency != DAO.Narrativa_pasos.ConcurrencyOptions.Ignore) {
