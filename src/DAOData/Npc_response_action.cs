@@ -647,6 +647,8 @@ namespace DAOData
 								SetNull(Fields.Inc_relation);
 						}
 
+                        _isDirty = false;
+
                         // The snapshot is taken after all fields are set, so it reflects the
                         // stored row as loaded.
                         if (_concurrency != ConcurrencyOptions.Ignore)
