@@ -436,6 +436,7 @@ namespace DAOData {
                                 Date_added = Convert.ToSingle(reader["date_added"]); UnsetNull(DAO.Radio_station_song.Fields.Date_added);
                             }
                         }
+                        _isDirty = false;
                         // The snapshot is taken only after all fields are filled, so it matches
                         // what was read.
                         if (_concurrency != DAO.Radio_station_song.ConcurrencyOptions.Ignore)
