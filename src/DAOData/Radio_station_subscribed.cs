@@ -408,6 +408,7 @@ namespace DAOData
                                 SetNull(DAO.Radio_station_subscribed.Fields.Id_radio);
                             }
                         }
+                        _isDirty = false;
                         if (_concurrency == DAO.Radio_station_subscribed.ConcurrencyOptions.Strict)
                             _concurrencyArray = GetSerializedObject(this);
                     }
