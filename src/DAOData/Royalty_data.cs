@@ -580,6 +580,7 @@ namespace DAOData
                 UnsetNull(DAO.Royalty_data.Fields.Views);
               }              
             }
+            _isDirty = false;
             if (_concurrency != ConcurrencyOptions.Ignore)
             {             _concurrencyArray = GetSerializedObject(this);
             }  
