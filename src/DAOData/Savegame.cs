@@ -1228,6 +1228,7 @@ namespace DAOData
 						            UnsetNull(Fields.Cards_awarded);
                                 }
 						    }
+						    _isDirty = false;
 						
 						
 						    // The snapshot reflects exactly what was loaded. IsDataEqual later
@@ -1652,13 +1653,13 @@ namespace DAOData
         /// <summary>
         /// Encodes a value as a 4-byte length followed by its UTF-8 text. For example, Money 12.5
         /// gives "12.5", 4 bytes of text, so 8 bytes in all. The prefix keeps field boundaries
-        /// apart: "ab" followed by "c" differs from "a" followed by "bc". null gives 0 bytes while
-        /// "" gives 4, so a null string and an empty string compare unequal.
+        /// apart: "ab" followed by "c" differs from "a" followed by "bc". null is encoded the same
+        /// as "", matching how Save stores a null string, so the two compare equal.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)
         {
             if (obj == null)
-                return new byte[0];
+                obj = string.Empty;
             // Floats use the round-trip "R" format and every value uses the invariant culture.
             // Equal values therefore always produce equal text, whatever the machine's locale.
             string text = obj is float
