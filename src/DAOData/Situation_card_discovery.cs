@@ -27,7 +27,7 @@ namespace DAOData
 		protected const string LayerGenTableName = "situation_card_discovery";
 		protected const string LayerGenTableNameDelimited = "[situation_card_discovery]";
 		/// <summary>
-		/// The insert and update statements are built without any column list, matching these empty
+		/// The insert statement is built without any column list, matching these empty
 		/// names.
 		/// </summary>
 		private const string LayerGenFieldNames = "";
@@ -439,7 +439,7 @@ namespace DAOData
 
 						// The insert and the key lookup run in one command so the scalar result is
 						// the rowid just created on this connection.
-						cmd.CommandText = "INSERT INTO [situation_card_discovery] () VALUES (); SELECT last_insert_rowid();";
+						cmd.CommandText = "INSERT INTO [situation_card_discovery] DEFAULT VALUES; SELECT last_insert_rowid();";
 						Object newID = cmd.ExecuteScalar();
 						_id_situation = (System.Int64)newID;						
 						// The new key becomes the old key as well, so the next update matches this
@@ -475,12 +475,14 @@ namespace DAOData
 
 
 					string sqlStatement = "UPDATE [situation_card_discovery] SET "				
+						 + "[id_situation]=@val2"
 						 + " WHERE id_situation=@val1";					
 
 					cmd.CommandText = sqlStatement;
 					// The WHERE uses the key as loaded, so a row whose key changed in memory is
 					// still found by its previous value.
 					cmd.Parameters.AddWithValue("@val1", _oldPrimaryKeyValue);
+					cmd.Parameters.AddWithValue("@val2", _id_situation);
 					if (_concurrency != DAO.Situation_card_discovery.ConcurrencyOptions.Ignore)
 					{
 						// With concurrency on, the row is reloaded and compared before writing; a
