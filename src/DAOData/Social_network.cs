@@ -514,9 +514,9 @@ namespace DAOData
                 }
                 else
                 {
-                    // A direct cast only works if the provider returns the value boxed as a float.
-                    // Fill uses Convert.ToSingle, which also accepts a double.
-                    Date = (float) reader["date"];
+                    // Convert.ToSingle accepts any numeric column type, as in Fill, such as a double
+                    // read from SQLite REAL.
+                    Date = Convert.ToSingle(reader["date"]);
                     UnsetNull(DAO.Social_network.Fields.Date);
                 }
                     }
