@@ -1132,6 +1132,10 @@ namespace DAOData
 
 						}
 						
+						// The setters above marked the object dirty. A freshly read row does not
+						// count as edited, so the flag is cleared.
+						_isDirty = false;
+
 						// The concurrency snapshot is taken only after every field has been read,
 						// so it reflects the whole loaded row.
 						if (_concurrency != DAO.Story.ConcurrencyOptions.Ignore)
