@@ -907,6 +907,8 @@ namespace DAOData
 							
 						}
 
+						_isDirty = false;
+
 						// The snapshot is taken after all fields are read, so it reflects exactly
 						// what the database returned.
 						if (_concurrency != ConcurrencyOptions.Ignore)
