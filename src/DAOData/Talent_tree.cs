@@ -706,6 +706,7 @@ namespace DAOData
 								UnsetNull(Fields.Rank_initial);
 							}
 						}
+						_isDirty = false;
 						// The snapshot is taken only after every field is read, so it reflects the
 						// row exactly as loaded; Save compares against it to detect changes made
 						// elsewhere.
