@@ -529,6 +529,8 @@ namespace DAOData
 							}
 						}
 
+						_isDirty = false;
+
 						// The snapshot is taken after every field is set, so it holds the values
 						// as loaded. Taking it earlier would record defaults instead.
 						if (_concurrency != ConcurrencyOptions.Ignore)
