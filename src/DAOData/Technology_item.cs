@@ -1201,6 +1201,8 @@ namespace DAOData
                                 UnsetNull(DAO.Technology_item.Fields.Channel_type);
                             }
                         } // while
+                        // Loading goes through the setters, so the object is marked clean again here.
+                        _isDirty = false;
                         // The snapshot is taken after all fields are loaded, so it reflects the
                         // row exactly as read.
                         if (_concurrency != DAO.Technology_item.ConcurrencyOptions.Ignore)
