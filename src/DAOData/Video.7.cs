@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
+using System.Globalization;
 using Mono.Data.Sqlite;
 
 namespace DAOData 
@@ -41,7 +42,7 @@ namespace DAOData
                  {
                      // A null parameter is not a string, so param.ToString() throws
                      // NullReferenceException here.
-                     sql = sql.Replace("{" + idx + "}", param.ToString());
+                     sql = sql.Replace("{" + idx + "}", param is IFormattable ? ((IFormattable)param).ToString(null, CultureInfo.InvariantCulture) : param.ToString());
                  }
                  ++idx;
              }
