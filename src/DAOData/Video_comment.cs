@@ -882,7 +882,7 @@ namespace DAOData
                         while (sqliteDataReader.Read())
                         {
                             // The loaded values go through the property setters, so the dirty flag
-                            // ends up true after a load.
+                            // is cleared once the row has been read.
                             Id = (long)sqliteDataReader["id"];
                             UnsetNull(Fields.Id);
                             // A column missing from a partial select and a column holding SQL NULL
@@ -978,6 +978,7 @@ namespace DAOData
                                 UnsetNull(Fields.Extra_info);
                             }
                         }
+                        _isDirty = false;
                         // The snapshot is taken once all columns are read, so it reflects exactly
                         // what was loaded. Columns that were not selected count as null.
                         if (_concurrency != 0)
