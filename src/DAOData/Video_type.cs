@@ -645,6 +645,8 @@ namespace DAOData
                                 SetNull(Fields.Video);
                             }
                         }
+                        // The setters used while reading mark the record dirty; a fresh load is not a change.
+                        _isDirty = false;
                         // Taken after the loop so the snapshot reflects every value that was read.
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
