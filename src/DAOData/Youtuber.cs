@@ -171,6 +171,7 @@ namespace DAOData
       _isReadOnly = false;
 		  _connectionString = ConnectionString;
       Get(id);
+      _isDirty = false;
       // Taken after Get, so the reference key is the one that was actually loaded.
       _oldPrimaryKeyValue = _id;
     }
@@ -188,6 +189,7 @@ namespace DAOData
       _isReadOnly = fields != null && fields.Count > 0;
 		  _connectionString = ConnectionString;
       Get(id, fields);
+      _isDirty = false;
       _oldPrimaryKeyValue = _id;
     }
 
@@ -235,6 +237,7 @@ namespace DAOData
       _isReadOnly = false;
 		  _connectionString = ConnectionString;
       Get(id);
+      _isDirty = false;
       _oldPrimaryKeyValue = _id;
     }
 
@@ -251,6 +254,7 @@ namespace DAOData
       _isReadOnly = fields != null && fields.Count > 0;
 		  _connectionString = ConnectionString;
       Get(id, fields);
+      _isDirty = false;
       _oldPrimaryKeyValue = _id;
     }
 
@@ -1263,7 +1267,7 @@ namespace DAOData
 
 			  if(HasField("energy",reader) && !reader.IsDBNull(reader.GetOrdinal("energy")))
 			  {
-				Energy = (float) reader["energy"];
+				Energy = Convert.ToSingle(reader["energy"]);
 				UnsetNull(DAO.Youtuber.Fields.Energy);
 			  }
 			  else
@@ -1273,7 +1277,7 @@ namespace DAOData
 
 			  if(HasField("hunger",reader) && !reader.IsDBNull(reader.GetOrdinal("hunger")))
 			  {
-				Hunger = (float) reader["hunger"];
+				Hunger = Convert.ToSingle(reader["hunger"]);
 				UnsetNull(DAO.Youtuber.Fields.Hunger);
 			  }
 			  else
@@ -1283,7 +1287,7 @@ namespace DAOData
 
 			  if(HasField("social_life",reader) && !reader.IsDBNull(reader.GetOrdinal("social_life")))
 			  {
-				Social_life = (float) reader["social_life"];
+				Social_life = Convert.ToSingle(reader["social_life"]);
 				UnsetNull(DAO.Youtuber.Fields.Social_life);
 			  }
 			  else
@@ -1293,7 +1297,7 @@ namespace DAOData
 
 			  if(HasField("motivation",reader) && !reader.IsDBNull(reader.GetOrdinal("motivation")))
 			  {
-				Motivation = (float) reader["motivation"];
+				Motivation = Convert.ToSingle(reader["motivation"]);
 				UnsetNull(DAO.Youtuber.Fields.Motivation);
 			  }
 			  else
@@ -1303,7 +1307,7 @@ namespace DAOData
 
 			  if(HasField("scripting",reader) && !reader.IsDBNull(reader.GetOrdinal("scripting")))
 			  {
-				Scripting = (float) reader["scripting"];
+				Scripting = Convert.ToSingle(reader["scripting"]);
 				UnsetNull(DAO.Youtuber.Fields.Scripting);
 			  }
 			  else
@@ -1313,7 +1317,7 @@ namespace DAOData
 
 			  if(HasField("acting",reader) && !reader.IsDBNull(reader.GetOrdinal("acting")))
 			  {
-				Acting = (float) reader["acting"];
+				Acting = Convert.ToSingle(reader["acting"]);
 				UnsetNull(DAO.Youtuber.Fields.Acting);
 			  }
 			  else
@@ -1323,7 +1327,7 @@ namespace DAOData
 
 			  if(HasField("sound",reader) && !reader.IsDBNull(reader.GetOrdinal("sound")))
 			  {
-				Sound = (float) reader["sound"];
+				Sound = Convert.ToSingle(reader["sound"]);
 				UnsetNull(DAO.Youtuber.Fields.Sound);
 			  }
 			  else
@@ -1333,7 +1337,7 @@ namespace DAOData
 
 			  if(HasField("editing",reader) && !reader.IsDBNull(reader.GetOrdinal("editing")))
 			  {
-				Editing = (float) reader["editing"];
+				Editing = Convert.ToSingle(reader["editing"]);
 				UnsetNull(DAO.Youtuber.Fields.Editing);
 			  }
 			  else
@@ -1343,7 +1347,7 @@ namespace DAOData
 
 			  if(HasField("effects",reader) && !reader.IsDBNull(reader.GetOrdinal("effects")))
 			  {
-				Effects = (float) reader["effects"];
+				Effects = Convert.ToSingle(reader["effects"]);
 				UnsetNull(DAO.Youtuber.Fields.Effects);
 			  }
 			  else
@@ -1423,7 +1427,7 @@ namespace DAOData
 
 			  if(HasField("gaming_exp",reader) && !reader.IsDBNull(reader.GetOrdinal("gaming_exp")))
 			  {
-				Gaming_exp = (float) reader["gaming_exp"];
+				Gaming_exp = Convert.ToSingle(reader["gaming_exp"]);
 				UnsetNull(DAO.Youtuber.Fields.Gaming_exp);
 			  }
 			  else
@@ -1433,7 +1437,7 @@ namespace DAOData
 
 			  if(HasField("cooking_exp",reader) && !reader.IsDBNull(reader.GetOrdinal("cooking_exp")))
 			  {
-				Cooking_exp = (float) reader["cooking_exp"];
+				Cooking_exp = Convert.ToSingle(reader["cooking_exp"]);
 				UnsetNull(DAO.Youtuber.Fields.Cooking_exp);
 			  }
 			  else
@@ -1443,7 +1447,7 @@ namespace DAOData
 
 			  if(HasField("life_exp",reader) && !reader.IsDBNull(reader.GetOrdinal("life_exp")))
 			  {
-				Life_exp = (float) reader["life_exp"];
+				Life_exp = Convert.ToSingle(reader["life_exp"]);
 				UnsetNull(DAO.Youtuber.Fields.Life_exp);
 			  }
 			  else
@@ -1453,7 +1457,7 @@ namespace DAOData
 
 			  if(HasField("music_exp",reader) && !reader.IsDBNull(reader.GetOrdinal("music_exp")))
 			  {
-				Music_exp = (float) reader["music_exp"];
+				Music_exp = Convert.ToSingle(reader["music_exp"]);
 				UnsetNull(DAO.Youtuber.Fields.Music_exp);
 			  }
 			  else
@@ -1463,7 +1467,7 @@ namespace DAOData
 
 			  if(HasField("fashion_exp",reader) && !reader.IsDBNull(reader.GetOrdinal("fashion_exp")))
 			  {
-				Fashion_exp = (float) reader["fashion_exp"];
+				Fashion_exp = Convert.ToSingle(reader["fashion_exp"]);
 				UnsetNull(DAO.Youtuber.Fields.Fashion_exp);
 			  }
 			  else
@@ -1483,7 +1487,7 @@ namespace DAOData
 
 			  if(HasField("main_exp",reader) && !reader.IsDBNull(reader.GetOrdinal("main_exp")))
 			  {
-				Main_exp = (float) reader["main_exp"];
+				Main_exp = Convert.ToSingle(reader["main_exp"]);
 				UnsetNull(DAO.Youtuber.Fields.Main_exp);
 			  }
 			  else
@@ -1980,7 +1984,7 @@ namespace DAOData
       // The snapshot is all fields concatenated in a fixed order. A long takes 8 bytes, a float 4,
       // and a string a 4-byte length plus its UTF-8 bytes. The 16 long fields give 128 bytes and
       // the 15 float fields 60, so a record named "abc" gives 188 + 7 = 195 bytes. A null name
-      // adds 0 bytes.
+      // adds the same 4 zero bytes as an empty one.
       var result = new byte[idObj.Length + id_savegameObj.Length + nameObj.Length + player_controlledObj.Length + energyObj.Length + hungerObj.Length + social_lifeObj.Length + motivationObj.Length + scriptingObj.Length + actingObj.Length + soundObj.Length + editingObj.Length + effectsObj.Length + sexObj.Length + followersObj.Length + gamingObj.Length + cookingObj.Length + lifeObj.Length + musicObj.Length + fashionObj.Length + gaming_expObj.Length + cooking_expObj.Length + life_expObj.Length + music_expObj.Length + fashion_expObj.Length + perkObj.Length + main_expObj.Length + main_levelObj.Length + is_professionalObj.Length + talent_pointsObj.Length + last_ranking_calculedObj.Length + voice_typeObj.Length];
       // Each field starts at the sum of the lengths before it. Adding a field means extending both
       // the size sum and every later offset, in the same order.
@@ -2053,9 +2057,9 @@ namespace DAOData
 
     private byte[] ObjectToByteArray(Object obj)
     {
-      // A null field adds nothing to the snapshot.
+      // A null field adds a zero length prefix, the same bytes as an empty string.
       if(obj == null)
-      return new byte[0];
+      return new byte[4];
 
       if (obj is string)
       {
