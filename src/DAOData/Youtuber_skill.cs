@@ -518,7 +518,7 @@ namespace DAOData
                             }
                             if (HasField("skill_amount", reader) && !reader.IsDBNull(reader.GetOrdinal("skill_amount")))
                             {
-                                this.Skill_amount = (float)reader["skill_amount"];
+                                this.Skill_amount = System.Convert.ToSingle(reader["skill_amount"]);
                                 UnsetNull(DAO.Youtuber_skill.Fields.Skill_amount);
                             }
                             else
