@@ -1196,22 +1196,21 @@ namespace DAOData {
 						if(!HasField("anounce_date", dr) || dr.IsDBNull(dr.GetOrdinal("anounce_date")))
 							SetNull(DAO.Gaming_game.Fields.Anounce_date);
 						else {
-							// This is a direct unboxing cast. It succeeds only if the reader hands
-							// back a boxed float, unlike Fill, which converts with
-							// Convert.ToSingle.
-							Anounce_date = (float) dr["anounce_date"];
+							// Convert.ToSingle accepts any numeric boxed type, as in Fill, and
+							// narrows it to float.
+							Anounce_date = Convert.ToSingle(dr["anounce_date"]);
 							UnsetNull(DAO.Gaming_game.Fields.Anounce_date);
 						}
 						if(!HasField("launch_date", dr) || dr.IsDBNull(dr.GetOrdinal("launch_date")))
 							SetNull(DAO.Gaming_game.Fields.Launch_date);
 						else {
-							Launch_date = (float) dr["launch_date"];
+							Launch_date = Convert.ToSingle(dr["launch_date"]);
 							UnsetNull(DAO.Gaming_game.Fields.Launch_date);
 						}
 						if(!HasField("retire_date", dr) || dr.IsDBNull(dr.GetOrdinal("retire_date")))
 							SetNull(DAO.Gaming_game.Fields.Retire_date);
 						else {
-							Retire_date = (float) dr["retire_date"];
+							Retire_date = Convert.ToSingle(dr["retire_date"]);
 							UnsetNull(DAO.Gaming_game.Fields.Retire_date);
 						}
 						if(!HasField("hype", dr) || dr.IsDBNull(dr.GetOrdinal("hype")))
@@ -1229,31 +1228,31 @@ namespace DAOData {
 						if(!HasField("trending_start", dr) || dr.IsDBNull(dr.GetOrdinal("trending_start")))
 							SetNull(DAO.Gaming_game.Fields.Trending_start);
 						else {
-							Trending_start = (float) dr["trending_start"];
+							Trending_start = Convert.ToSingle(dr["trending_start"]);
 							UnsetNull(DAO.Gaming_game.Fields.Trending_start);
 						}
 						if(!HasField("trending_grow", dr) || dr.IsDBNull(dr.GetOrdinal("trending_grow")))
 							SetNull(DAO.Gaming_game.Fields.Trending_grow);
 						else {
-							Trending_grow = (float) dr["trending_grow"];
+							Trending_grow = Convert.ToSingle(dr["trending_grow"]);
 							UnsetNull(DAO.Gaming_game.Fields.Trending_grow);
 						}
 						if(!HasField("trending_decrease", dr) || dr.IsDBNull(dr.GetOrdinal("trending_decrease")))
 							SetNull(DAO.Gaming_game.Fields.Trending_decrease);
 						else {
-							Trending_decrease = (float) dr["trending_decrease"];
+							Trending_decrease = Convert.ToSingle(dr["trending_decrease"]);
 							UnsetNull(DAO.Gaming_game.Fields.Trending_decrease);
 						}
 						if(!HasField("trending_date_change", dr) || dr.IsDBNull(dr.GetOrdinal("trending_date_change")))
 							SetNull(DAO.Gaming_game.Fields.Trending_date_change);
 						else {
-							Trending_date_change = (float) dr["trending_date_change"];
+							Trending_date_change = Convert.ToSingle(dr["trending_date_change"]);
 							UnsetNull(DAO.Gaming_game.Fields.Trending_date_change);
 						}
 						if(!HasField("trending_current", dr) || dr.IsDBNull(dr.GetOrdinal("trending_current")))
 							SetNull(DAO.Gaming_game.Fields.Trending_current);
 						else {
-							Trending_current = (float) dr["trending_current"];
+							Trending_current = Convert.ToSingle(dr["trending_current"]);
 							UnsetNull(DAO.Gaming_game.Fields.Trending_current);
 						}
 						if(!HasField("sales", dr) || dr.IsDBNull(dr.GetOrdinal("sales")))
@@ -1265,7 +1264,7 @@ namespace DAOData {
 						if(!HasField("price", dr) || dr.IsDBNull(dr.GetOrdinal("price")))
 							SetNull(DAO.Gaming_game.Fields.Price);
 						else {
-							Price = (float) dr["price"];
+							Price = Convert.ToSingle(dr["price"]);
 							UnsetNull(DAO.Gaming_game.Fields.Price);
 						}
 						if(!HasField("id_savegame", dr) || dr.IsDBNull(dr.GetOrdinal("id_savegame")))
@@ -1293,6 +1292,8 @@ namespace DAOData {
 							UnsetNull(DAO.Gaming_game.Fields.Id_company);
 						}
 					}
+					
+					_isDirty = false;
 					
 					// The snapshot is taken after every field is read, so it reflects the loaded
 					// row.
@@ -1523,9 +1524,9 @@ namespace DAOData {
 					_isDirty = false;
 					
 					if((_concurrency != DAO.Gaming_game.ConcurrencyOptions.Ignore)) {
-						// This takes a first snapshot for a newly inserted object, so its next
-						// update can be checked.
-						_concurrencyArray = GetSerializedObject(this);
+						// This takes a first snapshot of the newly inserted row as stored, so its
+						// next update can be checked.
+						_concurrencyArray = GetSerializedObject(new DAO.Gaming_game(_id));
 					}
 				} catch(Exception e) {
 					// A full disk is recognised only by the words "is full" in the message. That
