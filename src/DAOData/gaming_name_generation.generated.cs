@@ -94,8 +94,8 @@ namespace DAOData
 			{DAO.Gaming_name_generation.Fields.Name_type,"name_type"},
 			{DAO.Gaming_name_generation.Fields.Group,"group"}
 			};
-			// Get goes through the property setters, so it changes _isDirty after it was cleared
-			// above.
+			// Get goes through the property setters, so it clears _isDirty itself once the row
+			// has been read.
 			Get(id);
 			_oldPrimaryKeyValue = _id;
 		} 
@@ -548,6 +548,7 @@ namespace DAOData
 								UnsetNull(DAO.Gaming_name_generation.Fields.Group);
 							}
                         }
+                        _isDirty = false;
                         // The snapshot is taken after every column has been read, so it reflects
                         // the row exactly as stored.
                         if (_concurrency != DAO.Gaming_name_generation.ConcurrencyOptions.Ignore)
