@@ -438,6 +438,7 @@ namespace DAOData
 							}
 
 						}
+						this._isDirty = false;		//set to true by the setters during the read
 						if (_concurrency != DAO.Player_data.ConcurrencyOptions.Ignore)
 						{
 							_concurrencyArray = GetSerializedObject(this);
