@@ -542,10 +542,9 @@ namespace DAOData {
 								SetNull(Fields.Launch_date);
 							else
 							{
-								// These are direct casts rather than Convert calls, so they throw
-								// when the stored value is not boxed as a float. Fill uses
-								// Convert.ToSingle instead.
-								Launch_date = (float) reader["launch_date"];
+								// These use Convert.ToSingle, as Fill does, so any numeric boxed
+								// type is accepted.
+								Launch_date = Convert.ToSingle(reader["launch_date"]);
 								UnsetNull(Fields.Launch_date);
 							}
 							if (!HasField("image", reader) || reader.IsDBNull(reader.GetOrdinal("image")))
@@ -559,14 +558,14 @@ namespace DAOData {
 								SetNull(Fields.Value);
 							else
 							{
-								Value = (float) reader["value"];
+								Value = Convert.ToSingle(reader["value"]);
 								UnsetNull(Fields.Value);
 							}
 							if (!HasField("limit_songs", reader) || reader.IsDBNull(reader.GetOrdinal("limit_songs")))
 								SetNull(Fields.Limit_songs);
 							else
 							{
-								Limit_songs = (float) reader["limit_songs"];
+								Limit_songs = Convert.ToSingle(reader["limit_songs"]);
 								UnsetNull(Fields.Limit_songs);
 							}
 						}
