@@ -752,7 +752,7 @@ public abstract class Life_objective_count
 			}
 			else
 			{
-				sql = sql.Replace("{" + paramIndex + "}", p.ToString());
+				sql = sql.Replace("{" + paramIndex + "}", p is IFormattable ? ((IFormattable)p).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : p.ToString());
 			}
 			paramIndex++;
 		}

@@ -581,7 +581,7 @@ namespace DAOData
 				}
 				else
                 {
-					sql = sql.Replace("{" + i + "}", sqlParam.ToString());
+					sql = sql.Replace("{" + i + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
                 }
 				i++;
 			}

@@ -1410,7 +1410,7 @@ namespace DAOData
 					// Non-string arguments are pasted into the SQL text through ToString, so their
 					// text form must be valid SQL as it stands. A null argument here throws
 					// NullReferenceException.
-					sql = sql.Replace("{" + count.ToString() + "}", param.ToString());
+					sql = sql.Replace("{" + count.ToString() + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				
 				// count tracks the placeholder index for every argument, while paramCount advances

@@ -775,7 +775,7 @@ public abstract class Adecuation_instrument_genre
             else {
                 // Non-string arguments are pasted into the SQL as their ToString() text, not bound
                 // as parameters.
-                sql = sql.Replace("{" + oldTokenId + "}", param.ToString());
+                sql = sql.Replace("{" + oldTokenId + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
             }
 
             oldTokenId++;

@@ -1053,7 +1053,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + cnt + "}", s.ToString());
+                    sql = sql.Replace("{" + cnt + "}", s is IFormattable ? ((IFormattable)s).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : s.ToString());
                 }
                 cnt += 1;
             }

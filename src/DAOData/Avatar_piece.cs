@@ -1419,7 +1419,7 @@ protected void Get(long id, List<Fields> fields)
                 else
                 {
                     // A null element here throws a NullReferenceException on ToString().
-                    sql = sql.Replace("{" + sequence + "}", param.ToString());
+                    sql = sql.Replace("{" + sequence + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 sequence++;
             }

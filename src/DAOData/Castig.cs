@@ -739,7 +739,7 @@ namespace DAOData
 				{
 					// Non-string values are pasted into the SQL as text with ToString and are not
 					// bound as parameters. A null param throws here.
-					sql = sql.Replace("{" + p + "}", param.ToString());
+					sql = sql.Replace("{" + p + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				p++;
 			}

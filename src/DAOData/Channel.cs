@@ -1700,7 +1700,7 @@ namespace DAOData {
 					dbParamCounter++;
 				}
 				else
-					sql = sql.Replace("{" + paramCounter + "}", sqlParam.ToString());
+					sql = sql.Replace("{" + paramCounter + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
 				paramCounter ++;
 			}
 

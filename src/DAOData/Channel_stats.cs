@@ -967,7 +967,7 @@ namespace DAOData
                     // Non-string arguments are written into the SQL text through ToString(). A
                     // null argument is not a string, so param.ToString() throws
                     // NullReferenceException here.
-                    sql = sql.Replace("{" + i + "}", param.ToString());
+                    sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 i++;
             }       

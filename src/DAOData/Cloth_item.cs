@@ -2195,10 +2195,9 @@ namespace DAOData
             }
             else
             {
-               // Non-string values go into the SQL text as their ToString() form, so their culture
-               // formatting ends up in the statement. A float written with a comma decimal
-               // separator would change the meaning of the SQL.
-               sql = sql.Replace("{" + i + "}", param.ToString());
+               // Non-string values go into the SQL text in their invariant-culture form, so a float
+               // keeps '.' as its decimal separator whatever the current culture.
+               sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
             }
             i++;
          }

@@ -651,7 +651,7 @@ string sql="SELECT ";
 				{
 					// Non-string values are pasted into the SQL as text via ToString; a null
 					// argument throws here.
-					sql = sql.Replace("{" + counter + "}", param.ToString());
+					sql = sql.Replace("{" + counter + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				counter++;
 			}

@@ -1082,7 +1082,7 @@ namespace DAOData
                 {
                     // A null argument throws NullReferenceException here, since param.ToString()
                     // is called on it.
-                    sql = sql.Replace("{" + iterator + "}", param.ToString());
+                    sql = sql.Replace("{" + iterator + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 iterator++;
             }

@@ -1327,9 +1327,9 @@ namespace DAOData
 				else
 				{
 				    // Non-string values are inserted as text with their ToString() form, not
-				    // bound. They follow the current culture, so a float may be written with a
-				    // comma separator.
-				    sql = sql.Replace("{" + i.ToString() + "}",  param.ToString());
+				    // bound. They use the invariant culture, so a float is written with a '.'
+				    // separator.
+				    sql = sql.Replace("{" + i.ToString() + "}",  param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				i += 1;
 			}

@@ -716,7 +716,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + count + "}", param.ToString());
+                    sql = sql.Replace("{" + count + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 count++;
             }

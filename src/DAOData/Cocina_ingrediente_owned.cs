@@ -432,9 +432,8 @@ namespace DAOData
                 }
                 else
                 {
-                    // The value's ToString() goes straight into the SQL text, so it is formatted
-                    // by the current culture.
-                    sql = sql.Replace("{" + count + "}", param.ToString());
+                    // The value's invariant-culture text goes straight into the SQL text.
+                    sql = sql.Replace("{" + count + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
 
                 count++;

@@ -593,7 +593,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}", x.ToString());
+					sql = sql.Replace("{" + i + "}", x is IFormattable ? ((IFormattable)x).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : x.ToString());
 				}
 				
 				i = i + 1;

@@ -1301,7 +1301,7 @@ public abstract class Cocina_receta
 			else
 			{
 				// A null non-string argument throws NullReferenceException here.
-				sql = sql.Replace("{" + i + "}", param.ToString());
+				sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 			}
 			i++;
 		}

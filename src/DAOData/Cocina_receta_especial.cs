@@ -916,7 +916,7 @@ namespace DAOData
 					sqlParameters.Add("@val"+paramCount, (String) param);
 					paramCount ++;
 				}else{
-				sql = sql.Replace("{" + count + "}", param.ToString());
+				sql = sql.Replace("{" + count + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				count ++;
 			}

@@ -619,7 +619,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + sqlParamIterator + "}", param.ToString());
+                    sql = sql.Replace("{" + sqlParamIterator + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 sqlParamIterator++;
             }

@@ -1194,7 +1194,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + x + "}", o.ToString());
+                    sql = sql.Replace("{" + x + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
                 }
 
                 ++x;

@@ -1532,7 +1532,7 @@ namespace DAOData
 				{
 					// Non-string values are inserted as literal text with ToString(), so they are
 					// not parameterized. A null argument throws here.
-					sql = sql.Replace("{" + i + "}", o.ToString());
+					sql = sql.Replace("{" + i + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
 				}
 				i++;
 			}

@@ -544,7 +544,7 @@ namespace DAOData {
         else {
           // A null argument fails here with NullReferenceException, because obj is neither a
           // string nor safe to call ToString() on.
-          sql = sql.Replace("{" + i + "}", obj.ToString());
+          sql = sql.Replace("{" + i + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
         }
         i++;
       }

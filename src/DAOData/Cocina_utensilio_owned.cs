@@ -846,7 +846,7 @@ namespace DAOData
 					sqlParamCount++;
 				}
 				else
-					sql = sql.Replace("{" + currentParam + "}", param.ToString());
+					sql = sql.Replace("{" + currentParam + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				currentParam++;
 			}
 			SqliteConnection conn = DAO.SingletonConnection.getConnection(Universal.GetConnectionString());

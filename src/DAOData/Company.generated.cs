@@ -757,7 +757,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}", value.ToString());
+					sql = sql.Replace("{" + i + "}", value is IFormattable ? ((IFormattable)value).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : value.ToString());
 				}
 				i++;
 			}

@@ -828,7 +828,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + index + "}", param.ToString());
+                    sql = sql.Replace("{" + index + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 index++;
             }

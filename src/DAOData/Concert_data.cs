@@ -1426,7 +1426,7 @@ namespace DAOData {
 				else
 				{
 					// A null element in sqlParams throws here, because ToString is called on it.
-					sql = sql.Replace("{" + i + "}", o.ToString());
+					sql = sql.Replace("{" + i + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
 				}
 				i++;
 			}

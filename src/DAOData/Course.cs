@@ -1543,8 +1543,8 @@ namespace DAOData
                 else
                 {
                     // Non-string values go into the SQL text as written by ToString. For a float,
-                    // that is the current culture's format.
-                    sql = sql.Replace("{" + count + "}", sqlParam.ToString());
+                    // that is the invariant culture's format.
+                    sql = sql.Replace("{" + count + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
                 }
                 count++;
             }

@@ -244,7 +244,7 @@ namespace DAOData
                 {
                     // Values that are not strings are pasted into the SQL as text with their
                     // ToString form, so they are not bound as parameters.
-                    sql = sql.Replace("{" + i + "}", field.ToString());
+                    sql = sql.Replace("{" + i + "}", field is IFormattable ? ((IFormattable)field).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : field.ToString());
                 }
                 i++;
             }

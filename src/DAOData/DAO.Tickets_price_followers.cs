@@ -827,7 +827,7 @@ namespace DAOData
                 {
                     // A null argument throws NullReferenceException here, because ToString is
                     // called on it.
-                    sql = sql.Replace("{" + indx + "}", param.ToString());
+                    sql = sql.Replace("{" + indx + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 indx += 1;
             }

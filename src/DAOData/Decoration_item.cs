@@ -1206,7 +1206,7 @@ namespace DAOData
 				{
 					// Values that are not strings are pasted into the SQL as text using ToString.
 					// A null element throws here.
-					sql = sql.Replace("{"+count+"}", o.ToString());
+					sql = sql.Replace("{"+count+"}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
 				}
 				count++;
 			}

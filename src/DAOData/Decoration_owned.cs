@@ -718,7 +718,7 @@ namespace DAOData
 					p++;
 				}
 				else
-					sql = sql.Replace("{" + i + "}", obj.ToString());
+					sql = sql.Replace("{" + i + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
 
 				// i counts every argument; p counts only strings, so "{0} {1}" with (5, "a") gives
 				// "5 @val1".

@@ -1535,7 +1535,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + index + "}", obj.ToString());
+					sql = sql.Replace("{" + index + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
 				}
 				index++;
 			}

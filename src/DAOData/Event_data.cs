@@ -2146,9 +2146,9 @@ namespace DAOData
 				}
 				else if (item is long || item is int || item is short || item is byte || item is double || item is float || item is decimal)
 				{
-					// Numbers go through ToString with the current culture, so a double such as
-					// 1.5 may be written with a comma decimal separator on some locales.
-					sql = sql.Replace("{" + count + "}", item.ToString());
+					// Numbers go through ToString with the invariant culture, so a double such as
+					// 1.5 is written with a '.' decimal separator on every locale.
+					sql = sql.Replace("{" + count + "}", item is IFormattable ? ((IFormattable)item).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : item.ToString());
 				}
 				else
 				{

@@ -1340,7 +1340,7 @@ namespace DAOData
 				{
 					// Non-string arguments are inlined as text through ToString, not bound. A null
 					// argument throws here.
-					sql = sql.Replace("{" + i + "}", o.ToString());
+					sql = sql.Replace("{" + i + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
 				}
 				i += 1;
 			}

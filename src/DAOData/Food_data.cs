@@ -1261,7 +1261,7 @@ namespace DAOData
                 {
                     // Non-string arguments do not advance paramCounter, so the @val numbers count
                     // string arguments only.
-                    sql = sql.Replace("{" + counter + "}", param.ToString());
+                    sql = sql.Replace("{" + counter + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 counter++;
             }

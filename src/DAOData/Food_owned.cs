@@ -835,9 +835,9 @@ namespace DAOData
                 else
                 {
                     // Non-string values are written into the statement through ToString, so their
-                    // text is formatted by the current culture. A null argument throws
+                    // text is formatted by the invariant culture. A null argument throws
                     // NullReferenceException here.
-                    sql = sql.Replace("{" + i + "}", param.ToString());
+                    sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 i++;
             }

@@ -1061,7 +1061,7 @@ namespace DAOData
 				{
 					// Non-string values are spliced into the SQL text with ToString, so only
 					// strings become bound parameters; a null element in sqlParams throws here.
-					sql = sql.Replace("{" + replacementId + "}", sqlParam.ToString()); // for valuetypes this needs to just be replaced on the string normaly
+					sql = sql.Replace("{" + replacementId + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString()); // for valuetypes this needs to just be replaced on the string normaly
 				}
 				replacementId++;
 			}

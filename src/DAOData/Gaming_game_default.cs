@@ -1829,9 +1829,9 @@ namespace DAOData
 				}
 				else
 				{
-					// Non-string arguments are spliced into the SQL text through ToString(), so
-					// their formatting follows the current culture.
-					sql = sql.Replace("{" + cnt + "}", parm.ToString());
+					// Non-string arguments are spliced into the SQL text in their invariant-culture
+					// form.
+					sql = sql.Replace("{" + cnt + "}", parm is System.IFormattable ? ((System.IFormattable)parm).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : parm.ToString());
 				}
 				cnt++;
 			}

@@ -594,7 +594,7 @@ namespace DAOData
                 {
                     // Replace also hits "{1}" inside "{10}", so with ten or more arguments the
                     // earlier indexes can corrupt the later placeholders.
-                    sql = sql.Replace("{" + index + "}", sqlParam.ToString());
+                    sql = sql.Replace("{" + index + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
                 }
                 index++;
             }

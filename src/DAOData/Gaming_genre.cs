@@ -886,7 +886,7 @@ namespace DAOData
 				{
 					// Any argument that is not a string is put into the SQL text through ToString,
 					// not passed as a parameter.
-					sql = sql.Replace("{" + counter + "}", param.ToString());
+					sql = sql.Replace("{" + counter + "}", param is System.IFormattable ? ((System.IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 
 				counter++;

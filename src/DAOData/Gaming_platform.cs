@@ -1139,7 +1139,7 @@ namespace DAOData
             {
                 // Non-string arguments are written into the SQL text through ToString and are not
                 // bound as parameters. A null argument here throws NullReferenceException.
-                sql = sql.Replace("{" + index + "}", obj.ToString());
+                sql = sql.Replace("{" + index + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
             }
             index++;
         }

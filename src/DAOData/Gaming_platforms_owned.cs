@@ -404,7 +404,7 @@ namespace DAOData
                         // Non-string values are inlined as text from ToString(). A null value is
                         // not a string, so it reaches param.ToString() and throws
                         // NullReferenceException.
-                        sql = sql.Replace("{" + paramCount + "}", param.ToString());
+                        sql = sql.Replace("{" + paramCount + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                     }
                     ++paramCount;
                 }

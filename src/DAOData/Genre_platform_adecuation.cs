@@ -657,7 +657,7 @@ public abstract class Genre_platform_adecuation
       }
       else
       {
-        sql = sql.Replace("{" + paramIndex + "}", o.ToString());
+        sql = sql.Replace("{" + paramIndex + "}", o is System.IFormattable ? ((System.IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
       }
       paramIndex++;
     }

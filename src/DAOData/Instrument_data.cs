@@ -1184,7 +1184,7 @@ namespace DAOData
 				{
                     // Non-string arguments are written into the SQL text, so they must be values
                     // whose ToString() is valid SQL; a null argument throws here.
-                    sql = sql.Replace("{" + sqlCounter + "}", o.ToString());
+                    sql = sql.Replace("{" + sqlCounter + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
                 }
 				sqlCounter++;
 			}

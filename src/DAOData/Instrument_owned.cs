@@ -586,7 +586,7 @@ namespace DAOData {
 				}else{
 					// Arguments that are not strings are spliced into the text through ToString()
 					// and are not bound. A null argument throws here.
-					sql = sql.Replace("{" + i + "}", param.ToString());
+					sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				i++;
 			}

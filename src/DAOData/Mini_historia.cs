@@ -1792,7 +1792,7 @@ namespace DAOData {
                 } else {
                     // Non-string arguments are placed into the SQL as text through ToString and
                     // are not bound as parameters.
-                    sql = sql.Replace("{" + i + "}", item.ToString());
+                    sql = sql.Replace("{" + i + "}", item is IFormattable ? ((IFormattable)item).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : item.ToString());
                 }
                 i++;
             }

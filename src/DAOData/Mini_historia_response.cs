@@ -811,7 +811,7 @@ namespace DAOData
                 else
                 {
                     // A null value throws NullReferenceException here.
-                    sql = sql.Replace("{" + i + "}", s.ToString());
+                    sql = sql.Replace("{" + i + "}", s is IFormattable ? ((IFormattable)s).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : s.ToString());
                 }
                 i++;
             }

@@ -841,7 +841,7 @@ namespace DAOData
                 {
                     // Arguments that are not strings are written into the SQL text through
                     // ToString instead of being bound as parameters.
-                    sql = sql.Replace("{" + c + "}", sqlParam.ToString());
+                    sql = sql.Replace("{" + c + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
                 }
                 c++;
             }

@@ -1291,9 +1291,9 @@ namespace DAOData
                 }
                 else
                 {
-					// Non-string values are formatted with the current culture. A null argument
+					// Non-string values are formatted with the invariant culture. A null argument
 					// throws NullReferenceException here.
-					sql = sql.Replace("{" + paramNo + "}", substitution.ToString());
+					sql = sql.Replace("{" + paramNo + "}", substitution is System.IFormattable ? ((System.IFormattable)substitution).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : substitution.ToString());
                 }
 
                 ++paramNo;

@@ -1388,7 +1388,7 @@ namespace DAOData {
 				{
 					// Non-string values go into the text as they are, so their ToString output
 					// must already be valid SQL.
-					sql = sql.Replace("{" + dblQuoteLocation + "}", item.ToString());
+					sql = sql.Replace("{" + dblQuoteLocation + "}", item is System.IFormattable ? ((System.IFormattable)item).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : item.ToString());
 				}
 				dblQuoteLocation++;
 			}

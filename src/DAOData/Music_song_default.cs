@@ -1736,7 +1736,7 @@ namespace DAOData
 				{
 					// A null argument would fail here on ToString. Only string arguments are bound
 					// as parameters.
-					sql = sql.Replace("{" + count + "}", param.ToString());
+					sql = sql.Replace("{" + count + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 
 				// count follows argument position, and paraNum counts only string arguments. For

@@ -599,7 +599,7 @@ namespace DAOData {
 				}	else {
 					// A null non-string argument throws a NullReferenceException here, because of
 					// p.ToString().
-					sql = sql.Replace("{" + x + "}",p.ToString());
+					sql = sql.Replace("{" + x + "}",p is IFormattable ? ((IFormattable)p).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : p.ToString());
 				}
 				x++;
 	

@@ -667,7 +667,7 @@ namespace DAOData {
 				} else {
 					// Non-string arguments are pasted into the SQL as text. For example, with the
 					// arguments ("a", 5), "{0}" becomes @val1 and "{1}" becomes 5.
-					sql = sql.Replace("{" + j + "}", i.ToString());
+					sql = sql.Replace("{" + j + "}", i is IFormattable ? ((IFormattable)i).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : i.ToString());
 				}
 				j++;
 			}

@@ -1041,8 +1041,8 @@ namespace DAOData
                     ++paramCount;
                 }else{
                     // Non-string values are inserted as text, so their ToString form must be valid
-                    // SQL; a float is formatted by the current culture.
-                    sql = sql.Replace("{" + x + "}", param.ToString());
+                    // SQL; a float is formatted by the invariant culture.
+                    sql = sql.Replace("{" + x + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 ++x;
             }

@@ -1399,7 +1399,7 @@ namespace DAOData
 				else
 				{
 					// Change {0} to 1 (for example).
-					sql = sql.Replace("{" + counter + "}", arg.ToString());
+					sql = sql.Replace("{" + counter + "}", arg is IFormattable ? ((IFormattable)arg).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : arg.ToString());
 				}
 				counter++;
 			}

@@ -747,7 +747,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + counter + "}", param.ToString());
+                    sql = sql.Replace("{" + counter + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 counter++;
             }

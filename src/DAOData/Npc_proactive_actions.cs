@@ -1243,7 +1243,7 @@ protected const string LayerGenPrimaryKey = "id";
 				else
 				{
 					// A null value here throws NullReferenceException on ToString.
-					sql = sql.Replace("{" + sqlParamKey + "}", sqlParam.ToString());
+					sql = sql.Replace("{" + sqlParamKey + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
 				}
                 sqlParamKey++;
 			}

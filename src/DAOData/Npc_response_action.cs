@@ -900,7 +900,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + i + "}", obj.ToString());
+                    sql = sql.Replace("{" + i + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
                 }
                 i++;
             }

@@ -671,7 +671,7 @@ public abstract class Post_tutorial_state
             {
                 // Non-string values go in through ToString(), so their text becomes part of the
                 // SQL itself. A null argument throws here.
-                sql = sql.Replace("{" + j + "}", objParam.ToString());
+                sql = sql.Replace("{" + j + "}", objParam is IFormattable ? ((IFormattable)objParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : objParam.ToString());
             }
             j = j + 1;
         }

@@ -655,7 +655,7 @@ namespace DAOData {
                 else
                 {
                     // A null argument throws here, since ToString is called on it.
-                    sql = sql.Replace("{" + intParam + "}", param.ToString());
+                    sql = sql.Replace("{" + intParam + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 intParam = intParam + 1;
             }

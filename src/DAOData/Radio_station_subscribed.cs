@@ -612,7 +612,7 @@ namespace DAOData
                 }
                 else
                 {
-                    sql = sql.Replace("{" + counter + "}", sqlParam.ToString());
+                    sql = sql.Replace("{" + counter + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
                 }
                 counter++;
             }

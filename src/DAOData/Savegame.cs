@@ -1534,9 +1534,9 @@ namespace DAOData
                 else
                 {
                     // Calling ToString on a null argument throws NullReferenceException.
-                    // Non-string values go into the statement through ToString, which uses the
-                    // current culture.
-                    sql = sql.Replace("{" + current + "}", param.ToString());
+                    // Non-string values go into the statement through ToString, with the
+                    // invariant culture.
+                    sql = sql.Replace("{" + current + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 current++;
             }

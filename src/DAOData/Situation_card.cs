@@ -694,7 +694,7 @@ namespace DAOData{
 				}
 				else{
 					//numeric, don't use single quotes
-					sql = sql.Replace("{" + count + "}", o.ToString());
+					sql = sql.Replace("{" + count + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
 				}
 				count++;
 			}

@@ -552,7 +552,7 @@ namespace DAOData
 				{
 					// Non-string values are pasted into the SQL as text through ToString, not
 					// bound as parameters.
-					sql = sql.Replace("{" + count + "}", sqlParam.ToString());
+					sql = sql.Replace("{" + count + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
 				}
 				count += 1;
 			}

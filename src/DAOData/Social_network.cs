@@ -796,7 +796,7 @@ namespace DAOData
             {
                 // Non strings are easy.  Number is a number and datetime
                 // gets the benefit of DateTime's ToString() method.
-                sql = sql.Replace("{" + counter + "}", param.ToString());
+                sql = sql.Replace("{" + counter + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
             }
             
             counter++;

@@ -1467,7 +1467,7 @@ namespace DAOData
 				{
 					// Non-string arguments are pasted into the SQL text. A null argument throws
 					// here when o.ToString() is called.
-					sql = sql.Replace("{" + count + "}", o.ToString());
+					sql = sql.Replace("{" + count + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
 				}
 				count++;
 			}

@@ -1163,10 +1163,10 @@ namespace DAOData
 				}
 				else
 				{
-					// Arguments that are not strings are inserted as their ToString() text with
-					// culture-dependent formatting, so a float may render with a comma as the
-					// decimal separator. A null argument throws a NullReferenceException here.
-					sql = sql.Replace(("{" + i.ToString() + "}"),(param.ToString()));
+					// Arguments that are not strings are inserted as their invariant-culture text,
+					// so a float keeps '.' as the decimal separator. A null argument throws a
+					// NullReferenceException here.
+					sql = sql.Replace(("{" + i.ToString() + "}"),(param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString()));
 				}
 				i++;
 			}

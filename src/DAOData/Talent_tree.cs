@@ -948,7 +948,7 @@ namespace DAOData
 				}
 				else
 				{
-					sql = sql.Replace("{" + i + "}", param.ToString());
+					sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				i++;
 			}

@@ -752,7 +752,7 @@ namespace DAOData
 				}
 				else //write this sql parameter into the statement as it is
 				{
-					sql = sql.Replace("{" + x + "}", param.ToString());
+					sql = sql.Replace("{" + x + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 
 				x++;

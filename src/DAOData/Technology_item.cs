@@ -1622,7 +1622,7 @@ namespace DAOData
                 }
                 else{
                     // Replace parameter
-                    sql = sql.Replace("{" + paramIndex + "}", sqlArg.ToString());
+                    sql = sql.Replace("{" + paramIndex + "}", sqlArg is IFormattable ? ((IFormattable)sqlArg).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlArg.ToString());
                 }
                 paramIndex++;
             }

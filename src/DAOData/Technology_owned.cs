@@ -1212,7 +1212,7 @@ public abstract class Technology_owned
             }
             else
             {
-                sql = sql.Replace("{" + paramIndex + "}", param.ToString());
+                sql = sql.Replace("{" + paramIndex + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
             }
             paramIndex++;
         }

@@ -1368,7 +1368,7 @@ namespace DAOData
                 {
                     // Non-string values are placed straight into the SQL text and are not
                     // parameters.
-                    sql = sql.Replace("{" + num + "}", obj.ToString());
+                    sql = sql.Replace("{" + num + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
                 }
                 num++;
             }

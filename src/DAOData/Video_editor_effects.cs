@@ -769,7 +769,7 @@ public abstract class Video_editor_effects
 				dict.Add("@val" + paramCount, (string) param);
 				paramCount++;
 			} else {
-				sql = sql.Replace("{" + i + "}", param.ToString());
+				sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 			}
 			i++;
 		}

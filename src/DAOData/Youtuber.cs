@@ -1902,7 +1902,7 @@ namespace DAOData
         {
           // Non-string values go straight into the SQL text, so their ToString form must be valid
           // SQL.
-          sql = sql.Replace("{" + position + "}", param.ToString());
+          sql = sql.Replace("{" + position + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
         }
         position++;
       }

@@ -781,7 +781,7 @@ namespace DAOData
 				} 
 				else 
 				{
-					sql = sql.Replace("{" + paramCounter + "}", obj.ToString());
+					sql = sql.Replace("{" + paramCounter + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
 				}
 				paramCounter++;
 			}

@@ -1693,7 +1693,7 @@ namespace DAOData {
 				paramDictionary.Add("@val" + parameterName, (string)o);
 				parameterName++;
 			} else {
-				sql = sql.Replace("{" + paramCount + "}", o.ToString());
+				sql = sql.Replace("{" + paramCount + "}", o is IFormattable ? ((IFormattable)o).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : o.ToString());
 			}
 			paramCount++;
 		}

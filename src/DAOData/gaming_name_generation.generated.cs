@@ -767,7 +767,7 @@ namespace DAOData
 				} else {
 					// A non-string argument is put into the SQL text through ToString. A null
 					// argument reaches this line and throws on ToString.
-					sql = sql.Replace("{" + sqlParamNumber + "}", param.ToString());
+					sql = sql.Replace("{" + sqlParamNumber + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
 				}
 				sqlParamNumber++;
 			}

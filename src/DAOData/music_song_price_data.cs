@@ -701,7 +701,7 @@ namespace DAOData
                 {
                     // The counter j only advances for strings, so parameter names stay contiguous
                     // even when strings and numbers are mixed.
-                    sql = sql.Replace("{" + i + "}", param.ToString());
+                    sql = sql.Replace("{" + i + "}", param is IFormattable ? ((IFormattable)param).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : param.ToString());
                 }
                 i++;
             }

@@ -677,7 +677,7 @@ namespace DAOData
 			    }
 			    else
 			    {
-				    sql = sql.Replace("{" + i.ToString() + "}", sqlParam.ToString());
+				    sql = sql.Replace("{" + i.ToString() + "}", sqlParam is IFormattable ? ((IFormattable)sqlParam).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : sqlParam.ToString());
 			    }
 			    i++;
 		    }

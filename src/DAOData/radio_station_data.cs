@@ -821,7 +821,7 @@ namespace DAOData {
 					paramCtr++;
 				}
 				else
-					sql = sql.Replace("{" + sqlParamCtr + "}", obj.ToString());
+					sql = sql.Replace("{" + sqlParamCtr + "}", obj is IFormattable ? ((IFormattable)obj).ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString());
 
 				sqlParamCtr++;
 			}
