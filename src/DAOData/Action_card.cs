@@ -932,8 +932,7 @@ namespace DAOData
 		         		while (reader.Read())
 		         		{
 							// Setting Id through the property marks the instance dirty, as do the
-							// other setters below. Constructors that load through Get therefore
-							// start out dirty.
+							// other setters below; the flag is cleared after the loop.
 							Id = (System.Int64)reader[LayerGenPrimaryKey];
 							UnsetNull(DAO.Action_card.Fields.Id);
 							
@@ -1091,6 +1090,7 @@ namespace DAOData
 							}
 							
 		         		}
+						_isDirty = false;
 
 						// The snapshot is taken after all columns are read so it reflects the
 						// loaded row.

@@ -512,9 +512,7 @@ namespace DAOData
 
 						while (rdr.Read()) 
 						{
-							// The setter marks the object dirty. The load constructors never clear
-							// that flag afterwards, so a freshly loaded object is dirty and Save
-							// will write it.
+							// The setter marks the object dirty. The flag is cleared after the loop.
 							this.Id = (long) rdr[LayerGenPrimaryKey];
 							this.UnsetNull(Fields.Id);
 							// A column excluded by the field list is treated as null, the same as
@@ -568,6 +566,7 @@ namespace DAOData
 								}
 							}
 						}
+						this._isDirty = false;
 						// A snapshot is kept only when concurrency is not Ignore. IsDataEqual
 						// depends on it being set by a load or save.
 						if (_concurrency != DAO.Action_card_owned.ConcurrencyOptions.Ignore)

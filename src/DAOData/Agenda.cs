@@ -681,8 +681,7 @@ namespace DAOData
                         while (reader.Read())
                         {
                             // Assigning through the property setters marks the object dirty. The
-                            // constructors that load by id leave _isDirty true after this, so a
-                            // following Save writes the row even when nothing was changed.
+                            // flag is cleared after the loop.
                             Id = (Int64)reader[LayerGenPrimaryKey];
                             UnsetNull(Fields.Id);
                             //id_savegame
@@ -759,6 +758,7 @@ namespace DAOData
                             }
 
                         }
+                        _isDirty = false;
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {

@@ -1120,6 +1120,7 @@ protected void Get(long id, List<Fields> fields)
 								UnsetNull(Fields.Id_cloth);
 							}
 						}
+						_isDirty = false;
 				
 						// The snapshot is taken after all setters have run, so it reflects the
 						// loaded row.

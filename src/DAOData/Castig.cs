@@ -475,6 +475,7 @@ namespace DAOData
 								UnsetNull(Fields.End_date);
 							}
 						}
+						_isDirty = false;
 						// The snapshot is taken after every field is set, so it mirrors the row as
 						// loaded.
 						if (_concurrency != ConcurrencyOptions.Ignore)

@@ -1391,6 +1391,7 @@ namespace DAOData {
 							}
 							#endregion //end standard
 						}
+						_isDirty = false;
 						// The snapshot is taken after all fields are set, so it reflects exactly
 						// what was read.
 						if(_concurrency != DAO.Channel.ConcurrencyOptions.Ignore)

@@ -729,6 +729,7 @@ namespace DAOData
                                 this.UnsetNull(DAO.Channel_stats.Fields.Money);
                             }
                         }
+                        this._isDirty = false;
                         if (this._concurrency != DAO.Channel_stats.ConcurrencyOptions.Ignore)
                             this._concurrencyArray = this.GetSerializedObject(this);
                     }

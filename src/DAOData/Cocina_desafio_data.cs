@@ -750,8 +750,7 @@ namespace DAOData
                         while (reader.Read())
                         {
                             // Going through the setter marks the record dirty even on a fresh
-                            // load; the constructors calling Get do not clear it, so a Save
-                            // straight after such a load still writes.
+                            // load; the flag is cleared after the loop.
                             Id = (long)reader[LayerGenPrimaryKey];
                             UnsetNull(Fields.Id);
                             // A column missing from the SELECT and a column holding NULL are
@@ -844,6 +843,7 @@ namespace DAOData
                                 UnsetNull(Fields.Puntuacion_a_superar);
                             }
                         }
+                        _isDirty = false;
                         // The snapshot is taken after every field is set, so it reflects the row
                         // as read.
                         if (_concurrency != ConcurrencyOptions.Ignore)

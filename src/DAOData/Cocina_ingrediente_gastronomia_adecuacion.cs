@@ -448,7 +448,7 @@ namespace DAOData
                             while (reader.Read())
                             {
                                 // This goes through the property setter, so loading marks the
-                                // object dirty. Nothing in Get clears the flag again.
+                                // object dirty. Get clears the flag after the loop.
                                 Id = (long)reader[LayerGenPrimaryKey];
                                 UnsetNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields.Id);
 
@@ -479,6 +479,7 @@ namespace DAOData
                                 }
 
                             }
+                            _isDirty = false;
                             // The snapshot is taken after all fields are assigned, so it reflects
                             // the loaded values.
                             if (_concurrency != DAO.Cocina_ingrediente_gastronomia_adecuacion.ConcurrencyOptions.Ignore)

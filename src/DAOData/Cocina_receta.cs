@@ -836,9 +836,8 @@ public abstract class Cocina_receta
 					{
 						while (reader.Read())
 						{
-							// Setting the properties marks the instance dirty; constructors that
-							// load by id do not clear it, so Save after such a load writes even
-							// without edits.
+							// Setting the properties marks the instance dirty; the flag is cleared
+							// after the loop.
 							this.Id = (long) reader["id"];				
 							UnsetNull(Fields.Id);
 							// Columns left out of a partial select are treated as null, same as a
@@ -1018,6 +1017,7 @@ public abstract class Cocina_receta
 							}
 		  		
 						}
+						_isDirty = false;
 
 						// The snapshot is taken after all fields are set, so it reflects the row
 						// as loaded.

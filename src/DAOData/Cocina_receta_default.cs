@@ -208,7 +208,7 @@ namespace DAOData
 
 		/// <summary>
 		/// Loads the full row for id and throws when it does not exist. Loading through the setters
-		/// marks the object dirty.
+		/// marks the object dirty; Get then clears the flag.
 		/// </summary>
 		protected Cocina_receta_default(long id) 
 		{
@@ -1577,6 +1577,7 @@ namespace DAOData
 							if(HasField("launch_date", reader) && !reader.IsDBNull(reader.GetOrdinal("launch_date"))) {Launch_date = System.Convert.ToSingle(reader["launch_date"]);UnsetNull(Fields.Launch_date);}else{SetNull(Fields.Launch_date);}
 							if(HasField("retire_date", reader) && !reader.IsDBNull(reader.GetOrdinal("retire_date"))) {Retire_date = System.Convert.ToSingle(reader["retire_date"]);UnsetNull(Fields.Retire_date);}else{SetNull(Fields.Retire_date);}
 						}
+						_isDirty = false;
 						// The snapshot is taken after every field is set, so it matches the row as
 						// read.
 						if(_concurrency != ConcurrencyOptions.Ignore)

@@ -413,6 +413,7 @@ namespace DAOData
                                 UnsetNull(Fields.Purchase_state);
                             }
                         }
+                        _isDirty = false;
                         if(_concurrency != ConcurrencyOptions.Ignore)
                         {
                             _concurrencyArray = GetSerializedObject(this);

@@ -356,6 +356,7 @@ namespace DAOData {
                 UnsetNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion);
               }
             }
+            _isDirty = false;
             
             // The snapshot is taken after all fields are set, so it reflects the row exactly as
             // read.

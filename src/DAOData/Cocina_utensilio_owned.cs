@@ -607,6 +607,7 @@ namespace DAOData
 								UnsetNull(Fields.Id_group);
 							}
 						}
+						_isDirty = false;
 						// The snapshot is taken after all fields are assigned, so it reflects the
 						// row as read.
 						if (_concurrency != ConcurrencyOptions.Ignore)
