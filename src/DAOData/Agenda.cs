@@ -1114,8 +1114,8 @@ namespace DAOData
             // id, id_savegame, day, literal, type, extra_data, appear_day, notificado. The long
             // fields take 8 bytes each and the float takes 4. Strings carry BinaryWriter's length
             // prefix, so "ab" followed by "c" never matches "a" followed by "bc". A null string
-            // adds no bytes. Example: with literal "hi" and a null extra_data, the layout is 5
-            // longs × 8 = 40, plus day 4, plus literal 1 + 2 = 3, plus extra_data 0, for 47 bytes.
+            // adds 1 byte. Example: with literal "hi" and a null extra_data, the layout is 5
+            // longs × 8 = 40, plus day 4, plus literal 1 + 2 = 3, plus extra_data 1, for 48 bytes.
             // Changing this order, or the field list, changes every snapshot, so both sides of the
             // comparison must come from this method.
             byte[] ret = ObjectToByteArray(cls.Id); ;
@@ -1167,14 +1167,14 @@ namespace DAOData
         /// <summary>
         /// The argument arrives boxed, so "is long" and "is float" match only those exact types.
         /// Any other value, an int included, falls through to its ToString() form and is written as
-        /// a length-prefixed string. A null gives an empty array, so a null string and an empty
-        /// string serialize differently: 0 bytes against 1 byte.
+        /// a length-prefixed string. A null is written as the empty string that Save stores for
+        /// it, so a null string and an empty string both give 1 byte.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)
         {
             if (obj == null)
             {
-                return new byte[0];
+                obj = string.Empty;
             }
 
             using (MemoryStream ms = new MemoryStream())

@@ -1740,7 +1740,7 @@ namespace DAOData {
 		/// </summary>
 		private byte[] GetSerializedObject(Channel cls) {
 			byte[] val1 = ObjectToByteArray(cls.Id);
-			byte[] val2 = ObjectToByteArray(cls.Name);
+			byte[] val2 = ObjectToByteArray(cls.Name ?? string.Empty);
 			byte[] val3 = ObjectToByteArray(cls.Type);
 			byte[] val4 = ObjectToByteArray(cls.Views);
 			byte[] val5 = ObjectToByteArray(cls.Subscribers);

@@ -2347,11 +2347,11 @@ namespace DAOData
       /// </summary>
       private byte[] ObjectToByteArray(Object obj)
       {
-         // A null string yields an empty array. An empty string still yields the one-byte length
-         // prefix, so the two are told apart when lengths are compared.
+         // A null string is written as the empty string that Save stores, so both yield the
+         // one-byte length prefix.
          if(obj == null)
          {
-            return new byte[0];
+            obj = string.Empty;
          }
          using (var ms = new MemoryStream())
          using (var writer = new BinaryWriter(ms))

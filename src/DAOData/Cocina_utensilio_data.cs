@@ -1659,10 +1659,9 @@ namespace DAOData
 			//Don't serialize empty object to byte array as it will throw an exception
 			if (obj == null)
 			{
-				// A null Name or Image gives zero bytes. A null string and an empty string
-				// therefore serialize differently: the empty string still writes a one-byte length
-				// prefix.
-				return new byte[0];
+				// A null Name or Image is written as the empty string that Save stores, so both
+				// write the one-byte length prefix.
+				obj = string.Empty;
 			}
 			using (MemoryStream ms = new MemoryStream())
 			{
