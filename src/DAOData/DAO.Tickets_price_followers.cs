@@ -111,9 +111,8 @@ namespace DAOData
 			_internalNameDictionary.Add(Fields.Price, LayerGenFieldNames.Split(',')[2].Trim('[',']'));
 			_internalNameDictionary.Add(Fields.Percentage_sold, LayerGenFieldNames.Split(',')[1].Trim('[',']'));
 			
-            // Get runs through the property setters, which mark the object dirty, and this
-            // constructor never clears that flag, so a later Save writes the row back even when
-            // nothing was changed.
+            // Get runs through the property setters, which mark the object dirty, and then
+            // clears that flag, so a later Save writes nothing when nothing was changed.
             Get(id, fields);
             _oldPrimaryKeyValue = _id;
         }
@@ -535,6 +534,7 @@ namespace DAOData
                                 UnsetNull(Fields.Percentage_sold);
                             }
                         }
+                        _isDirty = false;
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
 						{

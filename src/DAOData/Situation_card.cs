@@ -518,6 +518,7 @@ namespace DAOData{
 								SetNull(DAO.Situation_card.Fields.Emotion_bad);
 							}
 						}
+						_isDirty = false;
 
 						if(_concurrency != DAO.Situation_card.ConcurrencyOptions.Ignore){
 							_concurrencyArray = GetSerializedObject(this);

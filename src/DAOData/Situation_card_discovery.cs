@@ -323,6 +323,7 @@ namespace DAOData
 							Id_situation = (System.Int64)dr[LayerGenPrimaryKey];
                             UnsetNull(Fields.Id_situation);
 						}
+						_isDirty = false;
 
 						// Taken after reading so the snapshot reflects the row as it stood in the
 						// database at load time.

@@ -468,8 +468,8 @@ namespace DAOData
                     }
                     while(reader.Read())
                     {
-                // The property setters mark the object dirty while loading. Constructors that call
-                // Get do not clear that flag afterwards.
+                // The property setters mark the object dirty while loading. Get clears that flag
+                // after the loop.
                 Id = (long) reader[LayerGenPrimaryKey];
                 UnsetNull(DAO.Social_network.Fields.Id);
                 if (!HasField("id_savegame", reader) || reader.IsDBNull( reader.GetOrdinal("id_savegame") ))
@@ -520,6 +520,7 @@ namespace DAOData
                     UnsetNull(DAO.Social_network.Fields.Date);
                 }
                     }
+                    _isDirty = false;
 
                     // Grab concurrency columns if we have not ignored concurrency
                     if (_concurrency != DAO.Social_network.ConcurrencyOptions.Ignore)

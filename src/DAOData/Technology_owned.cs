@@ -943,6 +943,7 @@ public abstract class Technology_owned
 						}
                             
 					}
+					_isDirty = false;
 
                     // The snapshot is taken after every field is assigned. Taken earlier, it would
                     // hold partly loaded values.

@@ -1952,6 +1952,7 @@ namespace DAOData {
 							}
 
 						}
+						_isDirty = false;
 
 						// The snapshot is taken only after every field is set, so later change
 						// checks compare against the state exactly as it was loaded. With

@@ -373,9 +373,8 @@ namespace DAOData
                             throw new DAO.RowNotFoundException("video_adecuantion_hint: Could not find row with id of " + id);
 
                         while (reader.Read()) {
-                            // Assigning through the setters marks the object dirty, so each
-                            // constructor that calls Get resets _isDirty afterwards or sets it
-                            // first.
+                            // Assigning through the setters marks the object dirty, so Get
+                            // resets _isDirty after the loop.
                             Id = (long)reader[LayerGenPrimaryKey];
                             UnsetNull(DAO.Video_adecuantion_hint.Fields.Id);
 
@@ -402,6 +401,7 @@ namespace DAOData
                                 UnsetNull(DAO.Video_adecuantion_hint.Fields.Id_channel);
                             }
                         }
+                        _isDirty = false;
 
                         // The snapshot is taken only after every field is assigned, so it matches
                         // the row as loaded.

@@ -540,6 +540,7 @@ public abstract class Video_editor_effects
 
 
 					}
+					this._isDirty = false;
 					if (_concurrency != ConcurrencyOptions.Ignore)
 					{
 						_concurrencyArray = GetSerializedObject(this);

@@ -340,6 +340,7 @@ namespace DAOData
 								UnsetNull(DAO.Video_instrument_tactic.Fields.Recording_order);
 							}
 						}	
+						_isDirty = false;
 						
 						// The snapshot is taken after reading all rows. A primary-key lookup
 						// should return at most one row.

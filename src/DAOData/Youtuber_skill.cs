@@ -535,6 +535,7 @@ namespace DAOData
                                 this.SetNull(DAO.Youtuber_skill.Fields.Skill_cap);
                             }
                         }
+                        this._isDirty = false;
 
                         // The snapshot is refreshed after every load, so a later concurrency check
                         // compares against what was last read.

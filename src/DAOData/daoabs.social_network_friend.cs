@@ -481,6 +481,7 @@ namespace DAOData
 								UnsetNull(DAO.Social_network_friend.Fields.Id_savegame);
 							}
 					    }
+					    _isDirty = false;
 					    
 					    // The snapshot is taken after all fields are read, so it reflects the row
 					    // as stored.

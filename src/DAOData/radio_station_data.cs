@@ -569,6 +569,7 @@ namespace DAOData {
 								UnsetNull(Fields.Limit_songs);
 							}
 						}
+						_isDirty = false;
 
 						// Set the concurrency object
 						if (_concurrency != ConcurrencyOptions.Ignore)
