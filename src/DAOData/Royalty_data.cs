@@ -825,7 +825,7 @@ namespace DAOData
     {
       byte[] Id = ObjectToByteArray(cls.Id);
       byte[] Id_icon = ObjectToByteArray(cls.Id_icon);
-      byte[] Name = ObjectToByteArray(cls.Name);
+      byte[] Name = ObjectToByteArray(cls.Name ?? string.Empty);
       byte[] Price = ObjectToByteArray(cls.Price);
       byte[] Views = ObjectToByteArray(cls.Views);
 

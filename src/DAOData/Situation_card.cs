@@ -730,7 +730,7 @@ namespace DAOData{
 		private byte[] GetSerializedObject(Situation_card cls){
 			byte[] idBytes = ObjectToByteArray(cls.Id); 
 			byte[] video_typeBytes = ObjectToByteArray(cls.Video_type); 
-			byte[] titleBytes = ObjectToByteArray(cls.Title); 
+			byte[] titleBytes = ObjectToByteArray(cls.Title ?? string.Empty); 
 			byte[] sectionBytes = ObjectToByteArray(cls.Section); 
 			byte[] channelBytes = ObjectToByteArray(cls.Channel); 
 			byte[] channel_type_filterBytes = ObjectToByteArray(cls.Channel_type_filter); 

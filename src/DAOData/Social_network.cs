@@ -907,9 +907,9 @@ namespace DAOData
     {
         if(obj == null)
         {
-            // A null string gives zero bytes, while an empty string gives a 4-byte zero length. So
-            // null and "" compare as different.
-            return new byte[0];
+            // A null string gives the same 4-byte zero length as an empty string, which is what
+            // Save stores for it. So null and "" compare as equal.
+            return new byte[4];
         }
         else
         {

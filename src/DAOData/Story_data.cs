@@ -1312,14 +1312,14 @@ namespace DAOData
         }
 	    
         /// <summary>
-        /// A null string becomes zero bytes, while an empty string becomes one length-prefix byte,
-        /// so null and "" serialize differently. Int64 and float values are written as 8 and 4 raw
+        /// A null string is written as "", one length-prefix byte, as Save stores it, so null and
+        /// "" serialize alike. Int64 and float values are written as 8 and 4 raw
         /// bytes; anything else is written as a length-prefixed string.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)
         {
             if (obj == null)
-                return new byte[0];
+                obj = String.Empty;
             
             using (var ms = new MemoryStream())
             {

@@ -993,7 +993,7 @@ namespace DAOData
 		/// The fields are concatenated in a fixed order with no separators, so two snapshots are
 		/// equal only if every field is equal. Each long takes 8 bytes; each string takes a length
 		/// prefix plus its UTF-8 bytes, so "abc" takes 4 bytes. With both strings null, the
-		/// snapshot is 6 * 8 = 48 bytes.
+		/// snapshot is 6 * 8 + 2 = 50 bytes.
 		/// </summary>
 		private byte[] GetSerializedObject(Talent_tree cls)
 		{
@@ -1052,10 +1052,10 @@ namespace DAOData
 
 		private byte[] ObjectToByteArray(Object obj)
 		{
-			// Null becomes zero bytes, while an empty string becomes a one-byte length prefix, so
-			// null and "" give different snapshots.
+			// Null is written as an empty string, a one-byte length prefix, as Save stores it, so
+			// null and "" give the same snapshot.
 			if(obj == null)
-				return new byte[0];
+				obj = string.Empty;
 			
 			using (var ms = new MemoryStream())
 			using (var bw = new BinaryWriter(ms, Encoding.UTF8))

@@ -1677,7 +1677,7 @@ namespace DAOData
         /// <summary>
         /// Packs every field, in a fixed order, into one byte array that serves as a fingerprint of
         /// the row. A long takes 8 bytes and a float takes 4. Image_path becomes the UTF-8 bytes of
-        /// "s:" plus the text, or nothing when it is null. Null flags are not part of the
+        /// "s:" plus the text, or just "s:" when it is null. Null flags are not part of the
         /// fingerprint, so a field that is null and a field that holds 0 give the same bytes.
         /// </summary>
         private byte[] GetSerializedObject(Technology_item cls)
@@ -1694,7 +1694,7 @@ namespace DAOData
             byte[] modelArray = ObjectToByteArray(cls.Model);
             byte[] num_houseArray = ObjectToByteArray(cls.Num_house);
             byte[] model_levelArray = ObjectToByteArray(cls.Model_level);
-            byte[] image_pathArray = ObjectToByteArray(cls.Image_path);
+            byte[] image_pathArray = ObjectToByteArray(cls.Image_path ?? string.Empty);
             byte[] life_timeArray = ObjectToByteArray(cls.Life_time);
             byte[] special_feature_1Array = ObjectToByteArray(cls.Special_feature_1);
             byte[] special_feature_2Array = ObjectToByteArray(cls.Special_feature_2);

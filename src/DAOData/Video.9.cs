@@ -30,9 +30,9 @@ namespace DAOData
 
 		private byte[] ObjectToByteArray(object obj)
 		{
-			// A null object yields an empty array instead of throwing.
+			// A null object is serialized as "", the value Save stores for a null string.
 			if (obj == null)
-				return new byte[0];
+				obj = string.Empty;
 
 			var bf = new BinaryFormatter();
 

@@ -1411,7 +1411,7 @@ namespace DAOData
         /// Builds the concurrency snapshot by concatenating every column in a fixed order: Id,
         /// Comment, Param1, Param2, Param3, Id_user, Id_savegame, Id_video, Karma, Is_interest,
         /// Extra_info. Each long takes 8 bytes. Each string takes a length prefix plus its UTF-8
-        /// bytes, and a null string takes no bytes at all. For example, Id 5 with Comment "hi"
+        /// bytes, and a null string takes one byte, as "". For example, Id 5 with Comment "hi"
         /// starts with 8 bytes for the id, then 1 prefix byte and 2 text bytes. Both the stored
         /// snapshot and the fresh copy are built here, so changing the order or encoding here
         /// changes both sides together.
@@ -1473,15 +1473,14 @@ namespace DAOData
 
         /// <summary>
         /// Writes a long as its 8 raw bytes through BinaryWriter. Any other object is written as
-        /// its ToString text, with BinaryWriter's length prefix. A null object yields an empty
-        /// array. Because an empty string still writes one zero prefix byte, null and "" give
-        /// different snapshots.
+        /// its ToString text, with BinaryWriter's length prefix. A null object is written as "",
+        /// the value Save stores for it, so null and "" give the same snapshot.
         /// </summary>
         private byte[] ObjectToByteArray(object obj)
         {
             if (obj == null)
             {
-                return new byte[0];
+                obj = string.Empty;
             }
             using (MemoryStream memoryStream = new MemoryStream())
             {

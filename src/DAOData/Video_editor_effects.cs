@@ -813,7 +813,7 @@ public abstract class Video_editor_effects
 	private byte[] GetSerializedObject(Video_editor_effects cls) { 
 
 		byte[] id = ObjectToByteArray(cls.Id);
-		byte[] name = ObjectToByteArray(cls.Name);
+		byte[] name = ObjectToByteArray(cls.Name ?? string.Empty);
 		byte[] software_version = ObjectToByteArray(cls.Software_version);
 		byte[] render_points = ObjectToByteArray(cls.Render_points);
 		byte[] skill = ObjectToByteArray(cls.Skill);

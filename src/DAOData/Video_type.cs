@@ -1021,14 +1021,14 @@ namespace DAOData
         }
 
         /// <summary>
-        /// The 4-byte length prefix keeps a null name, which gives 0 bytes, apart from an empty
-        /// name, which gives 4 zero bytes. It also keeps the boundaries between fields unambiguous.
+        /// A null name gives the same 4 zero bytes as an empty name, which Save stores for it.
+        /// The 4-byte length prefix keeps the boundaries between fields unambiguous.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)
         {
             if (obj == null)
             {
-                return new byte[0];
+                return new byte[4];
             }
             if (obj is Int64)
             {

@@ -924,14 +924,13 @@ namespace DAOData {
 		private byte[] ObjectToByteArray(Object obj)
 		{
 			if (obj == null)
-				return new byte[0];
+				obj = string.Empty;
 			using (var ms = new System.IO.MemoryStream())
 			using (var writer = new System.IO.BinaryWriter(ms))
 			{
 				// Longs are written as 8 bytes and floats as 4 bytes. Strings are written with a
-				// length prefix, so "ab" gives 3 bytes. A null string gives 0 bytes, so a null
-				// name followed by genres "x" packs the same bytes as name "x" followed by null
-				// genres.
+				// length prefix, so "ab" gives 3 bytes. A null string is written as "", the value
+				// Save stores for it.
 				if (obj is long)
 					writer.Write((long) obj);
 				else if (obj is float)
