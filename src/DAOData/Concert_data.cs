@@ -1136,6 +1136,7 @@ namespace DAOData {
     				            UnsetNull(Fields.Score_to_beat);
     				        }
     				    }
+    				    _isDirty = false;
 
     				    // Set concurrency array
     				    if(_concurrency != ConcurrencyOptions.Ignore)

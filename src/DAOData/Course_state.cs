@@ -354,8 +354,7 @@ namespace DAOData
                             throw new DAO.RowNotFoundException("course_state: Could not find row with id of " + id);
                         }
                         // Assignments go through the property setters, which mark the object
-                        // dirty; the load constructors reset that flag afterwards, except the
-                        // id-only ones, which set it before loading.
+                        // dirty; the flag is reset right after the loop.
                         while (reader.Read())
                         {
                             //id
@@ -414,6 +413,7 @@ namespace DAOData
                                 UnsetNull(Fields.Id_youtuber);
                             }
                         }
+                        this._isDirty = false;
 
                         // The snapshot is taken only after every field is read, so it reflects the
                         // whole loaded row.

@@ -888,6 +888,7 @@ namespace DAOData
 								UnsetNull(Fields.Season);
 							}
 						} 
+						_isDirty = false;
 						// Taken once after the read loop, so the snapshot reflects the final field
 						// values.
 						if (_concurrency != ConcurrencyOptions.Ignore) { _concurrencyArray = GetSerializedObject(this); }

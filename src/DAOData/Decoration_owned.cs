@@ -484,6 +484,7 @@ namespace DAOData
 							}
 					   		
 						}					
+						_isDirty = false;
 						
 						if( _concurrency != ConcurrencyOptions.Ignore )
 							_concurrencyArray = GetSerializedObject( this );

@@ -1086,9 +1086,8 @@ namespace DAOData
 						}
 						while (dr.Read())
 						{
-							// Setting through the property marks the object dirty. The
-							// constructors rely on _isDirty having been set false before Get, but
-							// they do not reset it afterwards.
+							// Setting through the property marks the object dirty. The flag is
+							// cleared again right after this loop.
 							Id = (long)dr[LayerGenPrimaryKey];
 							UnsetNull(DAO.Event.Fields.Id);
 							// Columns left out of a partial select are flagged null rather than
@@ -1250,6 +1249,7 @@ namespace DAOData
 
 							}
 						}
+						_isDirty = false;
 						// The snapshot is taken after every field is loaded, so it reflects the
 						// row as read.
 						if(_concurrency != DAO.Event.ConcurrencyOptions.Ignore)

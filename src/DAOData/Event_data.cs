@@ -1826,6 +1826,7 @@ namespace DAOData
 							}
 
 						}
+						_isDirty = false;
 
 						// The snapshot is taken after all properties are set, so it reflects
 						// exactly what was loaded.

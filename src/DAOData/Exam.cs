@@ -921,9 +921,8 @@ namespace DAOData
 
 						while (reader.Read())
 						{
-							// Property setters mark the object dirty while loading. The
-							// constructors do not reset _isDirty after Get, so a freshly loaded
-							// object counts as changed and its first Save writes back.
+							// Property setters mark the object dirty while loading. _isDirty is
+							// reset after the loop, so a freshly loaded object counts as unchanged.
 							this.Id = (long)reader[LayerGenPrimaryKey];
 							UnsetNull(Fields.Id);
 
@@ -1022,6 +1021,7 @@ namespace DAOData
 								UnsetNull(Fields.Mom_appeared_after);
 							}
 						}
+						_isDirty = false;
 
 						// The snapshot is taken only after every field is read, so it reflects the
 						// full loaded state. Under Ignore no snapshot is kept.

@@ -984,6 +984,7 @@ namespace DAOData
                                 UnsetNull(Fields.Season);
                             }
                         }
+                        _isDirty = false;
                         // The snapshot is taken after every field is set, so it reflects the
                         // values as loaded.
                         if (_concurrency != ConcurrencyOptions.Ignore)

@@ -795,6 +795,7 @@ namespace DAOData
 								UnsetNull(Fields.Orders_failed);
 							}
 						}
+						_isDirty = false;
 						// The concurrency snapshot is taken after all fields are set, so it
 						// reflects the loaded row.
 						if (_concurrency != ConcurrencyOptions.Ignore)

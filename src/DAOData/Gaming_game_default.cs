@@ -1231,6 +1231,7 @@ namespace DAOData
 							}
 
 						}
+						_isDirty = false;
 						// The snapshot is taken once, after the row has been read, so the saved
 						// copy matches what was loaded.
 						if (_concurrency != DAO.Gaming_game_default.ConcurrencyOptions.Ignore)

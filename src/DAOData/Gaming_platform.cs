@@ -751,8 +751,7 @@ namespace DAOData
                     }
                     while (reader.Read())
                     {
-                        // Each setter also sets _isDirty, so a record loaded this way is dirty
-                        // unless the caller resets the flag.
+                        // Each setter also sets _isDirty, so the flag is reset after the loop.
                         Id = (long) reader[LayerGenPrimaryKey];
                         UnsetNull(Fields.Id);
                         if (!HasField("anounce_date", reader) || reader.IsDBNull(reader.GetOrdinal("anounce_date")))
@@ -874,6 +873,7 @@ namespace DAOData
                             UnsetNull(Fields.Id_company);
                         }
                     }
+                    _isDirty = false;
                     // The snapshot is taken after all fields are assigned, so it reflects the
                     // loaded row.
                     if (_concurrency != ConcurrencyOptions.Ignore)

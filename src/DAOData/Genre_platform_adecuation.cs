@@ -461,6 +461,7 @@ public abstract class Genre_platform_adecuation
 
 
           }
+          _isDirty = false;
 
           // The snapshot reflects only the columns that were selected. When a field was not
           // selected, its value is taken from whatever the object held before.

@@ -382,6 +382,7 @@ namespace DAOData {
 							}
 
 						}
+						_isDirty = false;
 
 						// concurrency handling - serialize the array so we can compare in the future when updating the db
 						if (_concurrency != DAO.Instrument_owned.ConcurrencyOptions.Ignore) {
