@@ -877,13 +877,13 @@ namespace DAOData
             // Values go through the properties, so an override in a subclass changes what is
             // compared.
             byte[] arrId = ObjectToByteArray(cls.Id);
-			byte[] arrName = ObjectToByteArray(cls.Name);
+			byte[] arrName = ObjectToByteArray(cls.Name ?? string.Empty);
 			byte[] arrChannel_type = ObjectToByteArray(cls.Channel_type);
 			byte[] arrPopularity = ObjectToByteArray(cls.Popularity);
 			byte[] arrId_npc = ObjectToByteArray(cls.Id_npc);
 			byte[] arrCompany_type = ObjectToByteArray(cls.Company_type);
 			byte[] arrDelivery_delay = ObjectToByteArray(cls.Delivery_delay);
-			byte[] arrId_competency = ObjectToByteArray(cls.Id_competency);
+			byte[] arrId_competency = ObjectToByteArray(cls.Id_competency ?? string.Empty);
 			byte[] retval = new byte[arrId.Length + arrName.Length + arrChannel_type.Length + arrPopularity.Length + arrId_npc.Length + arrCompany_type.Length + arrDelivery_delay.Length + arrId_competency.Length];
 			System.Array.Copy(arrId, 0, retval, 0, arrId.Length);
 			System.Array.Copy(arrName, 0, retval, arrId.Length, arrName.Length);

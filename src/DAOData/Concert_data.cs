@@ -1475,7 +1475,7 @@ namespace DAOData {
         /// Builds a byte snapshot of all fields in a fixed order. Two snapshots are equal only if
         /// every field serialises identically. Longs take 8 bytes, floats take 4, strings are
         /// length-prefixed and null strings are empty. For example, with all strings null the
-        /// snapshot is 9×8 + 3×4 = 84 bytes.
+        /// snapshot is 9×8 + 3×4 + 3 = 87 bytes.
         /// </summary>
         private Byte[] GetSerializedObject(Concert_data cls)
         {
@@ -1546,11 +1546,10 @@ namespace DAOData {
 
         private Byte[] ObjectToByteArray(Object obj)
         {
-            // A null input, which in practice is a null string field, contributes zero bytes. As a
-            // result, null and empty strings produce different bytes, because an empty string
-            // still writes its length prefix.
+            // A null input, which in practice is a null string field, is written as an empty
+            // string, the way Save stores it, so null and empty strings produce the same bytes.
             if (obj == null)
-                return new Byte[0];
+                obj = string.Empty;
 
             using (MemoryStream ms = new MemoryStream())
             {

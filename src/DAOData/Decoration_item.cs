@@ -1264,9 +1264,9 @@ namespace DAOData
 			byte[] reward_motivation = ObjectToByteArray(cls.Reward_motivation);
 			byte[] reward_social = ObjectToByteArray(cls.Reward_social);
 			byte[] num_house = ObjectToByteArray(cls.Num_house);
-			byte[] image_path = ObjectToByteArray(cls.Image_path);
+			byte[] image_path = ObjectToByteArray(cls.Image_path ?? string.Empty);
 			byte[] buy_location = ObjectToByteArray(cls.Buy_location);
-			byte[] prefab = ObjectToByteArray(cls.Prefab);
+			byte[] prefab = ObjectToByteArray(cls.Prefab ?? string.Empty);
 			byte[] season = ObjectToByteArray(cls.Season);
 
 			// The total length is the sum of the parts, so each Array.Copy offset below is the

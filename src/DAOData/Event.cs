@@ -1650,11 +1650,10 @@ namespace DAOData
 
 		private byte[] ObjectToByteArray(Object obj)
 		{
-			// A null string adds zero bytes, while an empty string written by BinaryWriter adds
-			// one length byte. Because of that, null and empty do not compare equal in the
-			// snapshot.
+			// A null string is written as an empty one, one length byte from BinaryWriter, the
+			// way Save stores it. Because of that, null and empty compare equal in the snapshot.
 			if(obj == null)
-				return new byte[]{};
+				obj = String.Empty;
 
 			using (var ms = new MemoryStream())
 			using (var bw = new BinaryWriter(ms))

@@ -1328,7 +1328,7 @@ namespace DAOData
 		private byte[] ObjectToByteArray( object obj )
 		{
 			if( obj == null )
-				return new byte[ 0 ];
+				obj = String.Empty;
 				
 			byte[] data;
 			if ( obj is long )
@@ -1340,7 +1340,7 @@ namespace DAOData
 			
 			// Each field is written as a 4-byte length prefix followed by its bytes, so adjacent
 			// fields cannot run together; a long gives 4+8=12 bytes, a float 4+4=8, and "Harp"
-			// 4+4=8. A null string gives zero bytes with no prefix.
+			// 4+4=8. A null string is written as "", a bare 4-byte zero prefix.
 			byte[] result = new byte[ 4 + data.Length ];
 			Array.Copy( BitConverter.GetBytes( data.Length ), 0, result, 0, 4 );
 			Array.Copy( data, 0, result, 4, data.Length );

@@ -819,7 +819,7 @@ namespace DAOData
 		{
 			
 			byte[] ids = ObjectToByteArray(cls.Id);
-			byte[] names = ObjectToByteArray(cls.Name);
+			byte[] names = ObjectToByteArray(cls.Name ?? string.Empty);
 			byte[] positions = ObjectToByteArray(cls.Position);
 			byte[] genres = ObjectToByteArray(cls.Genre);
 			byte[] channel_types = ObjectToByteArray(cls.Channel_type);
@@ -877,8 +877,8 @@ namespace DAOData
 				return BitConverter.GetBytes((long)obj);
 			} else {
 				// A non-null value that is not a long is written with a leading byte of 1. For
-				// example, "ab" becomes [1, 0x61, 0x62]. A null gives an empty array, so null and
-				// "" produce different snapshots: 0 bytes versus 1 byte.
+				// example, "ab" becomes [1, 0x61, 0x62]. A null gives an empty array, so a null
+				// Name is passed in as "", the value Save stores for it.
 				byte[] text = Encoding.UTF8.GetBytes(obj.ToString());
 				byte[] result = new byte[text.Length + 1];
 				result[0] = 1;
