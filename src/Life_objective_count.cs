@@ -520,6 +520,7 @@ public abstract class Life_objective_count
 					SetNull(Fields.Complete);
 				}
 			}
+			_isDirty = false;
 
 			// Serialize
 			if(_concurrency != ConcurrencyOptions.Ignore)

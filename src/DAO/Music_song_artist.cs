@@ -404,6 +404,7 @@ namespace DAOData
 			Name = (string) dr["name"];
 		UnsetNull(DAO.Music_song_artist.Fields.Name);}
                         }
+						_isDirty = false;
 						// The snapshot is taken after all fields are set, so it matches the values
 						// just loaded.
 						if (_concurrency != DAO.Music_song_artist.ConcurrencyOptions.Ignore)

@@ -520,6 +520,7 @@ public abstract class Life_objective
 					SetNull(Fields.Rewardxp_perc);
 				}
 			}
+			_isDirty = false;
 
 			// Serialize
 			if(_concurrency != ConcurrencyOptions.Ignore)

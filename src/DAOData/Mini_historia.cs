@@ -1444,6 +1444,7 @@ namespace DAOData {
                             }
 
                         }
+                        _isDirty = false;
                         // This is the same snapshot rule as in Fill. It runs once, after the read
                         // loop, so the values of the row that was read are captured.
                         if (_concurrency != ConcurrencyOptions.Ignore) {

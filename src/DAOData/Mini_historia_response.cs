@@ -544,6 +544,7 @@ namespace DAOData
                             }
 
                         }
+                        _isDirty = false;
 
                         // if we are using concurrency, store this object
                         if (_concurrency != ConcurrencyOptions.Ignore)

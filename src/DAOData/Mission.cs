@@ -564,6 +564,7 @@ namespace DAOData
                                 SetNull(DAO.Mission.Fields.Claimed);
                             }
 						}
+						_isDirty = false;
 						// The snapshot is taken once, after all fields are read, so it reflects
 						// the row exactly as loaded.
 						if(_concurrency != DAO.Mission.ConcurrencyOptions.Ignore)

@@ -426,6 +426,7 @@ namespace DAOData {
 								UnsetNull(Fields.Id_royalty);
 							}
 						}
+						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) {
 							_concurrencyArray = GetSerializedObject(this as Music_song_owned);
 						}

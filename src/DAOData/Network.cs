@@ -721,7 +721,7 @@ namespace DAOData
                         } 
                         while (rdr.Read()){
 					// Assigning through the property sets the dirty flag, so the constructors that
-					// load by id clear it only where they set it before the load.
+					// load by id rely on Get clearing it once the row has been read.
 					Id =  (long) rdr[LayerGenPrimaryKey];
                     UnsetNull(Fields.Id);
                     // A column not selected in a partial load is marked null, the same as a
@@ -797,6 +797,7 @@ namespace DAOData
                         SetNull(Fields.Encargos);
                     }
                         }
+                        _isDirty = false;
                         
                         // The snapshot is taken after all fields are read, so it reflects exactly
                         // what was loaded, including default values for unselected columns.

@@ -192,7 +192,7 @@ namespace DAOData
 			};
 
 			// Get() assigns through the property setters, which set _isDirty. The id-based
-			// constructors do not clear it afterwards, so the first Save() still writes the row.
+			// constructors rely on Get to clear it once the row is read.
 			Get(id);
 
 			// Everything has already been written to the database, don't re-write the values to the database in a Save().
@@ -1115,6 +1115,7 @@ namespace DAOData
 									UnsetNull(DAO.Network_user.Fields.Join_date);
 								}
 							}
+							_isDirty = false;
 
 							// The snapshot is taken only after all fields are read, so it reflects
 							// the row exactly as loaded.

@@ -61,7 +61,7 @@ namespace DAOData
             _internalNameDictionary.Add(DAO.Npc_cross_actions.Fields.Available, @"available");
 
             // Loading goes through the property setters, which set _isDirty to true. _isDirty is
-            // not cleared again after Get in this constructor.
+            // cleared again at the end of Get.
             Get(id);
             _oldPrimaryKeyValue = _id;
         }
@@ -508,6 +508,7 @@ namespace DAOData
                             else
                                 SetNull(DAO.Npc_cross_actions.Fields.Available);
                         }
+                        _isDirty = false;
                         
                         if (_concurrency != DAO.Npc_cross_actions.ConcurrencyOptions.Ignore)
                         {

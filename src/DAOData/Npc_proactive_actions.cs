@@ -967,6 +967,7 @@ protected const string LayerGenPrimaryKey = "id";
 							UnsetNull(DAO.Npc_proactive_actions.Fields.Affinity_no);
 						}
 					}
+					_isDirty = false;
 					// The snapshot is taken inside the try, after the reader loop, so a failed
 					// load leaves the old snapshot.
 					if (_concurrency != DAO.Npc_proactive_actions.ConcurrencyOptions.Ignore)

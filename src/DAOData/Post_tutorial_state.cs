@@ -451,6 +451,7 @@ public abstract class Post_tutorial_state
                             UnsetNull(DAO.Post_tutorial_state.Fields.Step);
                         }
                     }
+                    _isDirty = false;
                     if (_concurrency != DAO.Post_tutorial_state.ConcurrencyOptions.Ignore)
                     {
                         _concurrencyArray = GetSerializedObject(this);

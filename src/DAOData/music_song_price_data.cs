@@ -476,6 +476,7 @@ namespace DAOData
                                 UnsetNull(Fields.Max_price);
                             }
                         }
+                        _isDirty = false;
                         // The snapshot is taken after all fields are set, so it records exactly
                         // what the database returned.
                         if (_concurrency != ConcurrencyOptions.Ignore)
