@@ -1971,10 +1971,10 @@ namespace DAOData {
 
 
         private byte[] ObjectToByteArray(object obj) {
-            // A null string becomes zero bytes. An empty string becomes a single length byte of 0,
-            // so the two stay distinguishable.
+            // A null string is written as an empty one, a single length byte of 0, because Save
+            // stores a null string as "".
             if (obj == null) {
-                return new byte[0];
+                obj = string.Empty;
             }
 
             using (var ms = new MemoryStream()) {

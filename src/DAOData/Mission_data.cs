@@ -1384,8 +1384,7 @@ namespace DAOData
             byte[] returnArr = this._concurrencyArray;
             byte[] yArr = GetSerializedObject(y);
             // Any difference in length or in a single byte counts as a change made elsewhere. A
-            // field stored as NULL and read back empty yields no bytes, so it differs from any
-            // non-null value.
+            // field stored as NULL and read back empty yields the bytes of "", as Save stores it.
             if (returnArr.Length != yArr.Length)
             {
                 return false;
@@ -1411,7 +1410,7 @@ namespace DAOData
             // never null.
             if (obj == null)
             {
-                return new byte[0];
+                obj = string.Empty;
             }
 
             using (System.IO.MemoryStream ms = new System.IO.MemoryStream())

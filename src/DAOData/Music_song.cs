@@ -1450,7 +1450,7 @@ namespace DAOData {
 		/// <summary>
 		/// Concatenates the invariant-culture text of every property, ended by ';', in declaration
 		/// order into one byte array. It is only used for equality checks, never decoded. For
-		/// example, Id 42 contributes the three bytes of "42;", and a null Name contributes none.
+		/// example, Id 42 contributes the three bytes of "42;", and a null Name contributes ";".
 		/// </summary>
 		private byte[] GetSerializedObject(Music_song cls) {
 			byte[] id = ObjectToByteArray(cls.Id);
@@ -1527,8 +1527,8 @@ namespace DAOData {
 		/// equal.
 		/// </summary>
 		private byte[] ObjectToByteArray(object obj) {
-			// A null string field serializes to zero bytes, the same as an empty string.
-			if(obj == null) { return new byte[0]; }
+			// A null string field serializes as an empty string, the way Save stores it.
+			if(obj == null) { obj = string.Empty; }
 			System.IFormattable formattable = obj as System.IFormattable;
 			string text = formattable != null ? formattable.ToString(null, System.Globalization.CultureInfo.InvariantCulture) : obj.ToString();
 			return System.Text.Encoding.UTF8.GetBytes(text + ";");

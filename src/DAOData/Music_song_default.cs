@@ -1864,14 +1864,14 @@ namespace DAOData
 
 		/// <summary>
 		/// Encodes a value as a 4-byte length followed by its data. A long gives 4+8=12 bytes, a
-		/// float 4+4=8, and "abc" 4+3=7. A null value gives an empty array, which keeps it distinct
-		/// from an empty string (4 bytes).
+		/// float 4+4=8, and "abc" 4+3=7. A null value is encoded as an empty string (4 bytes), the
+		/// way Save stores it.
 		/// </summary>
 		private byte[] ObjectToByteArray(object obj)
 		{
 			if (obj == null)
 			{
-				return new byte[0];
+				obj = string.Empty;
 			}
 
 			byte[] data;

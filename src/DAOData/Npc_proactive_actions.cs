@@ -1365,10 +1365,10 @@ protected const string LayerGenPrimaryKey = "id";
 		}
 		private byte[] ObjectToByteArray(Object obj)
 		{
-			// Null yields zero bytes while an empty string yields one byte, its zero length
-			// prefix, so the two compare as different.
+			// Null is written as an empty string, one byte for its zero length prefix, the way
+			// Save stores it, so the two compare as equal.
 			if (obj == null)
-				return new byte[0];
+				obj = string.Empty;
 			using (MemoryStream ms = new MemoryStream())
 			{
 				using (BinaryWriter bw = new BinaryWriter(ms))

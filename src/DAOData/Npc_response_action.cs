@@ -946,7 +946,7 @@ namespace DAOData
         /// <summary>
         /// This flattens the fields into one byte array in a fixed order: id, name, then the six
         /// longs. Each long takes 8 bytes. The name takes a 4-byte length followed by its UTF-8
-        /// bytes, and takes 0 bytes when null. Example: Name "ab" gives 8 + (4 + 2) + 6*8 = 62
+        /// bytes, and is encoded as "" when null. Example: Name "ab" gives 8 + (4 + 2) + 6*8 = 62
         /// bytes.
         /// </summary>
         private byte[] GetSerializedObject(Npc_response_action cls)
@@ -996,9 +996,9 @@ namespace DAOData
 
         private byte[] ObjectToByteArray(object obj)
         {
-            // A null name contributes no bytes, while "" contributes a 4-byte zero length. This
-            // keeps null and empty names distinguishable in the snapshot.
-            if (obj == null) return new byte[0];
+            // A null name is encoded as "", a 4-byte zero length, the way Save stores it. This
+            // keeps the snapshot equal to the row read back.
+            if (obj == null) obj = string.Empty;
             var text = obj as string;
             if (text != null)
             {

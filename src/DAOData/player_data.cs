@@ -721,8 +721,8 @@ namespace DAOData
 	    }
 
 		/// <summary>
-		/// Concatenates the id, name and value bytes; a null string adds no bytes, so the layout
-		/// depends on which fields are null.
+		/// Concatenates the id, name and value bytes; a null string adds the bytes of an empty one,
+		/// the way Save stores it.
 		/// </summary>
 		private Byte[] GetSerializedObject(Player_data cls)
 		{
@@ -769,7 +769,7 @@ namespace DAOData
 		{
 			if(obj == null)
 			{
-				return new Byte[0];
+				obj = string.Empty;
 			}
 			
 			if (obj is Int64)
