@@ -809,7 +809,7 @@ namespace DAOData
 
 						if (this._concurrency != ConcurrencyOptions.Ignore)
 						{
-							this._concurrencyArray = GetSerializedObject(this);
+							this._concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_especial(_id));
 						}
 					}
 					
@@ -871,7 +871,7 @@ namespace DAOData
 
 						if (this._concurrency != ConcurrencyOptions.Ignore)
 						{
-							this._concurrencyArray = GetSerializedObject(this);
+							this._concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_especial(_id));
 						}
 					}
 					

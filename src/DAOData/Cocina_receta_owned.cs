@@ -533,7 +533,7 @@ namespace DAOData
                         _isDirty = false;
                         if(_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_owned(_id));
                         }
                     }
                     catch (Exception ex)
@@ -579,7 +579,7 @@ namespace DAOData
                         _isDirty = false;
                         if(_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_owned(_id));
                         }
                     }
                     catch (Exception ex)

@@ -1086,7 +1086,7 @@ namespace DAOData
 						
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_resultado_adecuacion(_id));
 						}
 					}
 					catch(Exception ex)
@@ -1143,7 +1143,7 @@ namespace DAOData
 						
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_resultado_adecuacion(_id));
 						}
 					}
 					catch(Exception ex)

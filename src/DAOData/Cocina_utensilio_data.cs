@@ -1392,7 +1392,7 @@ namespace DAOData
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_data(_id));
 						}
 					}
 					catch (Exception exc)
@@ -1459,8 +1459,8 @@ namespace DAOData
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
 							// Refresh the snapshot so that the next save compares against what
-							// this instance just wrote.
-							_concurrencyArray = GetSerializedObject(this);
+							// the row now holds.
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_data(_id));
 						}
 					}
 					catch (Exception exc)

@@ -469,7 +469,7 @@ namespace DAOData {
             this._isUpdate = true;
             _isDirty = false;
             if (_concurrency != DAO.Cocina_utensilio_gastronomia_adecuacion.ConcurrencyOptions.Ignore) {
-              _concurrencyArray = GetSerializedObject(this);
+              _concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_gastronomia_adecuacion(_id));
             }
           }
           catch (Exception exc) {
@@ -510,7 +510,7 @@ namespace DAOData {
             this._isUpdate = true;
             _isDirty = false;
             if (_concurrency != DAO.Cocina_utensilio_gastronomia_adecuacion.ConcurrencyOptions.Ignore) {
-              _concurrencyArray = GetSerializedObject(this);
+              _concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_gastronomia_adecuacion(_id));
             }
           }
           catch (Exception exc) {

@@ -759,7 +759,7 @@ namespace DAOData
 						// Re-taking the snapshot after the write makes the next concurrency check
 						// compare against what was just stored.
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_owned(_id));
 					}
 					catch (Exception e)
 					{
@@ -807,7 +807,7 @@ namespace DAOData
 						_isUpdate = true;
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_owned(_id));
 					}
 					catch (Exception e)
 					{

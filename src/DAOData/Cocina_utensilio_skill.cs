@@ -638,7 +638,7 @@ namespace DAOData
 						_isDirty = false;
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_skill(_id));
 					}
 					catch(Exception ex)
 					{
@@ -687,7 +687,7 @@ namespace DAOData
 						_isDirty = false;
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_utensilio_skill(_id));
 					}
 					catch(Exception ex)
 					{

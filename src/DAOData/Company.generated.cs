@@ -659,7 +659,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != DAO.Company.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Company(_id));
 						}
 					}
 					catch (Exception exception)
@@ -708,13 +708,13 @@ namespace DAOData
 						cmd.ExecuteNonQuery();
 						// The current Id becomes the key for the next UPDATE, and a fresh snapshot
 						// replaces the old one so the next comparison is against what was just
-						// written.
+						// stored.
 						_oldPrimaryKeyValue = _id;
 						_isUpdate = true;
 						_isDirty = false;
 						if (_concurrency != DAO.Company.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Company(_id));
 						}
 					}
 					catch (Exception exception)

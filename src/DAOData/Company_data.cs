@@ -728,7 +728,7 @@ namespace DAOData
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = this.GetSerializedObject(this);
+                            _concurrencyArray = this.GetSerializedObject(new DAO.Company_data(_id));
                         }
                     }
                     catch (Exception ex)
@@ -783,7 +783,7 @@ namespace DAOData
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = this.GetSerializedObject(this);
+                            _concurrencyArray = this.GetSerializedObject(new DAO.Company_data(_id));
                         }
                     }
                     catch (Exception ex)

@@ -1303,7 +1303,7 @@ namespace DAOData {
 						// Set concurrency array
 						if(_concurrency != ConcurrencyOptions.Ignore)
 						{
-						   _concurrencyArray = GetSerializedObject(this);
+						   _concurrencyArray = GetSerializedObject(new DAO.Concert_data(_id));
 						}
 					} // try
 					catch (Exception e)
@@ -1366,9 +1366,9 @@ namespace DAOData {
 						// Set concurrency array
 						if(_concurrency != ConcurrencyOptions.Ignore)
 						{
-						   // The snapshot is refreshed to the values just written, so the next
+						   // The snapshot is refreshed to the row as stored, so the next
 						   // Save compares against this state.
-						   _concurrencyArray = GetSerializedObject(this);
+						   _concurrencyArray = GetSerializedObject(new DAO.Concert_data(_id));
 						}
 					} // try
 					catch (Exception e)

@@ -1428,7 +1428,7 @@ namespace DAOData
 
 		                if (_concurrency != DAO.Course.ConcurrencyOptions.Ignore)
 		                {
-		                    _concurrencyArray = GetSerializedObject(this);
+		                    _concurrencyArray = GetSerializedObject(new DAO.Course(this._id));
 		                }
 
                     }
@@ -1490,7 +1490,7 @@ namespace DAOData
                         cmd.ExecuteNonQuery();
 						// After a successful write, the stored key, the flags and the snapshot are
 						// all refreshed. The next concurrent check then compares against what this
-						// object just wrote.
+						// object's row now holds.
 						_oldPrimaryKeyValue = this._id;
 
 						_isUpdate = true;
@@ -1498,7 +1498,7 @@ namespace DAOData
 
 		                if (_concurrency != DAO.Course.ConcurrencyOptions.Ignore)
 		                {
-		                    _concurrencyArray = GetSerializedObject(this);
+		                    _concurrencyArray = GetSerializedObject(new DAO.Course(this._id));
 		                }
                     }
                     catch (Exception exc)

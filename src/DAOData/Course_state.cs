@@ -140,7 +140,7 @@ namespace DAOData
                         {
                             // The snapshot is taken after the id is assigned, so a later
                             // concurrency check compares against a row that includes its real id.
-                            this._concurrencyArray = this.GetSerializedObject(this);
+                            this._concurrencyArray = this.GetSerializedObject(new DAO.Course_state(this._id));
                         }
                     }
                     catch(Exception ex)
@@ -198,8 +198,8 @@ namespace DAOData
                         if (_concurrency != DAO.Course_state.ConcurrencyOptions.Ignore)
                         {
                             // The snapshot is refreshed so the next concurrency check compares
-                            // against what was just written.
-                            this._concurrencyArray = this.GetSerializedObject(this);
+                            // against what was just stored.
+                            this._concurrencyArray = this.GetSerializedObject(new DAO.Course_state(this._id));
                         }
                     }
                     catch(Exception ex)

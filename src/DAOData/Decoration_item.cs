@@ -1064,7 +1064,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Decoration_item(_id));
                         }
                     }
                     catch (Exception e)
@@ -1148,7 +1148,7 @@ namespace DAOData
 
 			            if (_concurrency != ConcurrencyOptions.Ignore)
 			            {
-			                _concurrencyArray = GetSerializedObject(this);
+			                _concurrencyArray = GetSerializedObject(new DAO.Decoration_item(_id));
 			            }
 			        }
 			        catch (Exception e)

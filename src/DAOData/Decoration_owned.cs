@@ -634,7 +634,7 @@ namespace DAOData
 						_isUpdate = true;
 						_isDirty = false;
 						if( _concurrency != ConcurrencyOptions.Ignore ) 
-							_concurrencyArray = GetSerializedObject( this );
+							_concurrencyArray = GetSerializedObject(new DAO.Decoration_owned(this._id));
     				}
         		  	catch (Exception e)
                     {
@@ -677,7 +677,7 @@ namespace DAOData
 						
 						// update concurrency array
 						if( _concurrency != ConcurrencyOptions.Ignore ) 
-							_concurrencyArray = GetSerializedObject( this );
+							_concurrencyArray = GetSerializedObject(new DAO.Decoration_owned(this._id));
     				}
         		  	catch (Exception e)
                     {

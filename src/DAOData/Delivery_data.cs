@@ -859,7 +859,7 @@ namespace DAOData
 						_isDirty = false;
 						if(_concurrency != DAO.Delivery_data.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Delivery_data(_id));
 						}
 					}
 					catch (Exception ex)
@@ -911,7 +911,7 @@ namespace DAOData
 						_isDirty = false;
 						if(_concurrency != DAO.Delivery_data.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Delivery_data(_id));
 						}
 					}
 					catch (Exception ex)

@@ -1418,7 +1418,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != DAO.Event.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Event(_id));
 						}
 
 
@@ -1481,7 +1481,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != DAO.Event.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Event(_id));
 						}
 					}
 					catch(Exception ex)

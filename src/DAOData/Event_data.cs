@@ -2006,7 +2006,7 @@ namespace DAOData
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
 							// Save an array of the concurrency fields
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Event_data(_id));
 						}
 					}
 					catch (Exception e)
@@ -2090,7 +2090,7 @@ namespace DAOData
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
 							// Save an array of the concurrency fields
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Event_data(_id));
 						}
 					}
 					catch (Exception e)

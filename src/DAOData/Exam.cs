@@ -1210,7 +1210,7 @@ namespace DAOData
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Exam(_id));
 						}
 					}
 					catch (Exception ex)
@@ -1275,7 +1275,7 @@ namespace DAOData
 						
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Exam(_id));
 						}
 					}
 					catch (Exception ex)
