@@ -1283,10 +1283,10 @@ namespace DAOData
 						_isDirty = false;
 
 						// Takes the snapshot after the insert so a later update compares against
-						// what was just written.
+						// the row as stored.
 						if(_concurrency != DAO.Action_card.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Action_card(_id));
 						}
 					}
 					catch (Exception exc)
@@ -1352,7 +1352,7 @@ namespace DAOData
 
 						if(_concurrency != DAO.Action_card.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Action_card(_id));
 						}
 					}
 					catch (Exception exc)

@@ -700,7 +700,7 @@ namespace DAOData
 						if (_concurrency != DAO.Action_card_owned.ConcurrencyOptions.Ignore)
 						{
 							// track the original values
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Action_card_owned(_id));
 						}
 					}
 					catch (Exception e) {
@@ -748,7 +748,7 @@ namespace DAOData
 						if (_concurrency != DAO.Action_card_owned.ConcurrencyOptions.Ignore)
 						{
 							// track the original values
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Action_card_owned(_id));
 						}
 					}
 					catch (Exception e) {

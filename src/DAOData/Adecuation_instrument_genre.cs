@@ -663,10 +663,10 @@ public abstract class Adecuation_instrument_genre
                         this._isDirty = false;
 
                         // The snapshot is refreshed after a successful write, so a later save
-                        // compares against what this object just wrote.
+                        // compares against the row as stored.
                         if (_concurrency != DAO.Adecuation_instrument_genre.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = this.GetSerializedObject(this);
+                            _concurrencyArray = this.GetSerializedObject(new DAO.Adecuation_instrument_genre(_id));
                         }
                 }
                 catch (Exception ex)
@@ -729,7 +729,7 @@ public abstract class Adecuation_instrument_genre
 
                     if (_concurrency != DAO.Adecuation_instrument_genre.ConcurrencyOptions.Ignore)
                     {
-                        _concurrencyArray = this.GetSerializedObject(this);
+                        _concurrencyArray = this.GetSerializedObject(new DAO.Adecuation_instrument_genre(_id));
                     }
                 }
                 catch (Exception ex)

@@ -926,7 +926,7 @@ namespace DAOData
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Agenda(_id));
                         }
 
                     }
@@ -984,7 +984,7 @@ namespace DAOData
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Agenda(_id));
                         }
 
                     }

@@ -1303,7 +1303,7 @@ protected void Get(long id, List<Fields> fields)
 						// IsDataEqual compares against what was just stored.
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Avatar_piece(_id));
 						}
 
 					}
@@ -1371,7 +1371,7 @@ protected void Get(long id, List<Fields> fields)
 						
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Avatar_piece(_id));
 						}
 					}
 						catch(Exception e)

@@ -629,7 +629,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Castig(_id));
 						}
 					}
 					catch (Exception e)
@@ -682,7 +682,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Castig(_id));
 						}
 					}
 					catch (Exception e)

@@ -1588,7 +1588,7 @@ namespace DAOData {
 						_isUpdate = true;
 						_isDirty = false;
 						if(_concurrency != DAO.Channel.ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Channel(_id));
 					}
 					catch(Exception exc) {
 						// A SQLite "is full" error is handed to the disk-full handler instead of
@@ -1665,7 +1665,7 @@ namespace DAOData {
 						// The snapshot is refreshed after the write so the next Save compares
 						// against what this object just stored.
 						if(_concurrency != DAO.Channel.ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Channel(_id));
 					}
 					catch(Exception exc) {
 						if(exc.Message.Contains("is full"))

@@ -870,7 +870,7 @@ namespace DAOData
                         this._isUpdate = true;
                         this._isDirty = false;
                         if (this._concurrency != DAO.Channel_stats.ConcurrencyOptions.Ignore)
-                            this._concurrencyArray = this.GetSerializedObject(this);
+                            this._concurrencyArray = this.GetSerializedObject(new DAO.Channel_stats(this._id));
                     }
                     catch (Exception e)
                     {
@@ -920,7 +920,7 @@ namespace DAOData
                         this._isUpdate = true;
                         this._isDirty = false;
                         if (this._concurrency != DAO.Channel_stats.ConcurrencyOptions.Ignore)
-                            this._concurrencyArray = this.GetSerializedObject(this);
+                            this._concurrencyArray = this.GetSerializedObject(new DAO.Channel_stats(this._id));
                     }
                     catch (Exception e)
                     {

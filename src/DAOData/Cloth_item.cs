@@ -2029,8 +2029,8 @@ namespace DAOData
                   // includes the generated id.
                   if(_concurrency != DAO.Cloth_item.ConcurrencyOptions.Ignore)
                   {
-                     //Make a copy of all of the current values so we can verify them later
-                     _concurrencyArray = GetSerializedObject(this);
+                     //Make a copy of the row as stored so we can verify it later
+                     _concurrencyArray = GetSerializedObject(new DAO.Cloth_item(_id));
                   }
                }
                catch (Exception ex)
@@ -2142,8 +2142,8 @@ namespace DAOData
                   // next comparison would fail against values this object has just written itself.
                   if(_concurrency != DAO.Cloth_item.ConcurrencyOptions.Ignore)
                   {
-                     //Make a copy of all of the current values so we can verify them later
-                     _concurrencyArray = GetSerializedObject(this);
+                     //Make a copy of the row as stored so we can verify it later
+                     _concurrencyArray = GetSerializedObject(new DAO.Cloth_item(_id));
                   }
                }
                catch (Exception ex)

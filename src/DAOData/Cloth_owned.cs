@@ -548,7 +548,7 @@ string sql="SELECT ";
 						_isDirty = false;
 						if (_concurrency != DAO.Cloth_owned.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cloth_owned(_id));
 						}					
 					}
 					catch (Exception ex)
@@ -593,7 +593,7 @@ string sql="SELECT ";
 						_isDirty = false;
 						if (_concurrency != DAO.Cloth_owned.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cloth_owned(_id));
 						}					
 					}
 					catch (Exception ex)

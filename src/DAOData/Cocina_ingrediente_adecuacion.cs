@@ -676,7 +676,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != DAO.Cocina_ingrediente_adecuacion.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_adecuacion(_id));
                         }
                     }
                     catch (Exception ex)
@@ -740,7 +740,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != DAO.Cocina_ingrediente_adecuacion.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_adecuacion(_id));
 						}
 					}
 					catch (Exception ex)

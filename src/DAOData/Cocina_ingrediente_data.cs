@@ -1212,7 +1212,7 @@ namespace DAOData
 						// A fresh snapshot after a write lets the next Save compare against what
 						// was just stored.
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							this._concurrencyArray = GetSerializedObject(this);
+							this._concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_data(_id));
 					}
 					catch (Exception ex)
 					{
@@ -1281,7 +1281,7 @@ namespace DAOData
 						_isDirty = false;
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							this._concurrencyArray = GetSerializedObject(this);
+							this._concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_data(_id));
 					}
 					catch (Exception ex)
 					{

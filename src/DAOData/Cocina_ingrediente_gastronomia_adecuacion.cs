@@ -614,7 +614,7 @@ namespace DAOData
                         _isUpdate = true;
                         _isDirty = false;
                         if (_concurrency != DAO.Cocina_ingrediente_gastronomia_adecuacion.ConcurrencyOptions.Ignore)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_gastronomia_adecuacion(_id));
                     }
                     catch (Exception exp)
                     {
@@ -670,7 +670,7 @@ namespace DAOData
                         _isDirty = false;
 
                         if (_concurrency != DAO.Cocina_ingrediente_gastronomia_adecuacion.ConcurrencyOptions.Ignore)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_gastronomia_adecuacion(_id));
                     }
                     catch (Exception exp)
                     {

@@ -342,7 +342,7 @@ namespace DAOData
                         // The snapshot is taken only after the id is known, so a later Save
                         // compares the full row, including its key.
                         if (_concurrency != ConcurrencyOptions.Ignore)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_owned(_id));
                     }
                     catch (Exception ex)
                     {
@@ -394,7 +394,7 @@ namespace DAOData
                         _isDirty = false;
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_owned(_id));
                     }
 					catch (Exception ex)
                     {

@@ -497,7 +497,7 @@ namespace DAOData
 						
 					if(_concurrency != ConcurrencyOptions.Ignore)
 					{
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_tienda(_id));
 					}
 				}
 				catch(Exception ex)
@@ -550,7 +550,7 @@ namespace DAOData
 
 					if(_concurrency != ConcurrencyOptions.Ignore)
 					{
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Cocina_ingrediente_tienda(_id));
 					}
 				}
 				catch(Exception ex)

@@ -721,7 +721,7 @@ namespace DAOData
                         _isDirty = false;
                         if(_concurrency != DAO.Cocina_minijuego_tema_alimento.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_minijuego_tema_alimento(_id));
                         }
                     }
                     catch(Exception ex)
@@ -777,7 +777,7 @@ namespace DAOData
                         _isDirty = false;
                         if(_concurrency != DAO.Cocina_minijuego_tema_alimento.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Cocina_minijuego_tema_alimento(_id));
                         }
                     }
                     catch(Exception ex)

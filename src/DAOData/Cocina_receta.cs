@@ -1195,7 +1195,7 @@ public abstract class Cocina_receta
 					
 					if (_concurrency != ConcurrencyOptions.Ignore)
 					{
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Cocina_receta(_id));
 					}
 				}
 				catch(Exception e)
@@ -1262,7 +1262,7 @@ public abstract class Cocina_receta
 					
 					if (_concurrency != ConcurrencyOptions.Ignore)
 					{
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Cocina_receta(_id));
 					}
 				}
 				catch (Exception e)

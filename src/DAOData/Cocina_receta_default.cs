@@ -1755,8 +1755,8 @@ namespace DAOData
 						if(_concurrency != ConcurrencyOptions.Ignore)
 						{
 							// The snapshot is refreshed after the insert so the first later update
-							// compares against the values just written.
-							_concurrencyArray = GetSerializedObject(this);
+							// compares against the row as stored.
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_default(_id));
 						}
 					}
 					catch(Exception x)
@@ -1839,7 +1839,7 @@ namespace DAOData
 						{
 							// The snapshot is re-taken after the write so the next check compares
 							// against what this save stored.
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Cocina_receta_default(_id));
 						}
 					}
 					catch(Exception x)
