@@ -1121,7 +1121,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Food_data(_id));
                         }
                     }
                     catch (System.Exception exc)
@@ -1205,7 +1205,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Food_data(_id));
                         }
                     }
                     catch (System.Exception exc)

@@ -729,7 +729,7 @@ namespace DAOData
                         // run this if concurrency is turned on
                         if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Food_owned(_id));
 						}
                     }
                     catch (Exception ex)
@@ -785,9 +785,9 @@ namespace DAOData
                         // run this if concurrency is turned on
                         if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							// The snapshot is refreshed from the values just written, so the next
-							// Save compares against them.
-							_concurrencyArray = GetSerializedObject(this);
+							// The snapshot is refreshed from the row as stored, so the next
+							// Save compares against it.
+							_concurrencyArray = GetSerializedObject(new DAO.Food_owned(_id));
 						}
                     }
                     catch (Exception ex)

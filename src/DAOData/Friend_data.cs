@@ -955,7 +955,7 @@ namespace DAOData
 						_isDirty = false;
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Friend_data(_id));
 					}
 					catch (Exception e)
 					{
@@ -1010,7 +1010,7 @@ namespace DAOData
 						_isDirty = false;
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Friend_data(_id));
 					}
 					catch (Exception e)
 					{

@@ -1557,10 +1557,10 @@ namespace DAOData
 						
 
 						// The snapshot is refreshed after the insert, so a later update compares
-						// against the values just written.
+						// against the row as stored.
 						if (_concurrency != DAO.Gaming_game_default.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Gaming_game_default(_id));
 						}
 					}
 					catch (System.Exception ex)
@@ -1771,9 +1771,9 @@ namespace DAOData
 
 						if (_concurrency != DAO.Gaming_game_default.ConcurrencyOptions.Ignore)
 						{
-							// The snapshot is refreshed to the values just written. Without this,
+							// The snapshot is refreshed to the row as stored. Without this,
 							// the next save would see its own earlier write as an outside change.
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Gaming_game_default(_id));
 						}
 					}
 					catch (System.Exception ex)

@@ -500,7 +500,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != DAO.Gaming_game_owned.ConcurrencyOptions.Ignore) 
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Gaming_game_owned(_id));
                         }
                     }
                     catch (Exception ex)
@@ -552,7 +552,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != DAO.Gaming_game_owned.ConcurrencyOptions.Ignore) 
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Gaming_game_owned(_id));
                         }
                     }
                     catch (Exception ex)

@@ -788,7 +788,7 @@ namespace DAOData
 						_isUpdate = true;
 						_isDirty = false;
 						if(_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Gaming_genre(_id));
 					} 
 					catch(System.Exception ex) 
 					{ 
@@ -841,7 +841,7 @@ namespace DAOData
 						_isUpdate = true;
 						_isDirty = false;
 						if(_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Gaming_genre(_id));
 					} catch(System.Exception ex) { 
                         if(ex.Message.Contains("is full"))
                         {

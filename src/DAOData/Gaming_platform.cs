@@ -1028,7 +1028,7 @@ namespace DAOData
             // against.
             if (_concurrency != ConcurrencyOptions.Ignore)
             {
-              _concurrencyArray = GetSerializedObject(this);
+              _concurrencyArray = GetSerializedObject(new DAO.Gaming_platform(_id));
             }
           }
           catch (Exception err)
@@ -1086,7 +1086,7 @@ namespace DAOData
             _isDirty = false;
             if (_concurrency != ConcurrencyOptions.Ignore)
             {
-              _concurrencyArray = GetSerializedObject(this);
+              _concurrencyArray = GetSerializedObject(new DAO.Gaming_platform(_id));
             }
           }
           catch (Exception err)

@@ -306,9 +306,9 @@ namespace DAOData
 							_isUpdate = true;
 							_isDirty = false;
 							// The snapshot is refreshed after each successful write. The next
-							// concurrency check compares against what this object last wrote.
+							// concurrency check compares against the row as stored.
 							if( _concurrency != ConcurrencyOptions.Ignore )
-								_concurrencyArray = GetSerializedObject( this );
+								_concurrencyArray = GetSerializedObject( new DAO.Gaming_platforms_owned(_id) );
 						}
 						catch(Exception e)
 						{
@@ -351,7 +351,7 @@ namespace DAOData
 							_isUpdate = true;
 							_isDirty = false;
 							if( _concurrency != ConcurrencyOptions.Ignore )
-								_concurrencyArray = GetSerializedObject( this );
+								_concurrencyArray = GetSerializedObject( new DAO.Gaming_platforms_owned(_id) );
 						}
 						catch(Exception e)
 						{

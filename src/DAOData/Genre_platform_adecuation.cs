@@ -588,7 +588,7 @@ public abstract class Genre_platform_adecuation
           _isDirty = false;
             if (_concurrency != DAO.Genre_platform_adecuation.ConcurrencyOptions.Ignore)
             {
-              _concurrencyArray = GetSerializedObject(this);
+              _concurrencyArray = GetSerializedObject(new DAO.Genre_platform_adecuation(_id));
             }
         }
       }
@@ -625,7 +625,7 @@ public abstract class Genre_platform_adecuation
             {
               // Re-snapshots after the write, so the next check compares against what was just
               // saved.
-              _concurrencyArray = GetSerializedObject(this);
+              _concurrencyArray = GetSerializedObject(new DAO.Genre_platform_adecuation(_id));
             }
         }
       }

@@ -1073,7 +1073,7 @@ namespace DAOData
 						_isDirty = false;
 						
 						if ( _concurrency != ConcurrencyOptions.Ignore )
-							_concurrencyArray = GetSerializedObject( this );
+							_concurrencyArray = GetSerializedObject( new DAO.Instrument_data(_id) );
 					}
 					catch(Exception ex)
 					{
@@ -1132,10 +1132,10 @@ namespace DAOData
 						_isUpdate = true;
 						_isDirty = false;
 						
-						// The snapshot is retaken so the next save compares against what was just
-						// written, not the original load.
+						// The snapshot is retaken so the next save compares against the row as stored,
+						// not the original load.
 						if ( _concurrency != ConcurrencyOptions.Ignore )
-							_concurrencyArray = GetSerializedObject( this );
+							_concurrencyArray = GetSerializedObject( new DAO.Instrument_data(_id) );
 					}
 					catch(Exception ex)
 					{

@@ -496,7 +496,7 @@ namespace DAOData {
 
 						// concurrency handling - update serialized object
 						if (_concurrency != DAO.Instrument_owned.ConcurrencyOptions.Ignore) {
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Instrument_owned(_id));
 						}
 					}
 					catch (Exception ex) {
@@ -540,7 +540,7 @@ namespace DAOData {
 
 						// concurrency handling - update serialized object
 						if (_concurrency != DAO.Instrument_owned.ConcurrencyOptions.Ignore) {
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Instrument_owned(_id));
 						}
 					}
 					catch (Exception ex) {

@@ -580,7 +580,7 @@ namespace DAOData {
 						_isDirty = false;
 						
 						if (_concurrency != DAO.Narrativa_pasos.ConcurrencyOptions.Ignore) {
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Narrativa_pasos(_id));
 						}
 					} catch (Exception sqlex) {
 						// Only a "disk full" error is passed to the handler and not rethrown. The
@@ -631,7 +631,7 @@ namespace DAOData {
 						_isDirty = false;
 						
 						if (_concurrency != DAO.Narrativa_pasos.ConcurrencyOptions.Ignore) {
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Narrativa_pasos(_id));
 						}
 					} catch (Exception sqlex) {
 						if (sqlex.Message.Contains("is full")) {

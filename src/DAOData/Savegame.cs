@@ -1415,10 +1415,10 @@ namespace DAOData
 						    _isDirty = false;
 						
 						    // Refreshes the snapshot so the next concurrency check compares
-						    // against what was just written.
+						    // against the row as stored.
 						    if (_concurrency != ConcurrencyOptions.Ignore)
 					        {
-						        _concurrencyArray = GetSerializedObject(this);
+						        _concurrencyArray = GetSerializedObject(new DAO.Savegame(_id));
 					        }
 					    }
 					    catch(Exception e)
@@ -1492,7 +1492,7 @@ namespace DAOData
 							
 						    if (_concurrency != ConcurrencyOptions.Ignore)
 						    {
-							    _concurrencyArray = GetSerializedObject(this);
+							    _concurrencyArray = GetSerializedObject(new DAO.Savegame(_id));
 						    }
 					    }
 					    catch(Exception e)

@@ -1323,7 +1323,7 @@ namespace DAOData
 						
 						if (_concurrency != DAO.Story.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Story(_id));
 						}
 
 					}
@@ -1410,7 +1410,7 @@ namespace DAOData
 							// The snapshot is refreshed after each successful write. Without this,
 							// the next save would compare against data from before this save and
 							// report a conflict caused by its own write.
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Story(_id));
 						}
 
 					}

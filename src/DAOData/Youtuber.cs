@@ -1765,7 +1765,7 @@ namespace DAOData
               _isDirty = false;
               if (_concurrency != DAO.Youtuber.ConcurrencyOptions.Ignore)
               {
-                _concurrencyArray = GetSerializedObject(this);
+                _concurrencyArray = GetSerializedObject(new DAO.Youtuber(_id));
               }
             }
             catch(Exception exc)
@@ -1849,9 +1849,9 @@ namespace DAOData
                 _isDirty = false;
                 if (_concurrency != DAO.Youtuber.ConcurrencyOptions.Ignore)
                 {
-                  // The snapshot is refreshed so the next Save compares against what was just
-                  // written, not against the original load.
-                  _concurrencyArray = GetSerializedObject(this);
+                  // The snapshot is refreshed so the next Save compares against the row as stored,
+                  // not against the original load.
+                  _concurrencyArray = GetSerializedObject(new DAO.Youtuber(_id));
                 }
               }
               catch(Exception exc)

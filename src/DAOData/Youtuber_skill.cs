@@ -680,7 +680,7 @@ namespace DAOData
 
 						if (this._concurrency != DAO.Youtuber_skill.ConcurrencyOptions.Ignore)
 						{
-							this._concurrencyArray = this.GetSerializedObject(this);
+							this._concurrencyArray = this.GetSerializedObject(new DAO.Youtuber_skill(_id));
 						}
 					}
                     catch (Exception exp)
@@ -734,7 +734,7 @@ namespace DAOData
 
 						if (this._concurrency != DAO.Youtuber_skill.ConcurrencyOptions.Ignore)
 						{
-							this._concurrencyArray = this.GetSerializedObject(this);
+							this._concurrencyArray = this.GetSerializedObject(new DAO.Youtuber_skill(_id));
 						}
                     }
                     catch (Exception exp)

@@ -1655,7 +1655,7 @@ namespace DAOData {
 					if((_concurrency != DAO.Gaming_game.ConcurrencyOptions.Ignore)) {
 						// The snapshot is refreshed so the next concurrency check compares against
 						// what this save wrote.
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Gaming_game(_id));
 					}
 				} catch(Exception e) {
 					// This works the same as on insert: a full-disk error is passed on, and any

@@ -672,8 +672,8 @@ namespace DAOData
                         if (_concurrency != DAO.Gaming_name_generation.ConcurrencyOptions.Ignore)
                         {
                             // After an insert or update the snapshot is refreshed, so the next
-                            // save compares against what this object just wrote.
-                            _concurrencyArray = GetSerializedObject(this);
+                            // save compares against the row as stored.
+                            _concurrencyArray = GetSerializedObject(new DAO.Gaming_name_generation(_id));
                         }
 					}
                     catch (Exception e)
@@ -723,7 +723,7 @@ namespace DAOData
 						_isDirty = false;
                        if (_concurrency != DAO.Gaming_name_generation.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Gaming_name_generation(_id));
                         }
                     }
                     catch (Exception e)
