@@ -715,7 +715,7 @@ namespace DAOData
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
                             // Remember the concurrency value for future "Delete" features.
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Tickets_price_followers(_id));
                         }
                     }
                     catch (System.Exception ex)
@@ -779,7 +779,7 @@ namespace DAOData
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
                             // Remember the concurrency value for future "Delete" features.
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Tickets_price_followers(_id));
                         }
                     }
                     catch (System.Exception ex)

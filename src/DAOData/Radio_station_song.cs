@@ -567,7 +567,7 @@ namespace DAOData {
                         _isDirty = false;
 
                         if (_concurrency != DAO.Radio_station_song.ConcurrencyOptions.Ignore)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Radio_station_song(_id));
                     }
                     catch (Exception ex)
                     {
@@ -614,7 +614,7 @@ namespace DAOData {
                         _isDirty = false;
 
                         if (_concurrency != DAO.Radio_station_song.ConcurrencyOptions.Ignore)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Radio_station_song(_id));
                     }
                     catch (Exception ex)
                     {

@@ -521,7 +521,7 @@ namespace DAOData
                         _isUpdate = true;
                         _isDirty = false;
                         if (_concurrency == DAO.Radio_station_subscribed.ConcurrencyOptions.Strict)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Radio_station_subscribed(_id));
                     }
                     catch (Exception ex)
                     {
@@ -571,7 +571,7 @@ namespace DAOData
                         _isUpdate = true;
                         _isDirty = false;
                         if (_concurrency == DAO.Radio_station_subscribed.ConcurrencyOptions.Strict)
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Radio_station_subscribed(_id));
                     }
                     catch (Exception ex)
                     {

@@ -693,7 +693,7 @@ namespace DAOData
             _isDirty = false;
             if (_concurrency != ConcurrencyOptions.Ignore)
             {
-               _concurrencyArray = GetSerializedObject(this);
+               _concurrencyArray = GetSerializedObject(new DAO.Royalty_data(_id));
             }
           }
           catch (Exception ex)
@@ -740,7 +740,7 @@ namespace DAOData
             _isDirty = false;
             if (_concurrency != ConcurrencyOptions.Ignore)
             {
-               _concurrencyArray = GetSerializedObject(this);
+               _concurrencyArray = GetSerializedObject(new DAO.Royalty_data(_id));
             }
           }
           catch (Exception ex)

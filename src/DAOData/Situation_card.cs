@@ -620,7 +620,7 @@ namespace DAOData{
 						_isDirty = false;
 					
 						if(_concurrency != DAO.Situation_card.ConcurrencyOptions.Ignore){
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Situation_card(_id));
 						}
 					}
 					catch(Exception e){
@@ -663,7 +663,7 @@ namespace DAOData{
 						_isDirty = false;
 					
 						if(_concurrency != DAO.Situation_card.ConcurrencyOptions.Ignore){
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Situation_card(_id));
 						}
 					}
 					catch(Exception e){

@@ -671,7 +671,7 @@ namespace DAOData
                     {
                         // The snapshot is refreshed after a write, so the next Save compares
                         // against what was just stored.
-                        _concurrencyArray = GetSerializedObject(this);
+                        _concurrencyArray = GetSerializedObject(new DAO.Social_network(_id));
                     }
                 }
                 catch(Exception ex)
@@ -732,7 +732,7 @@ namespace DAOData
                     // We need to recache our concurrency columns                
                     if(_concurrency != DAO.Social_network.ConcurrencyOptions.Ignore)
                     {
-                        _concurrencyArray = GetSerializedObject(this);
+                        _concurrencyArray = GetSerializedObject(new DAO.Social_network(_id));
                     }
                 }
                 catch(Exception ex)

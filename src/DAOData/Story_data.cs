@@ -1046,7 +1046,7 @@ namespace DAOData
                         
 						if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Story_data(_id));
                         }                        
 					}
 					catch (System.Exception exc)
@@ -1109,7 +1109,7 @@ namespace DAOData
                         
 						if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Story_data(_id));
                         }
                         
 					}

@@ -846,7 +846,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Talent_tree(_id));
 						}
 					}
 					catch (Exception errorException)
@@ -909,7 +909,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Talent_tree(_id));
 						}
 					}
 					catch (Exception errorException)

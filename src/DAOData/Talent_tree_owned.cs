@@ -648,7 +648,7 @@ namespace DAOData
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Talent_tree_owned(_id));
 						}
 
 					}
@@ -702,7 +702,7 @@ namespace DAOData
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Talent_tree_owned(_id));
 						}
 					}
 					catch (Exception exc)

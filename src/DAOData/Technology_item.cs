@@ -1453,7 +1453,7 @@ namespace DAOData
                         // The snapshot is taken only after the key is known, because the key is
                         // part of the fingerprint.
                         if (_concurrency != DAO.Technology_item.ConcurrencyOptions.Ignore) {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Technology_item(_id));
                         }
                     }
                     catch(Exception e)
@@ -1571,7 +1571,7 @@ namespace DAOData
                         _isUpdate = true;
                         _isDirty = false;
                         if (_concurrency != DAO.Technology_item.ConcurrencyOptions.Ignore) {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Technology_item(_id));
                         }
                     }
                     catch (Exception e) {

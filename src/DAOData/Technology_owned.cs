@@ -1102,7 +1102,7 @@ public abstract class Technology_owned
 					_isDirty = false;
                     if (_concurrency != DAO.Technology_owned.ConcurrencyOptions.Ignore)
                     {
-                        _concurrencyArray = GetSerializedObject(this);
+                        _concurrencyArray = GetSerializedObject(new DAO.Technology_owned(_id));
                     }
 				}
 				catch (Exception ex)
@@ -1164,7 +1164,7 @@ public abstract class Technology_owned
 					_isDirty = false;
                     if (_concurrency != DAO.Technology_owned.ConcurrencyOptions.Ignore)
                     {
-                        _concurrencyArray = GetSerializedObject(this);
+                        _concurrencyArray = GetSerializedObject(new DAO.Technology_owned(_id));
                     }
 				}
 				catch (Exception ex)

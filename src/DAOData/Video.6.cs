@@ -394,7 +394,7 @@ namespace DAOData
 						// kept, and no comparison is made.
 						if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Video(_id));
 						}
 					}
 					catch (Exception ex)
@@ -764,12 +764,12 @@ namespace DAOData
 				        _isUpdate = true;
 				        this._isDirty = false;
 
-				        // The snapshot is refreshed from the values just written, so the next
+				        // The snapshot is refreshed from the row as stored, so the next
 				        // concurrency check compares against this save rather than the previous
 				        // one.
 				        if (_concurrency != DAO.Video.ConcurrencyOptions.Ignore)
 				        {
-				            _concurrencyArray = GetSerializedObject(this);
+				            _concurrencyArray = GetSerializedObject(new DAO.Video(_id));
 				        }
 				    }
 				    catch (Exception ex)

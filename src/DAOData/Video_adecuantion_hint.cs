@@ -557,7 +557,7 @@ namespace DAOData
 						_isDirty = false;
 						
 						if (_concurrency != DAO.Video_adecuantion_hint.ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject( this );
+							_concurrencyArray = GetSerializedObject( new DAO.Video_adecuantion_hint(_id) );
 					}
 					catch (Exception e) {
 						// Only the storage-full error is routed to the disk-full handler, and then
@@ -609,7 +609,7 @@ namespace DAOData
 						_isDirty = false;
 					
 						if (_concurrency != DAO.Video_adecuantion_hint.ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject( this );
+							_concurrencyArray = GetSerializedObject( new DAO.Video_adecuantion_hint(_id) );
 					}
 					catch (Exception e) {
 						if (e.Message.Contains("is full")) {

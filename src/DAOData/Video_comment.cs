@@ -1197,10 +1197,10 @@ namespace DAOData
                         _isUpdate = true;
                         _isDirty = false;
                         // The snapshot is retaken after a successful insert, so the first update
-                        // compares against what was just written.
+                        // compares against the row as stored.
                         if (_concurrency != 0)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Video_comment(_id));
                         }
                     }
                     catch (Exception ex)
@@ -1317,10 +1317,10 @@ namespace DAOData
                     _isUpdate = true;
                     _isDirty = false;
                     // The snapshot is refreshed so that the next concurrency check compares
-                    // against the values this update wrote.
+                    // against the row as stored.
                     if (_concurrency != 0)
                     {
-                        _concurrencyArray = GetSerializedObject(this);
+                        _concurrencyArray = GetSerializedObject(new DAO.Video_comment(_id));
                     }
                 }
                 catch (Exception ex2)

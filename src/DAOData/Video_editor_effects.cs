@@ -675,7 +675,7 @@ public abstract class Video_editor_effects
 					this._isDirty = false;
 					if (_concurrency != ConcurrencyOptions.Ignore)
 					{
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Video_editor_effects(_id));
 					}
 				}
 				catch (Exception e) {
@@ -713,7 +713,7 @@ public abstract class Video_editor_effects
 				    this._isDirty = false;
 				    if (_concurrency != ConcurrencyOptions.Ignore)
 				    {
-					    _concurrencyArray = GetSerializedObject(this);
+					    _concurrencyArray = GetSerializedObject(new DAO.Video_editor_effects(_id));
 				    }
                 }
                 catch (Exception e) {

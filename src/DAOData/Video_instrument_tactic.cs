@@ -479,7 +479,7 @@ namespace DAOData
 						
 						// If using a concurrency filter then write new concurrency record
 						if (_concurrency != DAO.Video_instrument_tactic.ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Video_instrument_tactic(_id));
 					}
 					catch(Exception e)
 					{
@@ -527,7 +527,7 @@ namespace DAOData
 						
 						// If using a concurrency filter then write new concurrency record
 						if (_concurrency != DAO.Video_instrument_tactic.ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Video_instrument_tactic(_id));
 					}
 					catch(Exception e)
 					{

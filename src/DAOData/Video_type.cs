@@ -798,7 +798,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Video_type(_id));
                         }
 
                     }
@@ -854,14 +854,14 @@ namespace DAOData
                     try
                     {
                         cmd.ExecuteNonQuery();
-                        // The new snapshot is taken from the values just written, so the next Save
-                        // compares against them.
+                        // The new snapshot is taken from the row as stored, so the next Save
+                        // compares against it.
                         _oldPrimaryKeyValue = _id;
                         _isUpdate = true;
                         _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Video_type(_id));
                         }
 
                     }

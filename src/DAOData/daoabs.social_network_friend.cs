@@ -636,7 +636,7 @@ namespace DAOData
 							
 							if (_concurrency != DAO.Social_network_friend.ConcurrencyOptions.Ignore)
 							    {
-							        _concurrencyArray = GetSerializedObject(this);
+							        _concurrencyArray = GetSerializedObject(new DAO.Social_network_friend(_id));
 							    }
 							
 					}
@@ -691,7 +691,7 @@ namespace DAOData
 						_isDirty = false;
 						if (_concurrency != DAO.Social_network_friend.ConcurrencyOptions.Ignore)
 						{
-						    _concurrencyArray = GetSerializedObject(this);
+						    _concurrencyArray = GetSerializedObject(new DAO.Social_network_friend(_id));
 						}
 					}
 					catch (Exception ex)

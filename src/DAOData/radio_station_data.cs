@@ -710,7 +710,7 @@ namespace DAOData {
 
 						// Set the concurrency object
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Radio_station_data(_id));
 					}
 					catch (Exception ex)
 					{
@@ -778,7 +778,7 @@ namespace DAOData {
 
 						// Set the concurrency object
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Radio_station_data(_id));
 					}
 					catch (Exception ex)
 					{
