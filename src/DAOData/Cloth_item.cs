@@ -2325,8 +2325,8 @@ namespace DAOData
          // method.
          byte[] arr1 = _concurrencyArray;
          byte[] arr2 = GetSerializedObject(cls);
-         // Different lengths mean that at least one string differs in length or changed between
-         // null and non-null. There is no need to compare bytes in that case.
+         // Different lengths mean that at least one string differs in length. There is no need to
+         // compare bytes in that case.
          if(arr1.Length != arr2.Length)
          {
             return false;

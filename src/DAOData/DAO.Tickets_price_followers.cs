@@ -577,8 +577,8 @@ namespace DAOData
         /// <param name="field">The field we are setting as null.</param>
         public void SetNull(Fields field)
         {
-            // Marking a field null also marks the object dirty, so Fill and Get leave it dirty
-            // when they find a DBNull value.
+            // Marking a field null also marks the object dirty; the flag is cleared once a row has
+            // been read.
             _isDirty = true;
             _nullDictionary[field] = true;
         }
