@@ -657,7 +657,7 @@ public abstract class Life_objective_count
 				// Serialize
 				if(_concurrency != ConcurrencyOptions.Ignore)
 				{
-					_concurrencyArray = GetSerializedObject(this);
+					_concurrencyArray = GetSerializedObject(new DAO.Life_objective_count(_id));
 				}
 				}
 				catch (Exception err)
@@ -708,7 +708,7 @@ public abstract class Life_objective_count
 			try{
 				cmd.ExecuteNonQuery();
 				// The stored key and the snapshot are refreshed only after a successful write, so
-				// the next check compares against what was just saved.
+				// the next check compares against the row as stored.
 				_oldPrimaryKeyValue = _id;
 				_isUpdate = true;
 				_isDirty = false;
@@ -716,7 +716,7 @@ public abstract class Life_objective_count
 				// Serialize
 				if(_concurrency != ConcurrencyOptions.Ignore)
 				{
-					_concurrencyArray = GetSerializedObject(this);
+					_concurrencyArray = GetSerializedObject(new DAO.Life_objective_count(_id));
 				}
 			}
 			catch (Exception err)

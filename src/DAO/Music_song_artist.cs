@@ -506,7 +506,7 @@ namespace DAOData
 					_isUpdate = true;
 			_isDirty = false;
 			if (_concurrency != DAO.Music_song_artist.ConcurrencyOptions.Ignore)
-				_concurrencyArray = GetSerializedObject(this);
+				_concurrencyArray = GetSerializedObject(new DAO.Music_song_artist(_id));
 			}
 			catch (Exception ex)
 			{
@@ -541,7 +541,7 @@ namespace DAOData
 					_isUpdate = true;
 					_isDirty = false;
 		if (_concurrency != DAO.Music_song_artist.ConcurrencyOptions.Ignore)
-			_concurrencyArray = GetSerializedObject(this);
+			_concurrencyArray = GetSerializedObject(new DAO.Music_song_artist(_id));
                 }
 			catch (Exception ex)
 			{

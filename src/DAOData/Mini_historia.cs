@@ -1659,7 +1659,7 @@ namespace DAOData {
                             _isUpdate = true;
                             _isDirty = false;
                             if (_concurrency != ConcurrencyOptions.Ignore) {
-                                _concurrencyArray = GetSerializedObject(this);
+                                _concurrencyArray = GetSerializedObject(new DAO.Mini_historia(_id));
                             }
                         } catch (Exception ex) {
                             // A disk-full failure is detected by its message text and handed to
@@ -1739,7 +1739,7 @@ namespace DAOData {
                             _isUpdate = true;
                             _isDirty = false;
                             if (_concurrency != ConcurrencyOptions.Ignore) {
-                                _concurrencyArray = GetSerializedObject(this);
+                                _concurrencyArray = GetSerializedObject(new DAO.Mini_historia(_id));
                             }
                         } catch (Exception ex) {
                             // This is the same disk-full handling as in the INSERT branch. When it

@@ -697,7 +697,7 @@ namespace DAOData
                         // if we are using concurrency, store this object
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Mini_historia_response(_id));
                         }
 
                     }
@@ -760,7 +760,7 @@ namespace DAOData
                         // if we are using concurrency, store this object
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Mini_historia_response(_id));
                         }                        
                     }
                     catch (Exception exc)

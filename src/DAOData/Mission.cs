@@ -726,7 +726,7 @@ namespace DAOData
 						_isDirty = false;
 						if(_concurrency != DAO.Mission.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Mission(_id));
 						}
 		
 					}
@@ -784,7 +784,7 @@ namespace DAOData
                         _isDirty = false;
                         if(_concurrency != DAO.Mission.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Mission(_id));
                         }
                     }
                     catch (Exception ex)

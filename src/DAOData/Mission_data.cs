@@ -1184,7 +1184,7 @@ namespace DAOData
 
                         if (_concurrency != DAO.Mission_data.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Mission_data(_id));
                         }
                     }
                     catch (System.Exception exc)
@@ -1246,7 +1246,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != DAO.Mission_data.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Mission_data(_id));
                         }
                     }
                     catch (System.Exception exc)

@@ -1271,9 +1271,9 @@ namespace DAOData {
 					// This object has no unsaved data, so set it to clean.
 					_isDirty = false;
 					// The snapshot is retaken after the insert so a following update compares
-					// against what was just written.
+					// against the row as stored.
 					if (_concurrency != ConcurrencyOptions.Ignore) {
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Music_song(_id));
 					}
 
 				} catch (System.Exception ex) {
@@ -1334,7 +1334,7 @@ namespace DAOData {
 						// This object has no unsaved data, so set it to clean.
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) {
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Music_song(_id));
 						}
 
 					}

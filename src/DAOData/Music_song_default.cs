@@ -1618,7 +1618,7 @@ namespace DAOData
 
 						if (_concurrency != ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Music_song_default(_id));
 						}
 					}
 					catch (Exception exc)
@@ -1689,8 +1689,8 @@ namespace DAOData
 							if (_concurrency != ConcurrencyOptions.Ignore)
 							{
 								// The snapshot is refreshed so the next concurrency check compares
-								// against what was just written.
-								_concurrencyArray = GetSerializedObject(this);
+								// against the row as stored.
+								_concurrencyArray = GetSerializedObject(new DAO.Music_song_default(_id));
 							}
 						}
 						catch (Exception exc)

@@ -529,7 +529,7 @@ namespace DAOData {
 						_isUpdate = true;
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) {
-							_concurrencyArray = GetSerializedObject(this as Music_song_owned);
+							_concurrencyArray = GetSerializedObject(new DAO.Music_song_owned(_id));
 						}
 					} catch(System.Exception ex){
 						// A disk-full failure is found by its message text, handed to
@@ -568,7 +568,7 @@ namespace DAOData {
 						_isUpdate = true;
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore) {
-							_concurrencyArray = GetSerializedObject(this as Music_song_owned);
+							_concurrencyArray = GetSerializedObject(new DAO.Music_song_owned(_id));
 						}
 					} catch(System.Exception ex){
 						if (ex.Message.Contains("is full")){

@@ -946,7 +946,7 @@ namespace DAOData
                         _isDirty = false;
                         
                         if( _concurrency != ConcurrencyOptions.Ignore ){
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Network(_id));
                         }
                     }
                     catch (Exception ex)
@@ -1001,7 +1001,7 @@ namespace DAOData
                             _isDirty = false;
                             
                             if( _concurrency != ConcurrencyOptions.Ignore ){
-                                _concurrencyArray = GetSerializedObject(this);
+                                _concurrencyArray = GetSerializedObject(new DAO.Network(_id));
                             }
                         }
                         catch (Exception ex)

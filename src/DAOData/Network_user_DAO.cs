@@ -1293,7 +1293,7 @@ namespace DAOData
 						_isUpdate = true;
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Network_user(_id));
 					}
 					catch (Exception ex)
 					{
@@ -1346,7 +1346,7 @@ namespace DAOData
 						_isUpdate = true;
 						_isDirty = false;
 						if (_concurrency != ConcurrencyOptions.Ignore)
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Network_user(_id));
 					}
 					catch (Exception ex)
 					{

@@ -655,7 +655,7 @@ namespace DAOData
 
                         if (_concurrency != DAO.Npc_cross_actions.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Npc_cross_actions(_id));
                         }
                     }
                     catch (Exception e)
@@ -704,7 +704,7 @@ namespace DAOData
 
                         if (_concurrency != DAO.Npc_cross_actions.ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Npc_cross_actions(_id));
                         }
                     }
                     catch (Exception e)

@@ -1118,7 +1118,7 @@ protected const string LayerGenPrimaryKey = "id";
 					_isDirty = false;
 					if (_concurrency != DAO.Npc_proactive_actions.ConcurrencyOptions.Ignore)
 					{
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Npc_proactive_actions(_id));
 					}
 					}
 					catch (Exception exc)
@@ -1183,11 +1183,11 @@ protected const string LayerGenPrimaryKey = "id";
 						_oldPrimaryKeyValue = _id;
 					_isUpdate = true;
 					_isDirty = false;
-					// The snapshot is refreshed so the next save compares against what was just
-					// written.
+					// The snapshot is refreshed so the next save compares against the row as
+					// stored.
 					if (_concurrency != DAO.Npc_proactive_actions.ConcurrencyOptions.Ignore)
 					{
-						_concurrencyArray = GetSerializedObject(this);
+						_concurrencyArray = GetSerializedObject(new DAO.Npc_proactive_actions(_id));
 					}
 					}
 					catch (Exception exc)

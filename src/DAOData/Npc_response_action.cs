@@ -796,7 +796,7 @@ namespace DAOData
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Npc_response_action(_id));
                         }
                     }
                     catch (Exception ex)
@@ -854,7 +854,7 @@ namespace DAOData
 
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Npc_response_action(_id));
                         }
                     }
                     catch (Exception ex)

@@ -583,10 +583,10 @@ public abstract class Post_tutorial_state
                     _isUpdate = true;
                     _isDirty = false;
                     // The snapshot is refreshed so the next concurrency check compares against
-                    // what was just written.
+                    // the row as stored.
                     if (_concurrency != DAO.Post_tutorial_state.ConcurrencyOptions.Ignore)
                     {
-                        _concurrencyArray = GetSerializedObject(this);
+                        _concurrencyArray = GetSerializedObject(new DAO.Post_tutorial_state(_id));
                     }
                 }
                 catch (Exception e)
@@ -631,7 +631,7 @@ public abstract class Post_tutorial_state
                 _isDirty = false;
                 if (_concurrency != DAO.Post_tutorial_state.ConcurrencyOptions.Ignore)
                 {
-                    _concurrencyArray = GetSerializedObject(this);
+                    _concurrencyArray = GetSerializedObject(new DAO.Post_tutorial_state(_id));
                 }
             }
             catch (Exception e)

@@ -608,7 +608,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Music_song_price_data(_id));
                         }
                     }
                     catch (Exception ex)
@@ -658,7 +658,7 @@ namespace DAOData
                         _isDirty = false;
                         if (_concurrency != ConcurrencyOptions.Ignore)
                         {
-                            _concurrencyArray = GetSerializedObject(this);
+                            _concurrencyArray = GetSerializedObject(new DAO.Music_song_price_data(_id));
                         }
                     }
                     catch (Exception ex)

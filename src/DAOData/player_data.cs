@@ -571,7 +571,7 @@ namespace DAOData
 						this._isDirty = false;
 						if (_concurrency != DAO.Player_data.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Player_data(this._id));
 						}
 					}
 					catch (Exception ex)
@@ -629,7 +629,7 @@ namespace DAOData
 						this._isDirty = false;
 						if (_concurrency != DAO.Player_data.ConcurrencyOptions.Ignore)
 						{
-							_concurrencyArray = GetSerializedObject(this);
+							_concurrencyArray = GetSerializedObject(new DAO.Player_data(this._id));
 						}
 					}
 					catch (Exception ex)
