@@ -266,7 +266,7 @@ namespace DAOData
         {
             get { return _id; }
             // The setter is protected so callers cannot change the key. It still marks the object
-            // dirty, so loading a row through it counts as a change.
+            // dirty, so Get and the DataRow constructors clear the flag after a load.
             protected set
             {
                 _id = value;

@@ -567,8 +567,7 @@ namespace DAOData
         public void Save(bool forceSave)
         {
             // A clean object is never written. Loading through the property setters marks the
-            // object dirty, so a freshly loaded object counts as changed unless a constructor
-            // clears the flag.
+            // object dirty, so Get and the DataRow constructors clear the flag after a load.
             if (!_isDirty)
             {
                 return;
