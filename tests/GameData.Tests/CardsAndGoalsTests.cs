@@ -14,7 +14,8 @@ namespace GameData.Tests
 
         /// <summary>
         /// The table holds only its key, the id of a discovered card, whose setter is protected: a
-        /// row comes in through SQL, and the DAO classes load, list and delete it.
+        /// row comes in through SQL or through Save of a record marked dirty, and the DAO classes
+        /// load, list and delete it.
         /// </summary>
         [Fact]
         public void SituationCardDiscoveryRecords()
@@ -29,6 +30,15 @@ namespace GameData.Tests
             found.Delete();
             Exception e = Assert.ThrowsAny<Exception>(() => new DAO.Situation_card_discovery(42));
             Assert.IsType<DAO.RowNotFoundException>(e.InnerException);
+
+            // A new record marked dirty is inserted with a key of its own, and saved again.
+            DAO.Situation_card_discovery card = new DAO.Situation_card_discovery();
+            card.SetNull(DAO.Situation_card_discovery.Fields.Id_situation);
+            card.Save();
+            DAO.Situation_card_discovery saved = new DAO.Situation_card_discovery(card.Id_situation);
+            saved.SetNull(DAO.Situation_card_discovery.Fields.Id_situation);
+            saved.Save();
+            Assert.Equal(card.Id_situation, new DAO.Situation_card_discovery(card.Id_situation).Id_situation);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using Xunit;
@@ -48,6 +49,24 @@ namespace GameData.Tests
             Assert.Single(found);
             Same(table, columns, loaded, (T)found[0]);
 
+            // A float argument finds the row under a culture whose decimal separator is a comma.
+            PropertyInfo real = columns.FirstOrDefault(c => c.PropertyType == typeof(float));
+            if (real != null)
+            {
+                CultureInfo culture = CultureInfo.CurrentCulture;
+                CultureInfo.CurrentCulture = new CultureInfo("es-ES");
+                try
+                {
+                    IList byFloat = (IList)Activator.CreateInstance(typeof(TList));
+                    Call(byFloat, "GetBySqlStatement", "SELECT * FROM " + table + " WHERE [" + real.Name + "]={0}", new object[] { real.GetValue(loaded) });
+                    Assert.Single(byFloat);
+                }
+                finally
+                {
+                    CultureInfo.CurrentCulture = culture;
+                }
+            }
+
             if (columns.Length > 0)
             {
                 PropertyInfo column = columns[0];
@@ -57,6 +76,7 @@ namespace GameData.Tests
                 IList partialFields = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(fields));
                 partialFields.Add(field);
                 T partial = New<T>(rowId, partialFields);
+                Call(partial, "Save");
                 column.SetValue(partial, Value(column.PropertyType, 3, 0));
                 Assert.IsType<DAO.ReadOnlyException>(Thrown(() => Call(partial, "Save")));
                 Call(partial, "Save", true);
@@ -69,6 +89,24 @@ namespace GameData.Tests
                 Call(other, "Save");
                 column.SetValue(strict, Value(column.PropertyType, 5, 0));
                 Assert.IsType<DAO.OutOfSyncException>(Thrown(() => Call(strict, "Save")));
+
+                // A Strict record saved with its strings left null, or with a field set to null,
+                // saves again after a change.
+                PropertyInfo[] set = columns.Where(c => c.PropertyType != typeof(string)).ToArray();
+                if (set.Length > 0)
+                {
+                    object nulled = Enum.Parse(fields, set[0].Name);
+                    T fresh = New<T>(Enum.Parse(concurrency, "Strict"));
+                    Fill(fresh, set, 6);
+                    Call(fresh, "SetNull", nulled);
+                    Call(fresh, "Save");
+                    set[0].SetValue(fresh, Value(set[0].PropertyType, 7, 0));
+                    Call(fresh, "Save");
+                    Call(fresh, "SetNull", nulled);
+                    Call(fresh, "Save");
+                    set[0].SetValue(fresh, Value(set[0].PropertyType, 8, 0));
+                    Call(fresh, "Save");
+                }
 
                 // SetNull makes IsNull true.
                 Call(other, "SetNull", field);

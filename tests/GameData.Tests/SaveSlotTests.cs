@@ -171,6 +171,22 @@ namespace GameData.Tests
             DAO.Savegame loaded = new DAO.Savegame(game.Id);
             Assert.Equal("it's", loaded.Name);
             Assert.Equal(7, loaded.House);
+
+            // Under a culture with a comma decimal separator a float keeps its value, and a null
+            // argument writes NULL.
+            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+            try
+            {
+                Assert.Equal(1, DAO.SQL.ExecuteNonQuery("UPDATE [savegame] SET money={0}, name={1} WHERE id={2}", 2.5f, null, game.Id));
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = culture;
+            }
+            loaded = new DAO.Savegame(game.Id);
+            Assert.Equal(2.5f, loaded.Money);
+            Assert.True(loaded.IsNull(DAO.Savegame.Fields.Name));
         }
 
         [Fact]
