@@ -592,7 +592,7 @@ namespace DAOData {
 			    {
 					// Convert.ToSingle accepts the double that SQLite REAL columns usually come
 					// back as, and a direct unboxing cast would not.
-					Status = (float)Convert.ToSingle(dr[_internalNameDictionary[Fields.Status]]);
+					Status = Convert.ToSingle(dr[_internalNameDictionary[Fields.Status]]);
 					UnsetNull(Fields.Status);
 			    }
 			}
@@ -967,7 +967,7 @@ namespace DAOData {
 					SetNull(Fields.Last_video_date);
 			    else
 			    {
-					Last_video_date = (float)Convert.ToSingle(dr[_internalNameDictionary[Fields.Last_video_date]]);
+					Last_video_date = Convert.ToSingle(dr[_internalNameDictionary[Fields.Last_video_date]]);
 					UnsetNull(Fields.Last_video_date);
 			    }
 			}
@@ -982,7 +982,7 @@ namespace DAOData {
 					SetNull(Fields.Creation_date);
 			    else
 			    {
-					Creation_date = (float)Convert.ToSingle(dr[_internalNameDictionary[Fields.Creation_date]]);
+					Creation_date = Convert.ToSingle(dr[_internalNameDictionary[Fields.Creation_date]]);
 					UnsetNull(Fields.Creation_date);
 			    }
 			}
@@ -1012,7 +1012,7 @@ namespace DAOData {
 					SetNull(Fields.Video_needed);
 			    else
 			    {
-					Video_needed = (float)Convert.ToSingle(dr[_internalNameDictionary[Fields.Video_needed]]);
+					Video_needed = Convert.ToSingle(dr[_internalNameDictionary[Fields.Video_needed]]);
 					UnsetNull(Fields.Video_needed);
 			    }
 			}
@@ -1169,7 +1169,7 @@ namespace DAOData {
 								// Here the float goes through Convert.ToSingle, as in Fill, so a
 								// boxed double from the reader is accepted as well as a boxed
 								// float.
-								Status = (float)Convert.ToSingle(dr["status"]);
+								Status = Convert.ToSingle(dr["status"]);
 								UnsetNull(Fields.Status);
 							}
 							if(!HasField("id_savegame",dr) || dr.IsDBNull(dr.GetOrdinal("id_savegame")))
@@ -1344,14 +1344,14 @@ namespace DAOData {
 								SetNull(Fields.Last_video_date);
 							else
 							{
-								Last_video_date = (float)Convert.ToSingle(dr["last_video_date"]);
+								Last_video_date = Convert.ToSingle(dr["last_video_date"]);
 								UnsetNull(Fields.Last_video_date);
 							}
 							if(!HasField("creation_date",dr) || dr.IsDBNull(dr.GetOrdinal("creation_date")))
 								SetNull(Fields.Creation_date);
 							else
 							{
-								Creation_date = (float)Convert.ToSingle(dr["creation_date"]);
+								Creation_date = Convert.ToSingle(dr["creation_date"]);
 								UnsetNull(Fields.Creation_date);
 							}
 							if(!HasField("num_videos",dr) || dr.IsDBNull(dr.GetOrdinal("num_videos")))
@@ -1365,7 +1365,7 @@ namespace DAOData {
 								SetNull(Fields.Video_needed);
 							else
 							{
-								Video_needed = (float)Convert.ToSingle(dr["video_needed"]);
+								Video_needed = Convert.ToSingle(dr["video_needed"]);
 								UnsetNull(Fields.Video_needed);
 							}
 							if(!HasField("record_creativity",dr) || dr.IsDBNull(dr.GetOrdinal("record_creativity")))
