@@ -1551,8 +1551,8 @@ namespace DAOData
 
 			private byte[] ObjectToByteArray(Object obj) 
 			{
-				// A null title adds no bytes at all, while an empty title adds a 4-byte zero
-				// length. So null and empty titles produce different snapshots.
+				// A null value adds no bytes at all, while an empty title adds a 4-byte zero
+				// length. GetSerializedObject passes a null title as empty, so both give one snapshot.
 				if(obj == null)
 				{
 					return new byte[0];
