@@ -108,9 +108,20 @@ namespace GameData.Tests
                     Call(fresh, "Save");
                 }
 
-                // SetNull makes IsNull true.
+                // SetNull makes IsNull true, and the field is stored as NULL on update and on insert.
                 Call(other, "SetNull", field);
                 Assert.True((bool)Call(other, "IsNull", field));
+                Call(other, "Save");
+                Assert.True((bool)Call(New<T>(rowId), "IsNull", field), table + "." + column.Name + ": not NULL after an update");
+                T blank = New<T>();
+                foreach (PropertyInfo c in columns)
+                    Call(blank, "SetNull", Enum.Parse(fields, c.Name));
+                Call(blank, "Save");
+                IList blanks = (IList)Activator.CreateInstance(typeof(TList));
+                Call(blanks, "GetBySqlStatement", "SELECT * FROM " + table + " WHERE [" + key + "]={0}", new object[] { id.GetValue(blank) });
+                foreach (object read in new[] { New<T>(id.GetValue(blank)), blanks[0] })
+                    foreach (PropertyInfo c in columns)
+                        Assert.True((bool)Call(read, "IsNull", Enum.Parse(fields, c.Name)), table + "." + c.Name + ": not NULL after an insert");
             }
 
             // Delete, and the next load finds no row.
