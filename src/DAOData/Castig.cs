@@ -295,7 +295,7 @@ namespace DAOData
 		protected void Fill(DataRow dr)
 		{
 			// A column missing from the row's table marks the object read-only, since a Save would
-			// otherwise write defaults over data it never loaded.
+			// otherwise write NULL over data it never loaded.
 			if (HasField(_internalNameDictionary[Fields.Id], dr)) // Check for Nulls
 			{
 				if (dr[_internalNameDictionary[Fields.Id]] == DBNull.Value)
@@ -517,7 +517,7 @@ namespace DAOData
 		public void SetNull(Fields field)
 		{
 			// Marking a field null also makes the object dirty, so the change is written on the
-			// next Save, as 0.
+			// next Save, as NULL.
 			_isDirty = true; // So the new value will get saved
 			_nullDictionary[field] = true;
 		}
@@ -597,7 +597,7 @@ namespace DAOData
 			if (_isDirty == false) 
 				return; // Return if there are no changed to be saved
 
-			// A partly loaded object would overwrite the columns it never read with 0, so saving
+			// A partly loaded object would overwrite the columns it never read with NULL, so saving
 			// it needs an explicit forceSave.
 			if (_isReadOnly && forceSave == false)
 				throw new DAO.ReadOnlyException("castig is in a read-only state because only partial fields have been loaded!");
@@ -614,11 +614,10 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 
 						cmd.CommandText = "INSERT INTO [castig] ([end_date],[enum_type],[id_savegame]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0 or 0f, never as SQL NULL, so a null
-						// read back from the database becomes 0 after the next save.
-						cmd.Parameters.Add( IsNull(Fields.End_date)  ? new SqliteParameter("@val1", DbType.Single) {Value = 0f} : new SqliteParameter("@val1", DbType.Single) {Value = _end_date});
-						cmd.Parameters.Add( IsNull(Fields.Enum_type)  ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _enum_type});
-						cmd.Parameters.Add( IsNull(Fields.Id_savegame)  ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame});
+						// A field flagged null is written as SQL NULL.
+						cmd.Parameters.Add( IsNull(Fields.End_date)  ? new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single) {Value = _end_date});
+						cmd.Parameters.Add( IsNull(Fields.Enum_type)  ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _enum_type});
+						cmd.Parameters.Add( IsNull(Fields.Id_savegame)  ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame});
 						// The trailing SELECT last_insert_rowid() makes ExecuteScalar return the
 						// new rowid. It must run on the same connection as the insert for the
 						// value to belong to this row.
@@ -659,9 +658,9 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 
 					cmd.CommandText = "UPDATE [castig] SET [end_date]=@val1,[enum_type]=@val2,[id_savegame]=@val3 WHERE " + "id=@val4";;
-					cmd.Parameters.Add( IsNull(Fields.End_date)  ? new SqliteParameter("@val1", DbType.Single) {Value = 0f} : new SqliteParameter("@val1", DbType.Single) {Value = _end_date});
-					cmd.Parameters.Add( IsNull(Fields.Enum_type)  ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _enum_type});
-					cmd.Parameters.Add( IsNull(Fields.Id_savegame)  ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame});
+					cmd.Parameters.Add( IsNull(Fields.End_date)  ? new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single) {Value = _end_date});
+					cmd.Parameters.Add( IsNull(Fields.Enum_type)  ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _enum_type});
+					cmd.Parameters.Add( IsNull(Fields.Id_savegame)  ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame});
 					// The WHERE clause uses the key as it was when the row was loaded or last
 					// saved, so a changed Id is written to the row it came from rather than to a
 					// new row.

@@ -44,7 +44,7 @@ namespace DAOData
         protected const String LayerGenPrimaryKey = "id";
         /// <summary>
         /// True means the field has no value. Every entry starts true, the setters clear it, and
-        /// Save writes 0 in place of a null field.
+        /// Save writes a null field as NULL.
         /// </summary>
         private readonly Dictionary<DAO.Channel_stats.Fields, Boolean> _nullDictionary;
         private readonly Dictionary<DAO.Channel_stats.Fields, String> _internalNameDictionary;
@@ -474,7 +474,7 @@ namespace DAOData
             else
             {
                 // A column absent from the table means the record is incomplete. Saving it would
-                // write 0 over that column, so the record becomes read-only and the field is
+                // write NULL over that column, so the record becomes read-only and the field is
                 // flagged null.
                 this._isReadOnly = true;
                 this.SetNull(DAO.Channel_stats.Fields.Id);
@@ -758,8 +758,8 @@ namespace DAOData
         }
         
         /// <summary>
-        /// Marks the record dirty so the change is saved. A null field is stored as 0, not as
-        /// database NULL.
+        /// Marks the record dirty so the change is saved. A null field is stored as database
+        /// NULL.
         /// </summary>
         public void SetNull(DAO.Channel_stats.Fields field)
         {
@@ -791,7 +791,7 @@ namespace DAOData
 
         /// <summary>
         /// After the row is deleted, the record switches to insert mode and is clean. Save does
-        /// nothing until a field is set, and then inserts a new row with zeros for every field
+        /// nothing until a field is set, and then inserts a new row with NULL for every field
         /// still flagged null.
         /// </summary>
         public void Delete()
@@ -827,7 +827,7 @@ namespace DAOData
 
         /// <summary>
         /// Returns without touching the database when nothing is dirty. A partially loaded record
-        /// throws unless forceSave is true. A forced save of a partial load writes 0 to every
+        /// throws unless forceSave is true. A forced save of a partial load writes NULL to every
         /// column that was not loaded, because those fields carry the null flag.
         /// </summary>
         public void Save(Boolean forceSave)
@@ -851,17 +851,17 @@ namespace DAOData
                         // without a second round trip.
                         command.CommandText = "INSERT INTO [channel_stats] ([day],[dislikes],[id_channel],[likes],[money],[status],[subs],[views]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8); SELECT last_insert_rowid();";
                         // Parameters @val1..@val8 follow the alphabetical column order of the
-                        // column list. A field flagged null is written as 0 or 0f, never as
-                        // database NULL. For example, a new record with only Views = 10 set
-                        // inserts day=0, dislikes=0, ..., views=10.
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Day) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0L } : new SqliteParameter("@val1", DbType.Int64) { Value = this._day });
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Dislikes) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0L } : new SqliteParameter("@val2", DbType.Int64) { Value = this._dislikes });
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0L } : new SqliteParameter("@val3", DbType.Int64) { Value = this._id_channel });
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Likes) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0L } : new SqliteParameter("@val4", DbType.Int64) { Value = this._likes });
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Money) ? new SqliteParameter("@val5", DbType.Single) { Value = 0f } : new SqliteParameter("@val5", DbType.Single) { Value = this._money });
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Status) ? new SqliteParameter("@val6", DbType.Single) { Value = 0f } : new SqliteParameter("@val6", DbType.Single) { Value = this._status });
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Subs) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0L } : new SqliteParameter("@val7", DbType.Int64) { Value = this._subs });
-                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Views) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0L } : new SqliteParameter("@val8", DbType.Int64) { Value = this._views });
+                        // column list. A field flagged null is written as database NULL. For
+                        // example, a new record with only Views = 10 set inserts day=NULL,
+                        // dislikes=NULL, ..., views=10.
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Day) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = this._day });
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Dislikes) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = this._dislikes });
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = this._id_channel });
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Likes) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = this._likes });
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Money) ? new SqliteParameter("@val5", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Single) { Value = this._money });
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Status) ? new SqliteParameter("@val6", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Single) { Value = this._status });
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Subs) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = this._subs });
+                        command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Views) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = this._views });
                         Object result = command.ExecuteScalar();
                         // SQLite returns integer results as Int64, which is what the unboxing cast
                         // expects.
@@ -892,14 +892,14 @@ namespace DAOData
                     command.Connection = conn;
                     command.CommandType = CommandType.Text;
                     command.CommandText = "UPDATE [channel_stats] SET [day]=@val1,[dislikes]=@val2,[id_channel]=@val3,[likes]=@val4,[money]=@val5,[status]=@val6,[subs]=@val7,[views]=@val8 WHERE id=@val9";
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Day) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0L } : new SqliteParameter("@val1", DbType.Int64) { Value = this._day });
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Dislikes) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0L } : new SqliteParameter("@val2", DbType.Int64) { Value = this._dislikes });
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0L } : new SqliteParameter("@val3", DbType.Int64) { Value = this._id_channel });
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Likes) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0L } : new SqliteParameter("@val4", DbType.Int64) { Value = this._likes });
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Money) ? new SqliteParameter("@val5", DbType.Single) { Value = 0f } : new SqliteParameter("@val5", DbType.Single) { Value = this._money });
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Status) ? new SqliteParameter("@val6", DbType.Single) { Value = 0f } : new SqliteParameter("@val6", DbType.Single) { Value = this._status });
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Subs) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0L } : new SqliteParameter("@val7", DbType.Int64) { Value = this._subs });
-                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Views) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0L } : new SqliteParameter("@val8", DbType.Int64) { Value = this._views });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Day) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = this._day });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Dislikes) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = this._dislikes });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = this._id_channel });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Likes) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = this._likes });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Money) ? new SqliteParameter("@val5", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Single) { Value = this._money });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Status) ? new SqliteParameter("@val6", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Single) { Value = this._status });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Subs) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = this._subs });
+                    command.Parameters.Add(IsNull(DAO.Channel_stats.Fields.Views) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = this._views });
                     // The WHERE clause uses the key as it was last loaded or saved, so the
                     // statement still finds the row even if Id was changed since.
                     command.Parameters.AddWithValue("@val9", _oldPrimaryKeyValue);

@@ -221,7 +221,7 @@ namespace DAOData
 		#region Columns
 		
 		/// <summary>
-		/// Assigning null marks the column null. Save then writes an empty string, not NULL.
+		/// Assigning null marks the column null. Save then writes NULL.
 		/// </summary>
 		public virtual string Nombre 
 		{
@@ -327,7 +327,7 @@ namespace DAOData
 		protected void Fill(DataRow dr)
 		{
 			// Every column missing from the row makes the object read-only, because saving would
-			// write defaults over the missing data.
+			// write NULL over the missing data.
 			if (this.HasField(_internalNameDictionary[Fields.Id], dr))
 			{
 				if (dr[_internalNameDictionary[Fields.Id]] == DBNull.Value)
@@ -569,7 +569,7 @@ namespace DAOData
                             UnsetNull(Fields.Id);
 
                             // Columns absent from a partial select are marked null. Read-only mode
-                            // from the constructor keeps them from being saved as defaults.
+                            // from the constructor keeps them from being saved as NULL.
                             if (!this.HasField(@"nombre", reader) || reader.IsDBNull(reader.GetOrdinal(@"nombre")))
 						    {
                                 SetNull(Fields.Nombre);
@@ -765,7 +765,7 @@ namespace DAOData
 			}
 
 			// Objects loaded with a partial field list, or from a row missing columns, would
-			// overwrite the columns they never loaded with 0 or an empty string. forceSave is the
+			// overwrite the columns they never loaded with NULL. forceSave is the
 			// only way past this check.
 			if (_isReadOnly && forceSave == false)
 			{
@@ -789,16 +789,14 @@ namespace DAOData
 						// old key.
 						cmd.CommandText = "INSERT INTO [cocina_receta_especial] ([gastronomia],[ingrediente1],[ingrediente2],[ingrediente3],[ingrediente4],[nombre],[valoracion]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
 								
-						// A field marked null is written as 0, or as an empty string for nombre,
-						// not as SQL NULL. After a reload such a field reads back as a value, not
-						// as null.
-						cmd.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
-						cmd.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
-						cmd.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
-						cmd.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
-						cmd.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
-						cmd.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
-						cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
+						// A field marked null is written as SQL NULL.
+						cmd.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
+						cmd.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
+						cmd.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
+						cmd.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
+						cmd.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
+						cmd.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
+						cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
 						
 						object result = cmd.ExecuteScalar();
 						this._id = (Int64)result;
@@ -840,13 +838,13 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [cocina_receta_especial] SET [gastronomia]=@val1,[ingrediente1]=@val2,[ingrediente2]=@val3,[ingrediente3]=@val4,[ingrediente4]=@val5,[nombre]=@val6,[valoracion]=@val7 WHERE id=@val8";
 				
-					cmd.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
-					cmd.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
-					cmd.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
-					cmd.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
-					cmd.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
-					cmd.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
-					cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
+					cmd.Parameters.Add(IsNull(Fields.Gastronomia) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _gastronomia });
+					cmd.Parameters.Add(IsNull(Fields.Ingrediente1) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _ingrediente1 });
+					cmd.Parameters.Add(IsNull(Fields.Ingrediente2) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _ingrediente2 });
+					cmd.Parameters.Add(IsNull(Fields.Ingrediente3) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _ingrediente3 });
+					cmd.Parameters.Add(IsNull(Fields.Ingrediente4) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _ingrediente4 });
+					cmd.Parameters.Add(IsNull(Fields.Nombre) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _nombre });
+					cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _valoracion });
 					
 					// WHERE uses the key captured at load or last save, not the current _id, so
 					// the row is still found if Id was changed in between.
@@ -1004,8 +1002,8 @@ namespace DAOData
 		/// <summary>
 		/// Builds the snapshot compared by IsDataEqual: each field is converted to bytes and
 		/// concatenated in a fixed order. Int64 fields take 8 bytes each. Nombre takes its
-		/// BinaryWriter length prefix plus its characters, and a null Nombre counts as an empty
-		/// string, as Save writes it.
+		/// BinaryWriter length prefix plus its characters, and a null Nombre, as a NULL column
+		/// loads, counts as an empty string.
 		/// Changing the field order or the encoding changes every snapshot, so old and new
 		/// snapshots stop matching.
 		/// </summary>

@@ -90,7 +90,7 @@ namespace DAOData
             _isUpdate = true;
             _isDirty = false;
             // Loading a subset of columns marks the record read-only, because saving would write
-            // defaults over the columns that were not read.
+            // NULL over the columns that were not read.
             _isReadOnly = fields != null && fields.Count > 0;
             _connectionString = ConnectionString;
             _nullDictionary = new Dictionary<Fields, bool>{
@@ -523,9 +523,9 @@ namespace DAOData
                         // The insert and the rowid query run in one command so the new key comes
                         // back from the same call.
                         cmd.CommandText = "INSERT INTO [cocina_receta_owned] ([id_receta],[purchase_state]) VALUES (@val1,@val2); SELECT last_insert_rowid();";
-                        // A field flagged null is written as 0, not as a database null.
-                        cmd.Parameters.Add(IsNull(Fields.Id_receta) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_receta });
-                        cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _purchase_state });
+                        // A field flagged null is written as a database null.
+                        cmd.Parameters.Add(IsNull(Fields.Id_receta) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_receta });
+                        cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _purchase_state });
                         object o = cmd.ExecuteScalar();
                         _id = (Int64)o;
                         _oldPrimaryKeyValue = _id;
@@ -560,8 +560,8 @@ namespace DAOData
                     cmd.Connection = cnn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [cocina_receta_owned] SET [id_receta]=@val1,[purchase_state]=@val2 WHERE id=@val3";
-                    cmd.Parameters.Add(IsNull(Fields.Id_receta) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_receta });
-                    cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _purchase_state });
+                    cmd.Parameters.Add(IsNull(Fields.Id_receta) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_receta });
+                    cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _purchase_state });
                     // Targets the key as last loaded or saved.
                     cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);
                     

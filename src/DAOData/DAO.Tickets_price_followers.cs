@@ -347,7 +347,7 @@ namespace DAOData
         {
             
 			// A column missing from the DataRow makes the object read-only, because saving would
-			// overwrite that column in the database with 0.
+			// overwrite that column in the database with NULL.
 			if (HasField(_internalNameDictionary[Fields.Id], dr))
 			{
 			
@@ -688,17 +688,17 @@ namespace DAOData
                         cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
                         
                         // @val1 to @val3 follow the column order in LayerGenFieldNames; a null
-                        // field is stored as 0, not as SQL NULL, so nulls do not round-trip.
+                        // field is stored as SQL NULL.
                         cmd.Parameters.Add(
-						    IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : 
+						    IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : 
 						                              new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _minimum_followers}
                            );
 						cmd.Parameters.Add(
-						    IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : 
+						    IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : 
 						                              new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _percentage_sold}
                            );
 						cmd.Parameters.Add(
-						    IsNull(Fields.Price) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : 
+						    IsNull(Fields.Price) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : 
 						                              new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _price}
                            );
 						                         
@@ -745,15 +745,15 @@ namespace DAOData
                     // Id, and the new Id itself is never written by this statement.
                     cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [minimum_followers]=@val1,[percentage_sold]=@val2,[price]=@val3 WHERE " + LayerGenPrimaryKey + "=@val4";
                     cmd.Parameters.Add(
-						    IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : 
+						    IsNull(Fields.Minimum_followers) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : 
 						                              new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _minimum_followers}
                            );
 					cmd.Parameters.Add(
-						    IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : 
+						    IsNull(Fields.Percentage_sold) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : 
 						                              new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _percentage_sold}
                            );
 					cmd.Parameters.Add(
-						    IsNull(Fields.Price) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : 
+						    IsNull(Fields.Price) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : 
 						                              new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _price}
                            );
 

@@ -241,7 +241,7 @@ public abstract class Genre_platform_adecuation
 
   /// <summary>
   /// Copies each known column from the row. A missing column marks the object read-only, because
-  /// saving would write 0 over data that was never loaded. A DBNull value only marks that field
+  /// saving would write NULL over data that was never loaded. A DBNull value only marks that field
   /// null.
   /// </summary>
   protected void Fill(System.Data.DataRow dr)
@@ -492,7 +492,7 @@ public abstract class Genre_platform_adecuation
 
   public void SetNull(DAO.Genre_platform_adecuation.Fields field)
   {
-    // Setting a field to null counts as a change, so Save will write it. Null is written as 0.
+    // Setting a field to null counts as a change, so Save will write it. Null is written as SQL NULL.
     _isDirty = true;
     _nullDictionary[field] = true;
   }
@@ -554,7 +554,7 @@ public abstract class Genre_platform_adecuation
     }
 
     // forceSave lets a partly loaded row be written. Columns that were not loaded are then stored
-    // as 0.
+    // as NULL.
     if (_isReadOnly && !forceSave)
     {
       throw new DAO.ReadOnlyException("genre_platform_adecuation is in a read-only state because only partial fields have been loaded!");
@@ -572,12 +572,11 @@ public abstract class Genre_platform_adecuation
           // last_insert_rowid().
           cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited +
             " ("+LayerGenFieldNames +") VALUES ("+LayerGenValueNames +"); SELECT last_insert_rowid();";
-          // Parameter names follow LayerGenValueNames. Null fields are stored as 0, not as SQL
-          // NULL.
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? (object)0 : _channel_type });
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? (object)0 : _genre });
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? (object)0 : _platform });
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? (object)0 : _score });
+          // Parameter names follow LayerGenValueNames. Null fields are stored as SQL NULL.
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? (object)System.DBNull.Value : _channel_type });
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? (object)System.DBNull.Value : _genre });
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? (object)System.DBNull.Value : _platform });
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? (object)System.DBNull.Value : _score });
 
         object retVal = cmd.ExecuteScalar();
           // The new id goes into _id directly, not through the Id setter, so the object is not
@@ -603,10 +602,10 @@ public abstract class Genre_platform_adecuation
           cmd.CommandType = System.Data.CommandType.Text;
           cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET " +
               "[channel_type]=@val1,[genre]=@val2,[platform]=@val3,[score]=@val4 WHERE id=@val5";
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? (object)0 : _channel_type } );
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? (object)0 : _genre } );
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? (object)0 : _platform } );
-          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? (object)0 : _score } );
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Channel_type) ? (object)System.DBNull.Value : _channel_type } );
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Genre) ? (object)System.DBNull.Value : _genre } );
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Platform) ? (object)System.DBNull.Value : _platform } );
+          cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = IsNull(DAO.Genre_platform_adecuation.Fields.Score) ? (object)System.DBNull.Value : _score } );
           // Matches on the key as it was loaded, so the WHERE clause finds the stored row.
           cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
           // The check runs before the write. If the stored row differs from the snapshot, nothing

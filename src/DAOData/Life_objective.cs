@@ -84,7 +84,7 @@ public abstract class Life_objective
 		_isUpdate = true;
 		_isDirty = false;
 		// Loading only some columns makes the object read-only, so a plain Save cannot write
-		// defaults over the columns that were never read.
+		// NULL over the columns that were never read.
 		_isReadOnly = fields != null && fields.Count > 0;
 		_connectionString = ConnectionString;
 		_nullDictionary = new Dictionary<Fields, bool> { {Fields.Id, true}
@@ -236,7 +236,7 @@ public abstract class Life_objective
 	{
 		get { return _rasgo; }
 		// Each public setter clears the field's null flag, so a value assigned in code is written
-		// rather than replaced by 0.
+		// rather than replaced by NULL.
 		set { _rasgo = value; _isDirty = true; UnsetNull(Fields.Rasgo); }
 	}
 
@@ -549,7 +549,7 @@ public abstract class Life_objective
 	}
 	
 	/// <summary>
-	/// Flagging a field null also marks the object dirty, so Save will write it, as 0.
+	/// Flagging a field null also marks the object dirty, so Save will write it, as NULL.
 	/// </summary>
 	public void SetNull(Fields field)
 	{
@@ -635,16 +635,15 @@ public abstract class Life_objective
 				{
 					cmd.Connection = cnn1;
 					cmd.CommandType = CommandType.Text;
-				// Fields flagged null are written as 0 (0f for rewardxp_perc), never as NULL, so a null
-				// field reads back as 0 and no longer as null. The trailing SELECT returns the new
+				// Fields flagged null are written as NULL. The trailing SELECT returns the new
 				// rowid in the same call.
 				cmd.CommandText = @"INSERT INTO [life_objective] ([incremental],[milestone],[objetivo],[rasgo],[rewardxp_perc]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
 				// add parameters
-				cmd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_incremental});
-				cmd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_milestone});
-				cmd.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_objetivo});
-				cmd.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64){Value=0} : new SqliteParameter("@val4", DbType.Int64){Value=_rasgo});
-				cmd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Single){Value=0f} : new SqliteParameter("@val5", DbType.Single){Value=_rewardxp_perc});
+				cmd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_incremental});
+				cmd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_milestone});
+				cmd.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_objetivo});
+				cmd.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value=_rasgo});
+				cmd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val5", DbType.Single){Value=_rewardxp_perc});
 		
 				// return primary key value
 				var newID = cmd.ExecuteScalar();
@@ -687,16 +686,16 @@ public abstract class Life_objective
 			cmd.Connection = cnn1;
 			cmd.CommandType = CommandType.Text;
 			// The row is found by _oldPrimaryKeyValue, the key it was loaded or inserted with, so
-			// a changed _id cannot redirect the update. Nulls are written as 0, the same as on
+			// a changed _id cannot redirect the update. Nulls are written as NULL, the same as on
 			// insert.
 			cmd.CommandText = @"UPDATE [life_objective] SET [incremental]=@val1,[milestone]=@val2,[objetivo]=@val3,[rasgo]=@val4,[rewardxp_perc]=@val5 WHERE id=@val6";
 			
 			// add parameters
-			cmd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_incremental});
-			cmd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_milestone});
-			cmd.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_objetivo});
-			cmd.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64){Value=0} : new SqliteParameter("@val4", DbType.Int64){Value=_rasgo});
-			cmd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Single){Value=0f} : new SqliteParameter("@val5", DbType.Single){Value=_rewardxp_perc});
+			cmd.Parameters.Add(IsNull(Fields.Incremental) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_incremental});
+			cmd.Parameters.Add(IsNull(Fields.Milestone) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_milestone});
+			cmd.Parameters.Add(IsNull(Fields.Objetivo) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_objetivo});
+			cmd.Parameters.Add(IsNull(Fields.Rasgo) ? new SqliteParameter("@val4", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value=_rasgo});
+			cmd.Parameters.Add(IsNull(Fields.Rewardxp_perc) ? new SqliteParameter("@val5", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val5", DbType.Single){Value=_rewardxp_perc});
 			// primary key for where clause
 			cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 			

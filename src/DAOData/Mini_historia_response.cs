@@ -39,7 +39,7 @@ namespace DAOData
         protected bool _isUpdate;
         /// <summary>
         /// Set when only part of the columns were loaded. Save then refuses to write unless forced,
-        /// since the missing fields would be written as 0.
+        /// since the missing fields would be written as NULL.
         /// </summary>
         private bool _isReadOnly;
         /// <summary>
@@ -578,8 +578,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Marks the field as NULL and the object dirty. Save still writes 0 for a null field, not
-        /// SQL NULL.
+        /// Marks the field as NULL and the object dirty. Save writes SQL NULL for a null field.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -674,16 +673,15 @@ namespace DAOData
                         sqlCommand.CommandType = CommandType.Text;
                         sqlCommand.CommandText =
                             "INSERT INTO [mini_historia_response] ([date_response],[id_minihistoria],[response]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-                        // A field flagged as null is written as 0 (0f for the date), not as SQL
-                        // NULL.
+                        // A field flagged as null is written as SQL NULL.
                         sqlCommand.Parameters.Add(IsNull(Fields.Date_response)
-                                                            ? new SqliteParameter("@val1", DbType.Single) {Value = 0f}
+                                                            ? new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value}
                                                             : new SqliteParameter("@val1", DbType.Single) {Value = _date_response});
                         sqlCommand.Parameters.Add(IsNull(Fields.Id_minihistoria)
-                                                            ? new SqliteParameter("@val2", DbType.Int64) {Value = 0}
+                                                            ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value}
                                                             : new SqliteParameter("@val2", DbType.Int64) {Value = _id_minihistoria});
                         sqlCommand.Parameters.Add(IsNull(Fields.Response)
-                                                            ? new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+                                                            ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value}
                                                             : new SqliteParameter("@val3", DbType.Int64) {Value = _response});
 
                         object objId = sqlCommand.ExecuteScalar();
@@ -728,13 +726,13 @@ namespace DAOData
                     sqlCommand.CommandText =
                         "UPDATE [mini_historia_response] SET [date_response]=@val1,[id_minihistoria]=@val2,[response]=@val3 WHERE id=@val4";
                     sqlCommand.Parameters.Add(IsNull(Fields.Date_response)
-                                                        ?  new SqliteParameter("@val1", DbType.Single) {Value = 0f}
+                                                        ?  new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value}
                                                         :  new SqliteParameter("@val1", DbType.Single) {Value = _date_response});
                     sqlCommand.Parameters.Add(IsNull(Fields.Id_minihistoria)
-                                                        ?  new SqliteParameter("@val2", DbType.Int64) {Value = 0}
+                                                        ?  new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value}
                                                         :  new SqliteParameter("@val2", DbType.Int64) {Value = _id_minihistoria});
                     sqlCommand.Parameters.Add(IsNull(Fields.Response)
-                                                        ?  new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+                                                        ?  new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value}
                                                         :  new SqliteParameter("@val3", DbType.Int64) {Value = _response});
                     // The old key, not _id, so the row that was loaded or inserted is the one
                     // updated.

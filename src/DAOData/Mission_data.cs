@@ -408,7 +408,7 @@ namespace DAOData
                 _objective = value;
                 _isDirty = true;
                 // Only Objective can be set to null. Null values set the flag instead of clearing
-                // it, and Save then writes an empty string.
+                // it, and Save then writes NULL.
                 if (value == null)
                 {
                     SetNull(DAO.Mission_data.Fields.Objective);
@@ -570,7 +570,7 @@ namespace DAOData
             else
             {
                 // A DataRow without this column makes the object read-only, because Save would
-                // otherwise write 0 over the missing value.
+                // otherwise write NULL over the missing value.
                 _isReadOnly = true;
                 SetNull(DAO.Mission_data.Fields.Id);
             }
@@ -1138,7 +1138,7 @@ namespace DAOData
 			}
 
 			// Read-only means the object was loaded from a partial field list or a DataRow missing
-			// a column. Saving it would overwrite the missing columns with 0 or "".
+			// a column. Saving it would overwrite the missing columns with NULL.
 			if(_isReadOnly == true && forceSave == false)
             {
                 throw new DAO.ReadOnlyException("mission_data is in a read-only state because only partial fields have been loaded!");
@@ -1157,21 +1157,19 @@ namespace DAOData
                         cmd.Connection = conn;
                         cmd.CommandType = System.Data.CommandType.Text;
 						cmd.CommandText = "INSERT INTO [mission_data] ([extracash],[extraitem],[extraxp],[house_req],[incremental],[milestone],[objective],[rewardcash],[rewarditem],[rewardxp],[rewardxp_perc],[type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12); SELECT last_insert_rowid();";
-                        // A field marked null is written as 0, or as an empty string for
-                        // Objective, never as DB NULL. A round trip therefore turns an unset field
-                        // into 0 or "", and IsNull reports false after reloading.
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extracash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _extracash}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraitem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _extraitem}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _extraxp}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.House_req) == true ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _house_req}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Incremental) == true ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _incremental}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Milestone) == true ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _milestone}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Objective) == true ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = string.Empty} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = _objective}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardcash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _rewardcash}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewarditem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _rewarditem}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _rewardxp}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp_perc) == true ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _rewardxp_perc}));
-                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Type) == true ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _type}));
+                        // A field marked null is written as DB NULL.
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extracash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _extracash}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraitem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _extraitem}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _extraxp}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.House_req) == true ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _house_req}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Incremental) == true ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _incremental}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Milestone) == true ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _milestone}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Objective) == true ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = _objective}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardcash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _rewardcash}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewarditem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _rewarditem}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _rewardxp}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp_perc) == true ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _rewardxp_perc}));
+                        cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Type) == true ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _type}));
                         object newID = cmd.ExecuteScalar();
 						// ExecuteScalar returns the result of the trailing "SELECT
 						// last_insert_rowid()", the id SQLite assigned to the new row. Id is never
@@ -1213,18 +1211,18 @@ namespace DAOData
                     cmd.CommandType = System.Data.CommandType.Text;
 					cmd.CommandText = "UPDATE [mission_data] SET [extracash]=@val1,[extraitem]=@val2,[extraxp]=@val3,[house_req]=@val4,[incremental]=@val5,[milestone]=@val6,[objective]=@val7,[rewardcash]=@val8,[rewarditem]=@val9,[rewardxp]=@val10,[rewardxp_perc]=@val11,[type]=@val12 WHERE id=@val13";
 
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extracash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _extracash}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraitem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _extraitem}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _extraxp}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.House_req) == true ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _house_req}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Incremental) == true ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _incremental}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Milestone) == true ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _milestone}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Objective) == true ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = string.Empty} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = _objective}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardcash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _rewardcash}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewarditem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _rewarditem}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _rewardxp}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp_perc) == true ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _rewardxp_perc}));
-                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Type) == true ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _type}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extracash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _extracash}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraitem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _extraitem}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Extraxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _extraxp}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.House_req) == true ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _house_req}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Incremental) == true ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _incremental}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Milestone) == true ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _milestone}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Objective) == true ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {Value = _objective}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardcash) == true ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _rewardcash}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewarditem) == true ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _rewarditem}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp) == true ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _rewardxp}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Rewardxp_perc) == true ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _rewardxp_perc}));
+                    cmd.Parameters.Add((IsNull(DAO.Mission_data.Fields.Type) == true ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = System.DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _type}));
 					// The WHERE clause uses the key captured at load, not the current _id. This
 					// lets a changed Id still update the row it came from.
 					cmd.Parameters.AddWithValue("@val13", _oldPrimaryKeyValue);
@@ -1384,7 +1382,8 @@ namespace DAOData
             byte[] returnArr = this._concurrencyArray;
             byte[] yArr = GetSerializedObject(y);
             // Any difference in length or in a single byte counts as a change made elsewhere. A
-            // field stored as NULL and read back empty yields the bytes of "", as Save stores it.
+            // field stored as NULL reads back null, which ObjectToByteArray turns into the bytes
+            // of "".
             if (returnArr.Length != yArr.Length)
             {
                 return false;

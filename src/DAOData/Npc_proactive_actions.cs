@@ -1004,8 +1004,7 @@ protected const string LayerGenPrimaryKey = "id";
 		/// <param name="field">The field to set as null</param>
 		public void SetNull(DAO.Npc_proactive_actions.Fields field)
 		{
-			// Marks dirty so Save writes the field. Save then writes 0 or an empty string for it,
-			// not DBNull.
+			// Marks dirty so Save writes the field. Save then writes DBNull for it.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -1078,7 +1077,7 @@ protected const string LayerGenPrimaryKey = "id";
 			if (!_isDirty)
 				return;
 
-			// A partial load would write 0 or empty values over the columns it never read;
+			// A partial load would write NULL over the columns it never read;
 			// forceSave skips this guard.
 			if (_isReadOnly && !forceSave)
 				throw new DAO.ReadOnlyException("npc_proactive_actions is in a read-only state because only partial fields have been loaded!");
@@ -1095,19 +1094,18 @@ protected const string LayerGenPrimaryKey = "id";
 						// The second statement returns the rowid that the INSERT just produced;
 						// ExecuteScalar reads it as the new id.
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0 for numbers and as an empty string
-						// for text, never as DBNull. A row saved with no values set holds zeros
-						// and empty strings.
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_max) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity_max});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_min) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _affinity_min});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_no) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _affinity_no});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_yes) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _affinity_yes});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Npc_action) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _npc_action});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Only_not_engaged) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _only_not_engaged});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Probablility) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _probablility});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Relation) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _relation});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Scene) ? new SqliteParameter("@val9", DbType.String) { Value = string.Empty } : new SqliteParameter("@val9", DbType.String) { Value = _scene});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Via) ? new SqliteParameter("@val10", DbType.String) { Value = string.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _via});
+						// A field flagged null is written as DBNull. A row saved with no values set
+						// holds NULLs.
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_max) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity_max});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_min) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _affinity_min});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_no) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _affinity_no});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_yes) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _affinity_yes});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Npc_action) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _npc_action});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Only_not_engaged) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _only_not_engaged});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Probablility) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _probablility});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Relation) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _relation});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Scene) ? new SqliteParameter("@val9", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.String) { Value = _scene});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Via) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _via});
 					// Returned as long, matching the cast on the next line.
 					object id = cmd.ExecuteScalar();
 
@@ -1155,16 +1153,16 @@ protected const string LayerGenPrimaryKey = "id";
 									"[" + "relation" + "]=@val8" + ","+ 
 									"[" + "scene" + "]=@val9" + ","+ 
 									"[" + "via" + "]=@val10" + " WHERE "+ LayerGenPrimaryKey + "=@val11";
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_max) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity_max});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_min) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _affinity_min});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_no) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _affinity_no});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_yes) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _affinity_yes});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Npc_action) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _npc_action});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Only_not_engaged) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _only_not_engaged});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Probablility) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _probablility});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Relation) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _relation});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Scene) ? new SqliteParameter("@val9", DbType.String) { Value = string.Empty } : new SqliteParameter("@val9", DbType.String) { Value = _scene});
-						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Via) ? new SqliteParameter("@val10", DbType.String) { Value = string.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _via});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_max) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity_max});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_min) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _affinity_min});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_no) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _affinity_no});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Affinity_yes) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _affinity_yes});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Npc_action) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _npc_action});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Only_not_engaged) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _only_not_engaged});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Probablility) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _probablility});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Relation) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _relation});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Scene) ? new SqliteParameter("@val9", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.String) { Value = _scene});
+						cmd.Parameters.Add(IsNull(DAO.Npc_proactive_actions.Fields.Via) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _via});
 					// The old key, so a changed Id still updates the row it was loaded from.
 					cmd.Parameters.AddWithValue("@val11", _oldPrimaryKeyValue);
 
@@ -1365,8 +1363,8 @@ protected const string LayerGenPrimaryKey = "id";
 		}
 		private byte[] ObjectToByteArray(Object obj)
 		{
-			// Null is written as an empty string, one byte for its zero length prefix, the way
-			// Save stores it, so the two compare as equal.
+			// Null is written as an empty string, one byte for its zero length prefix, so a field
+			// loaded as NULL and an empty string compare as equal.
 			if (obj == null)
 				obj = string.Empty;
 			using (MemoryStream ms = new MemoryStream())

@@ -560,7 +560,7 @@ public abstract class Technology_owned
 	/// <summary>
 	/// Copies a DataRow into the fields. A column the row lacks marks that field null and also
 	/// makes the object read-only. Saving then requires forceSave, so columns that were never
-	/// loaded are not written over with 0.
+	/// loaded are not written over with NULL.
 	/// </summary>
 	protected void Fill(DataRow dr)
 	{
@@ -971,7 +971,7 @@ public abstract class Technology_owned
 	}
 	
 	/// <summary>
-	/// Marks a field null and dirty. On Save that field is written as 0, not NULL.
+	/// Marks a field null and dirty. On Save that field is written as NULL.
 	/// </summary>
 	public void SetNull(DAO.Technology_owned.Fields field)
 	{
@@ -1057,7 +1057,7 @@ public abstract class Technology_owned
 		}
 
 		// Reached after a partial load, or after a DataRow missing some columns. Those unloaded
-		// fields count as null and would be written as 0, so saving needs forceSave to proceed.
+		// fields count as null and would be written as NULL, so saving needs forceSave to proceed.
 		if (_isReadOnly && !forceSave)
 		{
 			throw new DAO.ReadOnlyException("technology_owned is in a read-only state because only partial fields have been loaded!");
@@ -1079,18 +1079,17 @@ public abstract class Technology_owned
 					// number.
 					cmd.CommandText = "INSERT INTO [technology_owned] ([active],[day_bought],[has_mom],[health],[id_group],[id_savegame],[id_technology],[last_config_selected],[purchasestate],[remaining_lifetime]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10); SELECT last_insert_rowid();";
 
-					// Any field still marked null is stored as 0, or 0f for Remaining_lifetime,
-					// and never as SQL NULL.
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Active) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _active});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Day_bought) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _day_bought});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Has_mom) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _has_mom});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Health) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _health});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_group) ? new SqliteParameter("@val5", DbType.Int64){Value = 0} : new SqliteParameter("@val5", DbType.Int64){Value = _id_group});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_technology) ? new SqliteParameter("@val7", DbType.Int64){Value = 0} : new SqliteParameter("@val7", DbType.Int64){Value = _id_technology});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Last_config_selected) ? new SqliteParameter("@val8", DbType.Int64){Value = 0} : new SqliteParameter("@val8", DbType.Int64){Value = _last_config_selected});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Purchasestate) ? new SqliteParameter("@val9", DbType.Int64){Value = 0} : new SqliteParameter("@val9", DbType.Int64){Value = _purchasestate});
-					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Remaining_lifetime) ? new SqliteParameter("@val10", DbType.Single){Value = 0f} : new SqliteParameter("@val10", DbType.Single){Value = _remaining_lifetime});
+					// Any field still marked null is stored as SQL NULL.
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Active) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _active});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Day_bought) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _day_bought});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Has_mom) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _has_mom});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Health) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _health});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_group) ? new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _id_group});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_technology) ? new SqliteParameter("@val7", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Int64){Value = _id_technology});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Last_config_selected) ? new SqliteParameter("@val8", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", DbType.Int64){Value = _last_config_selected});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Purchasestate) ? new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64){Value = _purchasestate});
+					cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Remaining_lifetime) ? new SqliteParameter("@val10", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Single){Value = _remaining_lifetime});
 
 
 					// last_insert_rowid() comes back as a long and becomes the new Id. From here
@@ -1131,16 +1130,16 @@ public abstract class Technology_owned
 				cmd.CommandType = CommandType.Text;
 				cmd.CommandText = "UPDATE [technology_owned] SET [active]=@val1,[day_bought]=@val2,[has_mom]=@val3,[health]=@val4,[id_group]=@val5,[id_savegame]=@val6,[id_technology]=@val7,[last_config_selected]=@val8,[purchasestate]=@val9,[remaining_lifetime]=@val10 WHERE id=@val11";
 
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Active) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _active});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Day_bought) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _day_bought});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Has_mom) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _has_mom});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Health) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _health});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_group) ? new SqliteParameter("@val5", DbType.Int64){Value = 0} : new SqliteParameter("@val5", DbType.Int64){Value = _id_group});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_technology) ? new SqliteParameter("@val7", DbType.Int64){Value = 0} : new SqliteParameter("@val7", DbType.Int64){Value = _id_technology});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Last_config_selected) ? new SqliteParameter("@val8", DbType.Int64){Value = 0} : new SqliteParameter("@val8", DbType.Int64){Value = _last_config_selected});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Purchasestate) ? new SqliteParameter("@val9", DbType.Int64){Value = 0} : new SqliteParameter("@val9", DbType.Int64){Value = _purchasestate});
-				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Remaining_lifetime) ? new SqliteParameter("@val10", DbType.Single){Value = 0f} : new SqliteParameter("@val10", DbType.Single){Value = _remaining_lifetime});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Active) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _active});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Day_bought) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _day_bought});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Has_mom) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _has_mom});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Health) ? new SqliteParameter("@val4", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _health});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_group) ? new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _id_group});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Id_technology) ? new SqliteParameter("@val7", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Int64){Value = _id_technology});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Last_config_selected) ? new SqliteParameter("@val8", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", DbType.Int64){Value = _last_config_selected});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Purchasestate) ? new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64){Value = _purchasestate});
+				cmd.Parameters.Add(IsNull(DAO.Technology_owned.Fields.Remaining_lifetime) ? new SqliteParameter("@val10", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Single){Value = _remaining_lifetime});
 
 				// The WHERE clause uses the key as it was at load time, so a row can still be
 				// found after its Id has changed.

@@ -30,7 +30,7 @@ namespace DAOData
 
 		private byte[] ObjectToByteArray(object obj)
 		{
-			// A null object is serialized as "", the value Save stores for a null string.
+			// A null object, such as a string loaded as NULL, is serialized as "".
 			if (obj == null)
 				obj = string.Empty;
 

@@ -21,8 +21,7 @@ namespace DAOData
 		// Fields
 		private String _name_field;
 		/// <summary>
-		/// A null field is stored as an empty string on save, so after a reload it reads as empty
-		/// text, not null.
+		/// A null field is stored as NULL on save, so after a reload it reads as null.
 		/// </summary>
 		private String _value_field;
 
@@ -526,7 +525,7 @@ namespace DAOData
 				return;
 			}
 			// forceSave writes a partially loaded object anyway; columns that were never loaded go
-			// out as empty strings.
+			// out as NULL.
 			if (_isReadOnly && !forceSave) 
 			{
 				throw new DAO.ReadOnlyException( "player_data is in a read-only state because only partial fields have been loaded!");
@@ -550,7 +549,7 @@ namespace DAOData
 						if ( IsNull(DAO.Player_data.Fields.Name_field))
 						{
 							cmd.Parameters.Add(new SqliteParameter("@val1", DbType.String) 
-							{ Value = string.Empty });
+							{ Value = DBNull.Value });
 						}
 						else
 							cmd.Parameters.Add(new SqliteParameter("@val1", DbType.String) 
@@ -559,7 +558,7 @@ namespace DAOData
 						if ( IsNull(DAO.Player_data.Fields.Value_field))
 						{
 							cmd.Parameters.Add(new SqliteParameter("@val2", DbType.String) 
-							{ Value = string.Empty });
+							{ Value = DBNull.Value });
 						}
 						else
 							cmd.Parameters.Add(new SqliteParameter("@val2", DbType.String) 
@@ -597,14 +596,14 @@ namespace DAOData
 					// Name_field
 					if ( IsNull(DAO.Player_data.Fields.Name_field))
 						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.String) 
-						{ Value = string.Empty });
+						{ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.String) 
 						{ Value = _name_field });
 					// Value_field
 					if ( IsNull(DAO.Player_data.Fields.Value_field))
 						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.String) 
-						{ Value = string.Empty });
+						{ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.String) 
 						{ Value = _value_field });
@@ -722,7 +721,7 @@ namespace DAOData
 
 		/// <summary>
 		/// Concatenates the id, name and value bytes; a null string adds the bytes of an empty one,
-		/// the way Save stores it.
+		/// so a field loaded as NULL and an empty string compare equal.
 		/// </summary>
 		private Byte[] GetSerializedObject(Player_data cls)
 		{
