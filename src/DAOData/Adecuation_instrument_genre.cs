@@ -25,7 +25,7 @@ public abstract class Adecuation_instrument_genre
         this._isReadOnly 	= false;
         this._connectionString = this.ConnectionString;
 
-        // Every field starts as null, so a field never set or loaded is treated as 0 when saved.
+        // Every field starts as null, so a field never set or loaded is saved as NULL.
         _nullDictionary = new Dictionary<DAO.Adecuation_instrument_genre.Fields, bool>();
         _nullDictionary.Add(DAO.Adecuation_instrument_genre.Fields.Id, true);
         _nullDictionary.Add(DAO.Adecuation_instrument_genre.Fields.Id_family, true);
@@ -303,7 +303,7 @@ public abstract class Adecuation_instrument_genre
             _id_family 	= value;
             _isDirty 	= true;
             // Assigning any value, including 0, clears the null mark, so the value is written as
-            // given rather than as the null default.
+            // given rather than as NULL.
             this.UnsetNull(DAO.Adecuation_instrument_genre.Fields.Id_family);
         }
     }
@@ -554,7 +554,7 @@ public abstract class Adecuation_instrument_genre
 
     public void SetNull(DAO.Adecuation_instrument_genre.Fields field)
     {
-        // Marking a field null counts as a change, so the next Save writes 0 for it.
+        // Marking a field null counts as a change, so the next Save writes NULL for it.
         _isDirty = true;
         _nullDictionary[field] = true;
     }
@@ -616,8 +616,8 @@ public abstract class Adecuation_instrument_genre
         // freshly constructed row whose fields were never set.
         if (!_isDirty)
             return;
-        // A row loaded with only some columns would overwrite the unloaded columns with 0 or stale
-        // values, so it refuses to save unless forceSave is true.
+        // A row loaded with only some columns would overwrite the unloaded columns with NULL or
+        // stale values, so it refuses to save unless forceSave is true.
         if (_isReadOnly && !forceSave)
         {
             throw new DAO.ReadOnlyException(
@@ -639,16 +639,16 @@ public abstract class Adecuation_instrument_genre
                         cmd.CommandText =
                             "INSERT INTO [adecuation_instrument_genre] ([adecuation],[id_family],[id_genre])"
                             + " VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-                        // A field still marked null is written as 0, never as a database NULL. So
-                        // an insert made without setting Adecuation stores 0 in that column.
+                        // A field still marked null is written as a database NULL. So an insert
+                        // made without setting Adecuation stores NULL in that column.
                         cmd.Parameters.Add(IsNull(DAO.Adecuation_instrument_genre.Fields.Adecuation) ?
-                            new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} :
+                            new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = System.DBNull.Value} :
                             new SqliteParameter("@val1", System.Data.DbType.Int64) {Value =this._adecuation});
                         cmd.Parameters.Add(IsNull(DAO.Adecuation_instrument_genre.Fields.Id_family) ?
-                            new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} :
+                            new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = System.DBNull.Value} :
                             new SqliteParameter("@val2", System.Data.DbType.Int64) {Value =this._id_family});
                         cmd.Parameters.Add(IsNull(DAO.Adecuation_instrument_genre.Fields.Id_genre) ?
-                            new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} :
+                            new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = System.DBNull.Value} :
                             new SqliteParameter("@val3", System.Data.DbType.Int64) {Value =this._id_genre});
 
                         object value = cmd.ExecuteScalar();
@@ -696,13 +696,13 @@ public abstract class Adecuation_instrument_genre
                     "UPDATE [adecuation_instrument_genre]"
                     + " SET [adecuation]=@val1,[id_family]=@val2,[id_genre]=@val3 WHERE id=@val4";
                 cmd.Parameters.Add(IsNull(DAO.Adecuation_instrument_genre.Fields.Adecuation) ?
-                    new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} :
+                    new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = System.DBNull.Value} :
                     new SqliteParameter("@val1", System.Data.DbType.Int64) {Value =this._adecuation});
                 cmd.Parameters.Add(IsNull(DAO.Adecuation_instrument_genre.Fields.Id_family) ?
-                    new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} :
+                    new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = System.DBNull.Value} :
                     new SqliteParameter("@val2", System.Data.DbType.Int64) {Value =this._id_family});
                 cmd.Parameters.Add(IsNull(DAO.Adecuation_instrument_genre.Fields.Id_genre) ?
-                    new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} :
+                    new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = System.DBNull.Value} :
                     new SqliteParameter("@val3", System.Data.DbType.Int64) {Value =this._id_genre});
                 // The WHERE clause uses the key recorded at load or last save, not the current Id,
                 // so the row that was read is the row that gets updated.

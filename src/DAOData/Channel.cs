@@ -83,7 +83,7 @@ namespace DAOData {
 		#region Null Dictionary
 		/// <summary>
 		/// Every field starts flagged null. Each flag is cleared only when a value is loaded or
-		/// assigned, and a flagged field is saved as 0, 0f or an empty string.
+		/// assigned, and a flagged field is saved as NULL.
 		/// </summary>
 		private readonly Dictionary<Fields,bool> _nullDictionary = new Dictionary<Fields,bool>{
 			{Fields.Id,true},
@@ -289,7 +289,7 @@ namespace DAOData {
 		{
 			get { return _type; }
 			// Any assignment, including 0, clears the null flag. After that the value is written
-			// as given rather than as a default.
+			// as given rather than as NULL.
 			set { _type = value; _isDirty = true; UnsetNull(Fields.Type);}
 		}
 		
@@ -1421,8 +1421,7 @@ namespace DAOData {
 		}
 		
 		/// <summary>
-		/// Setting the null flag marks the object dirty, so Save writes the default value for that
-		/// column.
+		/// Setting the null flag marks the object dirty, so Save writes NULL for that column.
 		/// </summary>
 		public void SetNull(Fields field) { 
 			_isDirty = true; 
@@ -1519,7 +1518,7 @@ namespace DAOData {
 				return;
 			
 			// A record loaded with only some columns, or filled from a row that lacked columns,
-			// would write defaults over the columns it never read. So it is refused unless
+			// would write NULL over the columns it never read. So it is refused unless
 			// forceSave is passed.
 			if (_isReadOnly && !forceSave)
 			   throw new DAO.ReadOnlyException("channel is in a read-only state because only partial fields have been loaded!");
@@ -1537,45 +1536,44 @@ namespace DAOData {
 						// property order.
 						com.CommandText = "INSERT INTO [channel] ([age0],[age1],[age2],[age3],[age4],[creation_date],[id_savegame],[id_youtuber],[know0],[know1],[know2],[know3],[know4],[language],[last_video_date],[last_video_views],[name],[num_videos],[record_creativity],[record_edition],[record_recording],[seriuous0],[seriuous1],[seriuous2],[seriuous3],[seriuous4],[sex0],[sex1],[sex2],[sex3],[sex4],[status],[subscribers],[type],[video_needed],[views]) " +
 						                                                    "VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14,@val15,@val16,@val17,@val18,@val19,@val20,@val21,@val22,@val23,@val24,@val25,@val26,@val27,@val28,@val29,@val30,@val31,@val32,@val33,@val34,@val35,@val36); SELECT last_insert_rowid();";
-						// A field flagged as null is written as 0, 0f or an empty string, never as
-						// a database NULL. So after a round trip an unset value reads back as a
-						// real zero.
-						com.Parameters.Add(IsNull(Fields.Age0) ? new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = _age0});
-						com.Parameters.Add(IsNull(Fields.Age1) ? new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = _age1});
-						com.Parameters.Add(IsNull(Fields.Age2) ? new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = _age2});
-						com.Parameters.Add(IsNull(Fields.Age3) ? new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = _age3});
-						com.Parameters.Add(IsNull(Fields.Age4) ? new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = _age4});
-						com.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val6",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val6",System.Data.DbType.Single) {Value = _creation_date});
-						com.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = _id_savegame});
-						com.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = _id_youtuber});
-						com.Parameters.Add(IsNull(Fields.Know0) ? new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = _know0});
-						com.Parameters.Add(IsNull(Fields.Know1) ? new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = _know1});
-						com.Parameters.Add(IsNull(Fields.Know2) ? new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = _know2});
-						com.Parameters.Add(IsNull(Fields.Know3) ? new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = _know3});
-						com.Parameters.Add(IsNull(Fields.Know4) ? new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = _know4});
-						com.Parameters.Add(IsNull(Fields.Language) ? new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = _language});
-						com.Parameters.Add(IsNull(Fields.Last_video_date) ? new SqliteParameter("@val15",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val15",System.Data.DbType.Single) {Value = _last_video_date});
-						com.Parameters.Add(IsNull(Fields.Last_video_views) ? new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = _last_video_views});
-						com.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val17",System.Data.DbType.String) {Value = string.Empty} : new SqliteParameter("@val17",System.Data.DbType.String) {Value = _name});
-						com.Parameters.Add(IsNull(Fields.Num_videos) ? new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = _num_videos});
-						com.Parameters.Add(IsNull(Fields.Record_creativity) ? new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = _record_creativity});
-						com.Parameters.Add(IsNull(Fields.Record_edition) ? new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = _record_edition});
-						com.Parameters.Add(IsNull(Fields.Record_recording) ? new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = _record_recording});
-						com.Parameters.Add(IsNull(Fields.Seriuous0) ? new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = _seriuous0});
-						com.Parameters.Add(IsNull(Fields.Seriuous1) ? new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = _seriuous1});
-						com.Parameters.Add(IsNull(Fields.Seriuous2) ? new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = _seriuous2});
-						com.Parameters.Add(IsNull(Fields.Seriuous3) ? new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = _seriuous3});
-						com.Parameters.Add(IsNull(Fields.Seriuous4) ? new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = _seriuous4});
-						com.Parameters.Add(IsNull(Fields.Sex0) ? new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = _sex0});
-						com.Parameters.Add(IsNull(Fields.Sex1) ? new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = _sex1});
-						com.Parameters.Add(IsNull(Fields.Sex2) ? new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = _sex2});
-						com.Parameters.Add(IsNull(Fields.Sex3) ? new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = _sex3});
-						com.Parameters.Add(IsNull(Fields.Sex4) ? new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = _sex4});
-						com.Parameters.Add(IsNull(Fields.Status) ? new SqliteParameter("@val32",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val32",System.Data.DbType.Single) {Value = _status});
-						com.Parameters.Add(IsNull(Fields.Subscribers) ? new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = _subscribers});
-						com.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = _type});
-						com.Parameters.Add(IsNull(Fields.Video_needed) ? new SqliteParameter("@val35",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val35",System.Data.DbType.Single) {Value = _video_needed});
-						com.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = _views});
+						// A field flagged as null is written as a database NULL. So after a round
+						// trip an unset value reads back as null.
+						com.Parameters.Add(IsNull(Fields.Age0) ? new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = _age0});
+						com.Parameters.Add(IsNull(Fields.Age1) ? new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = _age1});
+						com.Parameters.Add(IsNull(Fields.Age2) ? new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = _age2});
+						com.Parameters.Add(IsNull(Fields.Age3) ? new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = _age3});
+						com.Parameters.Add(IsNull(Fields.Age4) ? new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = _age4});
+						com.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val6",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val6",System.Data.DbType.Single) {Value = _creation_date});
+						com.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = _id_savegame});
+						com.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = _id_youtuber});
+						com.Parameters.Add(IsNull(Fields.Know0) ? new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = _know0});
+						com.Parameters.Add(IsNull(Fields.Know1) ? new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = _know1});
+						com.Parameters.Add(IsNull(Fields.Know2) ? new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = _know2});
+						com.Parameters.Add(IsNull(Fields.Know3) ? new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = _know3});
+						com.Parameters.Add(IsNull(Fields.Know4) ? new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = _know4});
+						com.Parameters.Add(IsNull(Fields.Language) ? new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = _language});
+						com.Parameters.Add(IsNull(Fields.Last_video_date) ? new SqliteParameter("@val15",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val15",System.Data.DbType.Single) {Value = _last_video_date});
+						com.Parameters.Add(IsNull(Fields.Last_video_views) ? new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = _last_video_views});
+						com.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val17",System.Data.DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val17",System.Data.DbType.String) {Value = _name});
+						com.Parameters.Add(IsNull(Fields.Num_videos) ? new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = _num_videos});
+						com.Parameters.Add(IsNull(Fields.Record_creativity) ? new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = _record_creativity});
+						com.Parameters.Add(IsNull(Fields.Record_edition) ? new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = _record_edition});
+						com.Parameters.Add(IsNull(Fields.Record_recording) ? new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = _record_recording});
+						com.Parameters.Add(IsNull(Fields.Seriuous0) ? new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = _seriuous0});
+						com.Parameters.Add(IsNull(Fields.Seriuous1) ? new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = _seriuous1});
+						com.Parameters.Add(IsNull(Fields.Seriuous2) ? new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = _seriuous2});
+						com.Parameters.Add(IsNull(Fields.Seriuous3) ? new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = _seriuous3});
+						com.Parameters.Add(IsNull(Fields.Seriuous4) ? new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = _seriuous4});
+						com.Parameters.Add(IsNull(Fields.Sex0) ? new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = _sex0});
+						com.Parameters.Add(IsNull(Fields.Sex1) ? new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = _sex1});
+						com.Parameters.Add(IsNull(Fields.Sex2) ? new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = _sex2});
+						com.Parameters.Add(IsNull(Fields.Sex3) ? new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = _sex3});
+						com.Parameters.Add(IsNull(Fields.Sex4) ? new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = _sex4});
+						com.Parameters.Add(IsNull(Fields.Status) ? new SqliteParameter("@val32",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val32",System.Data.DbType.Single) {Value = _status});
+						com.Parameters.Add(IsNull(Fields.Subscribers) ? new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = _subscribers});
+						com.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = _type});
+						com.Parameters.Add(IsNull(Fields.Video_needed) ? new SqliteParameter("@val35",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val35",System.Data.DbType.Single) {Value = _video_needed});
+						com.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = _views});
 
 						// The appended SELECT last_insert_rowid() makes the scalar result the new
 						// row's id. It is read back as Int64, which the SQLite provider returns
@@ -1608,42 +1606,42 @@ namespace DAOData {
 					com.CommandType = CommandType.Text;
 					com.CommandText =
 						"UPDATE [channel] SET [age0]=@val1,[age1]=@val2,[age2]=@val3,[age3]=@val4,[age4]=@val5,[creation_date]=@val6,[id_savegame]=@val7,[id_youtuber]=@val8,[know0]=@val9,[know1]=@val10,[know2]=@val11,[know3]=@val12,[know4]=@val13,[language]=@val14,[last_video_date]=@val15,[last_video_views]=@val16,[name]=@val17,[num_videos]=@val18,[record_creativity]=@val19,[record_edition]=@val20,[record_recording]=@val21,[seriuous0]=@val22,[seriuous1]=@val23,[seriuous2]=@val24,[seriuous3]=@val25,[seriuous4]=@val26,[sex0]=@val27,[sex1]=@val28,[sex2]=@val29,[sex3]=@val30,[sex4]=@val31,[status]=@val32,[subscribers]=@val33,[type]=@val34,[video_needed]=@val35,[views]=@val36 WHERE id=@val37";
-					com.Parameters.Add(IsNull(Fields.Age0) ? new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = _age0});
-					com.Parameters.Add(IsNull(Fields.Age1) ? new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = _age1});
-					com.Parameters.Add(IsNull(Fields.Age2) ? new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = _age2});
-					com.Parameters.Add(IsNull(Fields.Age3) ? new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = _age3});
-					com.Parameters.Add(IsNull(Fields.Age4) ? new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = _age4});
-					com.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val6",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val6",System.Data.DbType.Single) {Value = _creation_date});
-					com.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = _id_savegame});
-					com.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = _id_youtuber});
-					com.Parameters.Add(IsNull(Fields.Know0) ? new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = _know0});
-					com.Parameters.Add(IsNull(Fields.Know1) ? new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = _know1});
-					com.Parameters.Add(IsNull(Fields.Know2) ? new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = _know2});
-					com.Parameters.Add(IsNull(Fields.Know3) ? new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = _know3});
-					com.Parameters.Add(IsNull(Fields.Know4) ? new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = _know4});
-					com.Parameters.Add(IsNull(Fields.Language) ? new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = _language});
-					com.Parameters.Add(IsNull(Fields.Last_video_date) ? new SqliteParameter("@val15",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val15",System.Data.DbType.Single) {Value = _last_video_date});
-					com.Parameters.Add(IsNull(Fields.Last_video_views) ? new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = _last_video_views});
-					com.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val17",System.Data.DbType.String) {Value = string.Empty} : new SqliteParameter("@val17",System.Data.DbType.String) {Value = _name});
-					com.Parameters.Add(IsNull(Fields.Num_videos) ? new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = _num_videos});
-					com.Parameters.Add(IsNull(Fields.Record_creativity) ? new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = _record_creativity});
-					com.Parameters.Add(IsNull(Fields.Record_edition) ? new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = _record_edition});
-					com.Parameters.Add(IsNull(Fields.Record_recording) ? new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = _record_recording});
-					com.Parameters.Add(IsNull(Fields.Seriuous0) ? new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = _seriuous0});
-					com.Parameters.Add(IsNull(Fields.Seriuous1) ? new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = _seriuous1});
-					com.Parameters.Add(IsNull(Fields.Seriuous2) ? new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = _seriuous2});
-					com.Parameters.Add(IsNull(Fields.Seriuous3) ? new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = _seriuous3});
-					com.Parameters.Add(IsNull(Fields.Seriuous4) ? new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = _seriuous4});
-					com.Parameters.Add(IsNull(Fields.Sex0) ? new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = _sex0});
-					com.Parameters.Add(IsNull(Fields.Sex1) ? new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = _sex1});
-					com.Parameters.Add(IsNull(Fields.Sex2) ? new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = _sex2});
-					com.Parameters.Add(IsNull(Fields.Sex3) ? new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = _sex3});
-					com.Parameters.Add(IsNull(Fields.Sex4) ? new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = _sex4});
-					com.Parameters.Add(IsNull(Fields.Status) ? new SqliteParameter("@val32",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val32",System.Data.DbType.Single) {Value = _status});
-					com.Parameters.Add(IsNull(Fields.Subscribers) ? new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = _subscribers});
-					com.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = _type});
-					com.Parameters.Add(IsNull(Fields.Video_needed) ? new SqliteParameter("@val35",System.Data.DbType.Single) {Value = 0f} : new SqliteParameter("@val35",System.Data.DbType.Single) {Value = _video_needed});
-					com.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = _views});
+					com.Parameters.Add(IsNull(Fields.Age0) ? new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1",System.Data.DbType.Int64) {Value = _age0});
+					com.Parameters.Add(IsNull(Fields.Age1) ? new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2",System.Data.DbType.Int64) {Value = _age1});
+					com.Parameters.Add(IsNull(Fields.Age2) ? new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3",System.Data.DbType.Int64) {Value = _age2});
+					com.Parameters.Add(IsNull(Fields.Age3) ? new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4",System.Data.DbType.Int64) {Value = _age3});
+					com.Parameters.Add(IsNull(Fields.Age4) ? new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5",System.Data.DbType.Int64) {Value = _age4});
+					com.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val6",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val6",System.Data.DbType.Single) {Value = _creation_date});
+					com.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7",System.Data.DbType.Int64) {Value = _id_savegame});
+					com.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val8",System.Data.DbType.Int64) {Value = _id_youtuber});
+					com.Parameters.Add(IsNull(Fields.Know0) ? new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val9",System.Data.DbType.Int64) {Value = _know0});
+					com.Parameters.Add(IsNull(Fields.Know1) ? new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val10",System.Data.DbType.Int64) {Value = _know1});
+					com.Parameters.Add(IsNull(Fields.Know2) ? new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val11",System.Data.DbType.Int64) {Value = _know2});
+					com.Parameters.Add(IsNull(Fields.Know3) ? new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val12",System.Data.DbType.Int64) {Value = _know3});
+					com.Parameters.Add(IsNull(Fields.Know4) ? new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val13",System.Data.DbType.Int64) {Value = _know4});
+					com.Parameters.Add(IsNull(Fields.Language) ? new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val14",System.Data.DbType.Int64) {Value = _language});
+					com.Parameters.Add(IsNull(Fields.Last_video_date) ? new SqliteParameter("@val15",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val15",System.Data.DbType.Single) {Value = _last_video_date});
+					com.Parameters.Add(IsNull(Fields.Last_video_views) ? new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val16",System.Data.DbType.Int64) {Value = _last_video_views});
+					com.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val17",System.Data.DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val17",System.Data.DbType.String) {Value = _name});
+					com.Parameters.Add(IsNull(Fields.Num_videos) ? new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val18",System.Data.DbType.Int64) {Value = _num_videos});
+					com.Parameters.Add(IsNull(Fields.Record_creativity) ? new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val19",System.Data.DbType.Int64) {Value = _record_creativity});
+					com.Parameters.Add(IsNull(Fields.Record_edition) ? new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val20",System.Data.DbType.Int64) {Value = _record_edition});
+					com.Parameters.Add(IsNull(Fields.Record_recording) ? new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val21",System.Data.DbType.Int64) {Value = _record_recording});
+					com.Parameters.Add(IsNull(Fields.Seriuous0) ? new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val22",System.Data.DbType.Int64) {Value = _seriuous0});
+					com.Parameters.Add(IsNull(Fields.Seriuous1) ? new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val23",System.Data.DbType.Int64) {Value = _seriuous1});
+					com.Parameters.Add(IsNull(Fields.Seriuous2) ? new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val24",System.Data.DbType.Int64) {Value = _seriuous2});
+					com.Parameters.Add(IsNull(Fields.Seriuous3) ? new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val25",System.Data.DbType.Int64) {Value = _seriuous3});
+					com.Parameters.Add(IsNull(Fields.Seriuous4) ? new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val26",System.Data.DbType.Int64) {Value = _seriuous4});
+					com.Parameters.Add(IsNull(Fields.Sex0) ? new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val27",System.Data.DbType.Int64) {Value = _sex0});
+					com.Parameters.Add(IsNull(Fields.Sex1) ? new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val28",System.Data.DbType.Int64) {Value = _sex1});
+					com.Parameters.Add(IsNull(Fields.Sex2) ? new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val29",System.Data.DbType.Int64) {Value = _sex2});
+					com.Parameters.Add(IsNull(Fields.Sex3) ? new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val30",System.Data.DbType.Int64) {Value = _sex3});
+					com.Parameters.Add(IsNull(Fields.Sex4) ? new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val31",System.Data.DbType.Int64) {Value = _sex4});
+					com.Parameters.Add(IsNull(Fields.Status) ? new SqliteParameter("@val32",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val32",System.Data.DbType.Single) {Value = _status});
+					com.Parameters.Add(IsNull(Fields.Subscribers) ? new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val33",System.Data.DbType.Int64) {Value = _subscribers});
+					com.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val34",System.Data.DbType.Int64) {Value = _type});
+					com.Parameters.Add(IsNull(Fields.Video_needed) ? new SqliteParameter("@val35",System.Data.DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val35",System.Data.DbType.Single) {Value = _video_needed});
+					com.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val36",System.Data.DbType.Int64) {Value = _views});
 					// The WHERE clause uses the key the record had when it was loaded or last
 					// saved, not the current _id, so the row that was read is the one that gets
 					// updated.

@@ -248,7 +248,7 @@ namespace DAOData
 		protected void Fill(DataRow dr)
 		{
 			// A column missing from the row makes the object read-only, since a later Save would
-			// write 0 over the stored value.
+			// write NULL over the stored value.
 			if (HasField(_internalNameDictionary[DAO.Cloth_owned.Fields.Id], dr))
 			{
 				if (dr[_internalNameDictionary[DAO.Cloth_owned.Fields.Id]] == DBNull.Value)
@@ -537,10 +537,10 @@ string sql="SELECT ";
 						// The insert and last_insert_rowid run as one command on the shared
 						// connection, so the scalar returned is the new row's id.
 						cmd.CommandText = "INSERT INTO [cloth_owned] ([id_cloth],[id_savegame]) VALUES (@val1,@val2); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0, not as SQL NULL, so reloading
-						// gives 0 and a cleared null flag.
-						cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_cloth });
-						cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame });
+						// A field flagged null is written as SQL NULL, so reloading keeps the null
+						// flag.
+						cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_cloth });
+						cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame });
 						object obj = cmd.ExecuteScalar();
 						_id = (long)obj;
 						_oldPrimaryKeyValue = _id; // this is needed so that your OldPrimaryKeyValue is in sync with the new ID.
@@ -570,8 +570,8 @@ string sql="SELECT ";
 					cmd.Connection = cn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [cloth_owned] SET [id_cloth]=@val1,[id_savegame]=@val2 WHERE id=@val3";
-					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_cloth });
-					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_cloth) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _id_cloth });
+					cmd.Parameters.Add(IsNull(DAO.Cloth_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_savegame });
 					// The WHERE uses the key the row was loaded or last saved with, so the right
 					// row is updated even if Id changed since.
 					cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);

@@ -69,7 +69,7 @@ namespace DAOData
 
 		/// <summary>
 		/// True means the field is treated as null. Every field starts as null until it is loaded
-		/// or set. Save writes a default for any field still flagged.
+		/// or set. Save writes NULL for any field still flagged.
 		/// </summary>
 		private readonly System.Collections.Generic.Dictionary<Fields,bool> _nullDictionary;
 		/// <summary>
@@ -1171,7 +1171,7 @@ namespace DAOData
 			else
 			{
 				// A row missing any column counts as a partial load. Save then refuses to write
-				// unless forced, because a write would replace the missing columns with defaults.
+				// unless forced, because a write would replace the missing columns with NULL.
 				_isReadOnly = true;
 				SetNull(Fields.Id);
 			}
@@ -1694,8 +1694,7 @@ namespace DAOData
 			// it was loaded read-only, since the read-only check below is never reached.
 			if(!_isDirty){return;}
 			// Partial loads leave unselected fields flagged null. A forced save therefore writes
-			// 0, 0f or an empty string into every column that was not loaded, overwriting the
-			// stored values.
+			// NULL into every column that was not loaded, overwriting the stored values.
 			if(_isReadOnly && !forceSave)
 			{
 				throw new ReadOnlyException("cocina_receta_default is in a read-only state because only partial fields have been loaded!");	
@@ -1718,26 +1717,25 @@ namespace DAOData
 						// result row it produces, which is the value of last_insert_rowid().
 						cmd.CommandText = "INSERT INTO [cocina_receta_default] (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
 
-						// A field flagged null is written as 0, 0f or an empty string, never as
-						// database NULL. A field that was null in the database therefore reads
-						// back as a value after a save, and IsNull then reports false for it.
-						cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single){Value =  _adecuacion});
-						cmd.Parameters.Add(IsNull(Fields.Hype) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single){Value =  _hype});
-						cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64){Value =  _id_gastronomia});
-						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64){Value =  _id_ingrediente1});
-						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64){Value =  _id_ingrediente2});
-						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64){Value =  _id_ingrediente3});
-						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64){Value =  _id_ingrediente4});
-						cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single){Value =  _launch_date});
-						cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String) {Value = string.Empty} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String){Value =  _name});
-						cmd.Parameters.Add(IsNull(Fields.Peso) ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64){Value =  _peso});
-						cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single){Value =  _retire_date});
-						cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single){Value =  _trending_current});
-						cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single){Value =  _trending_date_change});
-						cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single){Value =  _trending_decrease});
-						cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single){Value =  _trending_grow});
-						cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single){Value =  _trending_start});
-						cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single){Value =  _valoracion});
+						// A field flagged null is written as database NULL, so it reads back as
+						// null after a save and IsNull still reports true for it.
+						cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single){Value =  _adecuacion});
+						cmd.Parameters.Add(IsNull(Fields.Hype) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single){Value =  _hype});
+						cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64){Value =  _id_gastronomia});
+						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64){Value =  _id_ingrediente1});
+						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64){Value =  _id_ingrediente2});
+						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64){Value =  _id_ingrediente3});
+						cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64){Value =  _id_ingrediente4});
+						cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single){Value =  _launch_date});
+						cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String){Value =  _name});
+						cmd.Parameters.Add(IsNull(Fields.Peso) ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64){Value =  _peso});
+						cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single){Value =  _retire_date});
+						cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single){Value =  _trending_current});
+						cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single){Value =  _trending_date_change});
+						cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single){Value =  _trending_decrease});
+						cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single){Value =  _trending_grow});
+						cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single){Value =  _trending_start});
+						cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single){Value =  _valoracion});
 
 						object newID = cmd.ExecuteScalar();
 
@@ -1788,23 +1786,23 @@ namespace DAOData
 					// field's value into another column.
 					cmd.CommandText = "UPDATE [cocina_receta_default] SET [adecuacion]=@val1,[hype]=@val2,[id_gastronomia]=@val3,[id_ingrediente1]=@val4,[id_ingrediente2]=@val5,[id_ingrediente3]=@val6,[id_ingrediente4]=@val7,[launch_date]=@val8,[name]=@val9,[peso]=@val10,[retire_date]=@val11,[trending_current]=@val12,[trending_date_change]=@val13,[trending_decrease]=@val14,[trending_grow]=@val15,[trending_start]=@val16,[valoracion]=@val17 WHERE id=@val18";
 
-					cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single){Value =  _adecuacion});
-					cmd.Parameters.Add(IsNull(Fields.Hype) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single){Value =  _hype});
-					cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64){Value =  _id_gastronomia});
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64){Value =  _id_ingrediente1});
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64){Value =  _id_ingrediente2});
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64){Value =  _id_ingrediente3});
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64){Value =  _id_ingrediente4});
-					cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single){Value =  _launch_date});
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String) {Value = string.Empty} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String){Value =  _name});
-					cmd.Parameters.Add(IsNull(Fields.Peso) ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64){Value =  _peso});
-					cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single){Value =  _retire_date});
-					cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single){Value =  _trending_current});
-					cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single){Value =  _trending_date_change});
-					cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single){Value =  _trending_decrease});
-					cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single){Value =  _trending_grow});
-					cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single){Value =  _trending_start});
-					cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single) {Value = 0f} : new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single){Value =  _valoracion});
+					cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single){Value =  _adecuacion});
+					cmd.Parameters.Add(IsNull(Fields.Hype) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single){Value =  _hype});
+					cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64){Value =  _id_gastronomia});
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64){Value =  _id_ingrediente1});
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64){Value =  _id_ingrediente2});
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Int64){Value =  _id_ingrediente3});
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.Int64){Value =  _id_ingrediente4});
+					cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single){Value =  _launch_date});
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.String){Value =  _name});
+					cmd.Parameters.Add(IsNull(Fields.Peso) ? new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Int64){Value =  _peso});
+					cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single){Value =  _retire_date});
+					cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single){Value =  _trending_current});
+					cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single){Value =  _trending_date_change});
+					cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single){Value =  _trending_decrease});
+					cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val15", System.Data.DbType.Single){Value =  _trending_grow});
+					cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val16", System.Data.DbType.Single){Value =  _trending_start});
+					cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val17", System.Data.DbType.Single){Value =  _valoracion});
 
 					// The WHERE clause uses the key value captured at load, insert or the last
 					// save, not the current _id. The update therefore targets the row this object

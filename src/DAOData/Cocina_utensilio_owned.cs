@@ -436,7 +436,7 @@ namespace DAOData
 			{
 				// A column missing from the row means only part of the record was loaded. The
 				// object is then marked read-only, and Save(false) refuses to write it, so absent
-				// columns are not stored as 0.
+				// columns are not stored as NULL.
 				_isReadOnly = true;
 				SetNull(Fields.Id);
 			}
@@ -635,7 +635,7 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Setting a field to null counts as a change, so a later Save writes it, stored as 0.
+		/// Setting a field to null counts as a change, so a later Save writes it, stored as NULL.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -719,7 +719,7 @@ namespace DAOData
 				return; // there is nothing to save
 			}
 			// forceSave bypasses only the read-only guard. Columns that were never loaded are
-			// still written, as 0.
+			// still written, as NULL.
 			if (_isReadOnly && !forceSave)
 			{
 				throw new DAO.ReadOnlyException("cocina_utensilio_owned is in a read-only state because only partial fields have been loaded!");
@@ -737,13 +737,12 @@ namespace DAOData
                         // The INSERT and the SELECT run as one command, so ExecuteScalar returns
                         // the rowid SQLite just gave the new row, and that value becomes the id.
                         cmd.CommandText = "INSERT INTO [cocina_utensilio_owned] ([id_group],[id_savegame],[id_utensilio],[purchase_state]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-                        // A field flagged as null is written as 0, not as DBNull. After a reload
-                        // it reads back as 0 with its null flag cleared, so the null state does
-                        // not survive a save.
-                        cmd.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group});
-                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
-                        cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_utensilio});
-                        cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state});
+                        // A field flagged as null is written as DBNull. After a reload it reads
+                        // back with its null flag set, so the null state survives a save.
+                        cmd.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group});
+                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
+                        cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_utensilio});
+                        cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state});
 
 						object objectValue = cmd.ExecuteScalar();
 						// The new id is assigned to the field, not through the setter, so the
@@ -782,10 +781,10 @@ namespace DAOData
                     // The WHERE clause takes its key from @val5, not from the current Id, so the
                     // row is found by the key it was loaded or inserted under.
                     cmd.CommandText = "UPDATE [cocina_utensilio_owned] SET [id_group]=@val1,[id_savegame]=@val2,[id_utensilio]=@val3,[purchase_state]=@val4 WHERE id=@val5";
-                    cmd.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group});
-                    cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
-                    cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_utensilio});
-                    cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state});
+                    cmd.Parameters.Add(IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group});
+                    cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame});
+                    cmd.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_utensilio});
+                    cmd.Parameters.Add(IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state});
 					// _oldPrimaryKeyValue holds the id the row had when it was last loaded or
 					// saved. For an object that was never loaded it keeps its initial value of 0.
 					cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);

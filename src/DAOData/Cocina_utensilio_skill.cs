@@ -536,7 +536,7 @@ namespace DAOData
 		public void SetNull(Fields field)
 		{
 			// Marking a field null also makes the object dirty, so the next Save writes that field
-			// as 0.
+			// as NULL.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -604,7 +604,7 @@ namespace DAOData
 		    if (!_isDirty) return;
             // Objects loaded with a field list, or filled from a DataRow that lacks a column, are
             // read-only. Only forceSave lets them be written, and then the missing fields are
-            // written as 0.
+            // written as NULL.
             if (_isReadOnly && forceSave == false) throw new DAO.ReadOnlyException("cocina_utensilio_skill is in a read-only state because only partial fields have been loaded!");
 
 			if (!_isUpdate)
@@ -618,12 +618,12 @@ namespace DAOData
 						command.Connection = conn;
 						command.CommandType = CommandType.Text;
 						command.CommandText = @"INSERT INTO [cocina_utensilio_skill] ([id_skill],[id_utensilio],[skill_amount],[skill_bonus]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-							// A field marked null is stored as 0 (0f for skill_amount), not as SQL
-							// NULL, so a null field does not survive a save and reload.
-							command.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _id_skill });
-							command.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _id_utensilio });
-							command.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _skill_amount });
-							command.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _skill_bonus });
+							// A field marked null is stored as SQL NULL, so a null field survives a
+							// save and reload.
+							command.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _id_skill });
+							command.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _id_utensilio });
+							command.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", System.Data.DbType.Single) { Value = System.DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _skill_amount });
+							command.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _skill_bonus });
 					
 						object identity = new object();
 						identity = command.ExecuteScalar();
@@ -665,10 +665,10 @@ namespace DAOData
 					command.Connection = conn;
 					command.CommandType = CommandType.Text;
 					command.CommandText = @"UPDATE [cocina_utensilio_skill] SET [id_skill]=@val1,[id_utensilio]=@val2,[skill_amount]=@val3,[skill_bonus]=@val4 WHERE id=@val5";
-						command.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _id_skill });
-						command.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _id_utensilio });
-						command.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _skill_amount });
-						command.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _skill_bonus });
+						command.Parameters.Add(IsNull(Fields.Id_skill) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _id_skill });
+						command.Parameters.Add(IsNull(Fields.Id_utensilio) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _id_utensilio });
+						command.Parameters.Add(IsNull(Fields.Skill_amount) ? new SqliteParameter("@val3", System.Data.DbType.Single) { Value = System.DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _skill_amount });
+						command.Parameters.Add(IsNull(Fields.Skill_bonus) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _skill_bonus });
 					// The WHERE clause uses the key captured at load or insert time rather than
 					// _id, so the row is found by the key it was loaded under.
 					command.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);

@@ -194,8 +194,8 @@ namespace DAOData
 
         /// <summary>
         /// A non-empty field list marks the record read-only. A row missing columns could otherwise
-        /// overwrite them with 0 or empty string on save. A null or empty list loads every column
-        /// and stays writable.
+        /// overwrite them with NULL on save. A null or empty list loads every column and stays
+        /// writable.
         /// </summary>
         protected Company_data(long id, List<Fields> fields, ConcurrencyOptions concurrency)
         {
@@ -279,7 +279,7 @@ namespace DAOData
 		/// <summary>
 		/// Copies a DataRow into the fields, one column at a time. A column that is missing from
 		/// the row's table, unlike one holding DBNull, sets the read-only flag. A later Save would
-		/// otherwise write defaults over data that was never loaded.
+		/// otherwise write NULL over data that was never loaded.
 		/// </summary>
 		protected void Fill(DataRow dr)
 		{
@@ -612,7 +612,7 @@ namespace DAOData
 
         /// <summary>
         /// Public so callers can blank a field. It marks the record dirty so the null is saved,
-        /// stored as 0 or an empty string.
+        /// stored as NULL.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -709,15 +709,14 @@ namespace DAOData
                         cmd.Connection = cnn;
                         cmd.CommandType = CommandType.Text;
                         cmd.CommandText = strSQL;
-                        // A null flag writes 0 for integers and an empty string for text. So null
-                        // never reaches the database from here, and a reload reads 0 or "".
-                        cmd.Parameters.Add(IsNull(Fields.Channel_type) ? parameter = new SqliteParameter("@val1", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val1", DbType.Int64){Value = this._channel_type});
-                        cmd.Parameters.Add(IsNull(Fields.Company_type) ? parameter = new SqliteParameter("@val2", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val2", DbType.Int64){Value = this._company_type});
-                        cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? parameter = new SqliteParameter("@val3", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val3", DbType.Int64){Value = this._delivery_delay});
-                        cmd.Parameters.Add(IsNull(Fields.Id_competency) ? parameter = new SqliteParameter("@val4", DbType.String) {Value = string.Empty} : parameter = new SqliteParameter("@val4", DbType.String){Value = this._id_competency});
-                        cmd.Parameters.Add(IsNull(Fields.Id_npc) ? parameter = new SqliteParameter("@val5", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val5", DbType.Int64){Value = this._id_npc});
-                        cmd.Parameters.Add(IsNull(Fields.Name) ? parameter = new SqliteParameter("@val6", DbType.String) {Value = string.Empty} : parameter = new SqliteParameter("@val6", DbType.String){Value = this._name});
-                        cmd.Parameters.Add(IsNull(Fields.Popularity) ? parameter = new SqliteParameter("@val7", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val7", DbType.Int64){Value = this._popularity});
+                        // A null flag writes DBNull, so a reload reads the field back as null.
+                        cmd.Parameters.Add(IsNull(Fields.Channel_type) ? parameter = new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val1", DbType.Int64){Value = this._channel_type});
+                        cmd.Parameters.Add(IsNull(Fields.Company_type) ? parameter = new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val2", DbType.Int64){Value = this._company_type});
+                        cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? parameter = new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val3", DbType.Int64){Value = this._delivery_delay});
+                        cmd.Parameters.Add(IsNull(Fields.Id_competency) ? parameter = new SqliteParameter("@val4", DbType.String) {Value = DBNull.Value} : parameter = new SqliteParameter("@val4", DbType.String){Value = this._id_competency});
+                        cmd.Parameters.Add(IsNull(Fields.Id_npc) ? parameter = new SqliteParameter("@val5", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val5", DbType.Int64){Value = this._id_npc});
+                        cmd.Parameters.Add(IsNull(Fields.Name) ? parameter = new SqliteParameter("@val6", DbType.String) {Value = DBNull.Value} : parameter = new SqliteParameter("@val6", DbType.String){Value = this._name});
+                        cmd.Parameters.Add(IsNull(Fields.Popularity) ? parameter = new SqliteParameter("@val7", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val7", DbType.Int64){Value = this._popularity});
 
                         object result = cmd.ExecuteScalar();
                         _id = (long)result;
@@ -757,13 +756,13 @@ namespace DAOData
                     // changed since.
                     cmd.CommandText = "UPDATE [company_data] SET [channel_type]=@val1,[company_type]=@val2,[delivery_delay]=@val3,[id_competency]=@val4,[id_npc]=@val5,[name]=@val6,[popularity]=@val7 WHERE id=@val8";
                     SqliteParameter parameter;
-                    cmd.Parameters.Add(IsNull(Fields.Channel_type) ? parameter = new SqliteParameter("@val1", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val1", DbType.Int64){Value = this._channel_type});
-                    cmd.Parameters.Add(IsNull(Fields.Company_type) ? parameter = new SqliteParameter("@val2", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val2", DbType.Int64){Value = this._company_type});
-                    cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? parameter = new SqliteParameter("@val3", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val3", DbType.Int64){Value = this._delivery_delay});
-                    cmd.Parameters.Add(IsNull(Fields.Id_competency) ? parameter = new SqliteParameter("@val4", DbType.String) {Value = string.Empty} : parameter = new SqliteParameter("@val4", DbType.String){Value = this._id_competency});
-                    cmd.Parameters.Add(IsNull(Fields.Id_npc) ? parameter = new SqliteParameter("@val5", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val5", DbType.Int64){Value = this._id_npc});
-                    cmd.Parameters.Add(IsNull(Fields.Name) ? parameter = new SqliteParameter("@val6", DbType.String) {Value = string.Empty} : parameter = new SqliteParameter("@val6", DbType.String){Value = this._name});
-                    cmd.Parameters.Add(IsNull(Fields.Popularity) ? parameter = new SqliteParameter("@val7", DbType.Int64) {Value = 0} : parameter = new SqliteParameter("@val7", DbType.Int64){Value = this._popularity});
+                    cmd.Parameters.Add(IsNull(Fields.Channel_type) ? parameter = new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val1", DbType.Int64){Value = this._channel_type});
+                    cmd.Parameters.Add(IsNull(Fields.Company_type) ? parameter = new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val2", DbType.Int64){Value = this._company_type});
+                    cmd.Parameters.Add(IsNull(Fields.Delivery_delay) ? parameter = new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val3", DbType.Int64){Value = this._delivery_delay});
+                    cmd.Parameters.Add(IsNull(Fields.Id_competency) ? parameter = new SqliteParameter("@val4", DbType.String) {Value = DBNull.Value} : parameter = new SqliteParameter("@val4", DbType.String){Value = this._id_competency});
+                    cmd.Parameters.Add(IsNull(Fields.Id_npc) ? parameter = new SqliteParameter("@val5", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val5", DbType.Int64){Value = this._id_npc});
+                    cmd.Parameters.Add(IsNull(Fields.Name) ? parameter = new SqliteParameter("@val6", DbType.String) {Value = DBNull.Value} : parameter = new SqliteParameter("@val6", DbType.String){Value = this._name});
+                    cmd.Parameters.Add(IsNull(Fields.Popularity) ? parameter = new SqliteParameter("@val7", DbType.Int64) {Value = DBNull.Value} : parameter = new SqliteParameter("@val7", DbType.Int64){Value = this._popularity});
                     cmd.Parameters.AddWithValue("@val8", this._oldPrimaryKeyValue);
 					// The concurrency check runs after the parameters are built but before
 					// anything is executed. If it fails, nothing is written and the record stays

@@ -581,7 +581,7 @@ namespace DAOData
 				_friends_ids = value;
 				_isDirty = true;
 
-				// A null string is tracked as a null field and saved as an empty string.
+				// A null string is tracked as a null field and saved as NULL.
 				if (value == null)
 					SetNull(DAO.Event.Fields.Friends_ids);
 				else
@@ -1279,8 +1279,8 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Flagging a field null marks the object dirty, so the next Save writes that column's
-		/// default (0 or an empty string).
+		/// Flagging a field null marks the object dirty, so the next Save writes NULL to that
+		/// column.
 		/// </summary>
 		public void SetNull(DAO.Event.Fields field)
 		{
@@ -1390,23 +1390,22 @@ namespace DAOData
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "INSERT INTO [event] ([assisted],[cost],[day],[dresscode],[dresscode_color],[friends_ids],[id_company],[id_event],[id_savegame],[is_game],[name],[param1],[payed],[read]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14); SELECT last_insert_rowid();";
 
-						// A field still flagged null is written as 0, 0f or an empty string, never
-						// as DBNull. A record saved with unset fields therefore reads back as
-						// non-null defaults.
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Assisted)) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _assisted });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Cost)) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _cost });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Day)) ? new SqliteParameter("@val3", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _day });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode)) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _dresscode });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode_color)) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _dresscode_color });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Friends_ids)) ? new SqliteParameter("@val6", System.Data.DbType.String) { Value = String.Empty } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _friends_ids });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_company)) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _id_company });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_event)) ? new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _id_event });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_savegame)) ? new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _id_savegame });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Is_game)) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _is_game });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Name)) ? new SqliteParameter("@val11", System.Data.DbType.String) { Value = String.Empty } : new SqliteParameter("@val11", System.Data.DbType.String) { Value = _name });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Param1)) ? new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = _param1 });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Payed)) ? new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = _payed });
-						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Read)) ? new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = _read });
+						// A field still flagged null is written as DBNull. A record saved with
+						// unset fields therefore reads back with those fields null.
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Assisted)) ? new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _assisted });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Cost)) ? new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _cost });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Day)) ? new SqliteParameter("@val3", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _day });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode)) ? new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _dresscode });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode_color)) ? new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _dresscode_color });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Friends_ids)) ? new SqliteParameter("@val6", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _friends_ids });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_company)) ? new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _id_company });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_event)) ? new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _id_event });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_savegame)) ? new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _id_savegame });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Is_game)) ? new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _is_game });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Name)) ? new SqliteParameter("@val11", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val11", System.Data.DbType.String) { Value = _name });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Param1)) ? new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = _param1 });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Payed)) ? new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = _payed });
+						cmd.Parameters.Add((IsNull(DAO.Event.Fields.Read)) ? new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = _read });
 
 						// The batch's trailing SELECT last_insert_rowid() returns the new row's
 						// key as an Int64. It becomes both _id and the key later UPDATE and Delete
@@ -1447,20 +1446,20 @@ namespace DAOData
 					cmd.Connection = cn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [event] SET [assisted]=@val1,[cost]=@val2,[day]=@val3,[dresscode]=@val4,[dresscode_color]=@val5,[friends_ids]=@val6,[id_company]=@val7,[id_event]=@val8,[id_savegame]=@val9,[is_game]=@val10,[name]=@val11,[param1]=@val12,[payed]=@val13,[read]=@val14 WHERE id=@val15";
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Assisted)) ?  new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _assisted });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Cost)) ?  new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _cost });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Day)) ?  new SqliteParameter("@val3", System.Data.DbType.Single) { Value = 0f } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _day });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode)) ?  new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _dresscode });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode_color)) ?  new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _dresscode_color });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Friends_ids)) ?  new SqliteParameter("@val6", System.Data.DbType.String) { Value = String.Empty } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _friends_ids });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_company)) ?  new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _id_company });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_event)) ?  new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _id_event });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_savegame)) ?  new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Is_game)) ?  new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _is_game });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Name)) ?  new SqliteParameter("@val11", System.Data.DbType.String) { Value = String.Empty } : new SqliteParameter("@val11", System.Data.DbType.String) { Value = _name });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Param1)) ?  new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = _param1 });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Payed)) ?  new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = _payed });
-					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Read)) ?  new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = 0 } : new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = _read });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Assisted)) ?  new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _assisted });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Cost)) ?  new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", System.Data.DbType.Int64) { Value = _cost });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Day)) ?  new SqliteParameter("@val3", System.Data.DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", System.Data.DbType.Single) { Value = _day });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode)) ?  new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", System.Data.DbType.Int64) { Value = _dresscode });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Dresscode_color)) ?  new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _dresscode_color });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Friends_ids)) ?  new SqliteParameter("@val6", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", System.Data.DbType.String) { Value = _friends_ids });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_company)) ?  new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", System.Data.DbType.Int64) { Value = _id_company });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_event)) ?  new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", System.Data.DbType.Int64) { Value = _id_event });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Id_savegame)) ?  new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Is_game)) ?  new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _is_game });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Name)) ?  new SqliteParameter("@val11", System.Data.DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val11", System.Data.DbType.String) { Value = _name });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Param1)) ?  new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", System.Data.DbType.Int64) { Value = _param1 });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Payed)) ?  new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val13", System.Data.DbType.Int64) { Value = _payed });
+					cmd.Parameters.Add((IsNull(DAO.Event.Fields.Read)) ?  new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val14", System.Data.DbType.Int64) { Value = _read });
 					// The WHERE clause uses the key the row was loaded or inserted with, not the
 					// current _id. That way a changed Id still targets the row as it is stored.
 					cmd.Parameters.AddWithValue("@val15", _oldPrimaryKeyValue);
@@ -1650,8 +1649,9 @@ namespace DAOData
 
 		private byte[] ObjectToByteArray(Object obj)
 		{
-			// A null string is written as an empty one, one length byte from BinaryWriter, the
-			// way Save stores it. Because of that, null and empty compare equal in the snapshot.
+			// A null string, such as a field loaded as NULL, is written as an empty one, one
+			// length byte from BinaryWriter. Because of that, null and empty compare equal in the
+			// snapshot.
 			if(obj == null)
 				obj = String.Empty;
 

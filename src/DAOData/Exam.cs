@@ -647,7 +647,7 @@ namespace DAOData
 			{
 				// Fill follows the same null rules as Get but works on a DataRow. Any column
 				// missing from the row's table makes the object read-only, because a full save
-				// would zero that column.
+				// would write NULL over that column.
 				if (dr[_internalNameDictionary[Fields.Id]] == System.DBNull.Value)
 				{
 					SetNull(Fields.Id);
@@ -1065,7 +1065,7 @@ namespace DAOData
 		public void SetNull(Fields field)
 		{
 			// Nulling a field counts as a change, so Save will write it. Per the save logic it is
-			// stored as 0.
+			// stored as NULL.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -1162,7 +1162,7 @@ namespace DAOData
 			}
 			
 			// Objects loaded with a field subset, or filled from a row missing columns, are
-			// read-only. This is because saving would overwrite the unloaded columns with 0.
+			// read-only. This is because saving would overwrite the unloaded columns with NULL.
 			// forceSave accepts that loss.
 			if (_isReadOnly && !forceSave)
 			{
@@ -1186,19 +1186,18 @@ namespace DAOData
 						// rowid from the trailing SELECT. That rowid becomes _id, so the caller
 						// never assigns the key for an insert.
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0, not as SQL NULL. A saved row
-						// therefore never keeps NULL in these columns, and a later load reports
-						// IsNull false with value 0. The @val order must match LayerGenFieldNames,
+						// A field flagged null is written as SQL NULL, so a later load reports
+						// IsNull true for it. The @val order must match LayerGenFieldNames,
 						// which is alphabetical, not the order of the properties.
-						cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f} : new SqliteParameter("@val1", DbType.Single) { Value = _day}); // float		
-						cmd.Parameters.Add(IsNull(Fields.Done) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = _done}); // BigInt		
-						cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new SqliteParameter("@val3", DbType.Single) { Value = 0f} : new SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week}); // float		
-						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0} : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame}); // BigInt		
-						cmd.Parameters.Add(IsNull(Fields.Mark) ? new SqliteParameter("@val5", DbType.Single) { Value = 0f} : new SqliteParameter("@val5", DbType.Single) { Value = _mark}); // float		
-						cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0} : new SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared}); // BigInt		
-						cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0} : new SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after}); // BigInt		
-						cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0} : new SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month}); // BigInt		
-						cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0} : new SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week}); // BigInt		
+						cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val1", DbType.Single) { Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Single) { Value = _day}); // float		
+						cmd.Parameters.Add(IsNull(Fields.Done) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = _done}); // BigInt		
+						cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new SqliteParameter("@val3", DbType.Single) { Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week}); // float		
+						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame}); // BigInt		
+						cmd.Parameters.Add(IsNull(Fields.Mark) ? new SqliteParameter("@val5", DbType.Single) { Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Single) { Value = _mark}); // float		
+						cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new SqliteParameter("@val6", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared}); // BigInt		
+						cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new SqliteParameter("@val7", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after}); // BigInt		
+						cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new SqliteParameter("@val8", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month}); // BigInt		
+						cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new SqliteParameter("@val9", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week}); // BigInt		
 						object val = cmd.ExecuteScalar();
 						
 						// The cast requires the scalar to be a long. SQLite reports
@@ -1242,15 +1241,15 @@ namespace DAOData
 					// parameters added below and with LayerGenFieldNames. The primary key comes
 					// last as @val10.
 					cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET " + "[day]" + "=@val1" + "," + "[done]" + "=@val2" + "," + "[hours_study_week]" + "=@val3" + "," + "[id_savegame]" + "=@val4" + "," + "[mark]" + "=@val5" + "," + "[mom_appeared]" + "=@val6" + "," + "[mom_appeared_after]" + "=@val7" + "," + "[times_study_month]" + "=@val8" + "," + "[times_study_week]" + "=@val9" + " WHERE " + LayerGenPrimaryKey + "=@val10";
-					cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f} : new SqliteParameter("@val1", DbType.Single) { Value = _day}); // float
-					cmd.Parameters.Add(IsNull(Fields.Done) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = _done}); // BigInt
-					cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new SqliteParameter("@val3", DbType.Single) { Value = 0f} : new SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week}); // float
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0} : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame}); // BigInt
-					cmd.Parameters.Add(IsNull(Fields.Mark) ? new SqliteParameter("@val5", DbType.Single) { Value = 0f} : new SqliteParameter("@val5", DbType.Single) { Value = _mark}); // float
-					cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0} : new SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared}); // BigInt
-					cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0} : new SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after}); // BigInt
-					cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0} : new SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month}); // BigInt
-					cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0} : new SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week}); // BigInt
+					cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val1", DbType.Single) { Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Single) { Value = _day}); // float
+					cmd.Parameters.Add(IsNull(Fields.Done) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = _done}); // BigInt
+					cmd.Parameters.Add(IsNull(Fields.Hours_study_week) ? new SqliteParameter("@val3", DbType.Single) { Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Single) { Value = _hours_study_week}); // float
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame}); // BigInt
+					cmd.Parameters.Add(IsNull(Fields.Mark) ? new SqliteParameter("@val5", DbType.Single) { Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Single) { Value = _mark}); // float
+					cmd.Parameters.Add(IsNull(Fields.Mom_appeared) ? new SqliteParameter("@val6", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val6", DbType.Int64) { Value = _mom_appeared}); // BigInt
+					cmd.Parameters.Add(IsNull(Fields.Mom_appeared_after) ? new SqliteParameter("@val7", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val7", DbType.Int64) { Value = _mom_appeared_after}); // BigInt
+					cmd.Parameters.Add(IsNull(Fields.Times_study_month) ? new SqliteParameter("@val8", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val8", DbType.Int64) { Value = _times_study_month}); // BigInt
+					cmd.Parameters.Add(IsNull(Fields.Times_study_week) ? new SqliteParameter("@val9", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val9", DbType.Int64) { Value = _times_study_week}); // BigInt
 					// The WHERE clause matches the key captured at load time, not the current _id.
 					// This way the row that was read is the one that gets updated.
 					cmd.Parameters.AddWithValue("@val10", _oldPrimaryKeyValue);

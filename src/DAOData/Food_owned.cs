@@ -393,7 +393,7 @@ namespace DAOData
         protected void Fill(DataRow dr)
 		{
             // A column missing from the row marks the whole object read-only, because an UPDATE
-            // would overwrite that column with 0.
+            // would overwrite that column with NULL.
             if (HasField(_internalNameDictionary[Fields.Id], dr))
             {
                 if (dr[_internalNameDictionary[Fields.Id]] == DBNull.Value) SetNull(Fields.Id);
@@ -608,7 +608,7 @@ namespace DAOData
         public void SetNull(Fields field)
         {
             // Nulling a field counts as a change, so Save will write it. Save writes a null field
-            // as 0.
+            // as NULL.
             _isDirty = true;
             _nullDictionary[field] = true;
             
@@ -684,7 +684,7 @@ namespace DAOData
             // read-only check runs.
             if (_isDirty == false) return;
             // forceSave lets a partially loaded object save anyway. Columns that were not loaded
-            // are flagged null and are therefore written as 0.
+            // are flagged null and are therefore written as NULL.
             if (_isReadOnly && !forceSave)
 			{
 				throw new DAO.ReadOnlyException("food_owned is in a read-only state because only partial fields have been loaded!");
@@ -707,11 +707,10 @@ namespace DAOData
                         //inserted auto-increment column value!
                         
                         command.CommandText = "INSERT INTO [food_owned] ([id_food],[id_savegame],[quantity]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-                        // A field flagged null is written as 0, not as SQL NULL, so the database
-                        // never receives NULL from Save.
-                        command.Parameters.Add(IsNull(Fields.Id_food) ? param = new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : param = new SqliteParameter("@val1", DbType.Int64) { Value = _id_food });
-                        command.Parameters.Add(IsNull(Fields.Id_savegame) ? param = new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : param = new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
-                        command.Parameters.Add(IsNull(Fields.Quantity) ? param = new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : param = new SqliteParameter("@val3", DbType.Int64) { Value = _quantity });
+                        // A field flagged null is written as SQL NULL, not as 0.
+                        command.Parameters.Add(IsNull(Fields.Id_food) ? param = new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : param = new SqliteParameter("@val1", DbType.Int64) { Value = _id_food });
+                        command.Parameters.Add(IsNull(Fields.Id_savegame) ? param = new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : param = new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
+                        command.Parameters.Add(IsNull(Fields.Quantity) ? param = new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : param = new SqliteParameter("@val3", DbType.Int64) { Value = _quantity });
                         
                         
 						// ExecuteScalar returns the first column of the first result, which here
@@ -759,9 +758,9 @@ namespace DAOData
                     command.Connection = conn;
                     command.CommandType = CommandType.Text;
                     command.CommandText = "UPDATE [food_owned] SET [id_food]=@val1,[id_savegame]=@val2,[quantity]=@val3 WHERE id=@val4";
-                    command.Parameters.Add(IsNull(Fields.Id_food) ? param = new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : param = new SqliteParameter("@val1", DbType.Int64) { Value = _id_food });
-                    command.Parameters.Add(IsNull(Fields.Id_savegame) ? param = new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : param = new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
-                    command.Parameters.Add(IsNull(Fields.Quantity) ? param = new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : param = new SqliteParameter("@val3", DbType.Int64) { Value = _quantity });
+                    command.Parameters.Add(IsNull(Fields.Id_food) ? param = new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : param = new SqliteParameter("@val1", DbType.Int64) { Value = _id_food });
+                    command.Parameters.Add(IsNull(Fields.Id_savegame) ? param = new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : param = new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
+                    command.Parameters.Add(IsNull(Fields.Quantity) ? param = new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : param = new SqliteParameter("@val3", DbType.Int64) { Value = _quantity });
                     
             
                     

@@ -274,7 +274,7 @@ namespace DAOData
 					return;
 				
 				// An object loaded with a partial field list, or filled from a DataRow missing a
-				// column, would overwrite the unloaded columns with 0. forceSave accepts that
+				// column, would overwrite the unloaded columns with NULL. forceSave accepts that
 				// outcome.
 				if( _isReadOnly && !forceSave )
 					throw new DAO.ReadOnlyException( "gaming_platforms_owned is in a read-only state because only partial fields have been loaded!" );
@@ -291,13 +291,13 @@ namespace DAOData
 							// Both statements run in one command. ExecuteScalar returns the rowid
 							// SQLite assigned to the new row, which becomes Id.
 							cmd.CommandText = "INSERT INTO [gaming_platforms_owned] ([active],[id_group],[id_platform],[id_savegame],[purchasestate]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
-							// A field flagged null is written as 0, not as SQL NULL. Reloading
-							// such a row therefore gives 0 with the flag cleared.
-							cmd.Parameters.Add( IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _active}  );
-							cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_group}  );
-							cmd.Parameters.Add( IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_platform}  );
-							cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame}  );
-							cmd.Parameters.Add( IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", DbType.Int64) {Value = 0} : new SqliteParameter("@val5", DbType.Int64) {Value = _purchasestate}  );
+							// A field flagged null is written as SQL NULL. Reloading such a row
+							// therefore keeps the flag set.
+							cmd.Parameters.Add( IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _active}  );
+							cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_group}  );
+							cmd.Parameters.Add( IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_platform}  );
+							cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame}  );
+							cmd.Parameters.Add( IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64) {Value = _purchasestate}  );
 							object obj = cmd.ExecuteScalar();
 							// SQLite returns last_insert_rowid() as a 64-bit integer, so the
 							// unboxing cast to long matches.
@@ -332,11 +332,11 @@ namespace DAOData
 						// The WHERE clause uses @val6, the key the row had when loaded or last
 						// saved. The current Id only becomes the new key after the write succeeds.
 						cmd.CommandText = "UPDATE [gaming_platforms_owned] SET [active]=@val1,[id_group]=@val2,[id_platform]=@val3,[id_savegame]=@val4,[purchasestate]=@val5 WHERE id=@val6";
-						cmd.Parameters.Add( IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _active}  );
-						cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_group}  );
-						cmd.Parameters.Add( IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_platform}  );
-						cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame}  );
-						cmd.Parameters.Add( IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", DbType.Int64) {Value = 0} : new SqliteParameter("@val5", DbType.Int64) {Value = _purchasestate}  );
+						cmd.Parameters.Add( IsNull(Fields.Active) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _active}  );
+						cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_group}  );
+						cmd.Parameters.Add( IsNull(Fields.Id_platform) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_platform}  );
+						cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _id_savegame}  );
+						cmd.Parameters.Add( IsNull(Fields.Purchasestate) ? new SqliteParameter("@val5", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64) {Value = _purchasestate}  );
 						cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue );
 						// The check runs before the write. It rereads the row and compares it with
 						// the snapshot, and any difference aborts the save with nothing written.
@@ -685,7 +685,7 @@ namespace DAOData
 			/// </summary>
 			public void SetNull( Fields field )
 			{
-				// Nulling a field counts as a change, so the next Save writes it as 0.
+				// Nulling a field counts as a change, so the next Save writes it as NULL.
 				_isDirty = true;
 				_nullDictionary[field] = true;
 			}

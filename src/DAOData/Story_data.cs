@@ -24,7 +24,7 @@ namespace DAOData
 
 		/// <summary>
 		/// A new, unsaved record: _isUpdate is false, so the first Save runs an INSERT. Every field
-		/// starts marked null, and unset fields are saved as 0 or an empty string.
+		/// starts marked null, and unset fields are saved as NULL.
 		/// </summary>
 		protected Story_data()
 		{
@@ -115,7 +115,7 @@ namespace DAOData
 			_isDirty = false;			
 			// A list with at least one field loads only part of the row, so Save refuses to write
 			// unless forced, because the fields that were not loaded would otherwise be stored as
-			// defaults.
+			// NULL.
 			_isReadOnly = (fields != null && fields.Count > 0);
 			_connectionString = ConnectionString;
 			_nullDictionary.Add(Fields.Id, true);
@@ -935,8 +935,8 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Marking a field null also marks the object dirty, so the next Save writes that field's
-		/// default value.
+		/// Marking a field null also marks the object dirty, so the next Save writes NULL for that
+		/// field.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -1021,21 +1021,20 @@ namespace DAOData
 						// LayerGenFieldNames, which lists columns alphabetically rather than in
 						// property order.
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						// Null fields are stored as 0, 0.0f or an empty string rather than as SQL
-						// NULL, so after a save and reload a field that was null reads back as
-						// that default and IsNull returns false for it.
-						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = (this.IsNull(Fields.Can_repeat) ? Convert.ToInt64(0) : _can_repeat) });
-						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = (this.IsNull(Fields.Condition1_min_val) ? Convert.ToInt64(0) : _condition1_min_val) });
-						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.String) { Value = (this.IsNull(Fields.Condition1_type) ? String.Empty : _condition1_type) });
-						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (this.IsNull(Fields.Condition2_min_val) ? Convert.ToInt64(0) : _condition2_min_val) });
-						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.String) { Value = (this.IsNull(Fields.Condition2_type) ? String.Empty : _condition2_type) });
-						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Single) { Value = (this.IsNull(Fields.Duration) ? Convert.ToSingle(0) : _duration) });
-						cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (this.IsNull(Fields.Generate_random) ? Convert.ToInt64(0) : _generate_random) });
-						cmd.Parameters.Add(new SqliteParameter("@val8", DbType.String) { Value = (this.IsNull(Fields.Name) ? String.Empty : _name) });
-						cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Int64) { Value = (this.IsNull(Fields.Param1) ? Convert.ToInt64(0) : _param1) });
-						cmd.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (this.IsNull(Fields.Param2) ? Convert.ToInt64(0) : _param2) });
-						cmd.Parameters.Add(new SqliteParameter("@val11", DbType.Int64) { Value = (this.IsNull(Fields.Param3) ? Convert.ToInt64(0) : _param3) });
-						cmd.Parameters.Add(new SqliteParameter("@val12", DbType.String) { Value = (this.IsNull(Fields.Paramstring1) ? String.Empty : _paramstring1) });
+						// Null fields are stored as SQL NULL, so after a save and reload a field
+						// that was null reads back as null and IsNull returns true for it.
+						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = (this.IsNull(Fields.Can_repeat) ? (object)DBNull.Value : _can_repeat) });
+						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = (this.IsNull(Fields.Condition1_min_val) ? (object)DBNull.Value : _condition1_min_val) });
+						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.String) { Value = (this.IsNull(Fields.Condition1_type) ? (object)DBNull.Value : _condition1_type) });
+						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (this.IsNull(Fields.Condition2_min_val) ? (object)DBNull.Value : _condition2_min_val) });
+						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.String) { Value = (this.IsNull(Fields.Condition2_type) ? (object)DBNull.Value : _condition2_type) });
+						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Single) { Value = (this.IsNull(Fields.Duration) ? (object)DBNull.Value : _duration) });
+						cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (this.IsNull(Fields.Generate_random) ? (object)DBNull.Value : _generate_random) });
+						cmd.Parameters.Add(new SqliteParameter("@val8", DbType.String) { Value = (this.IsNull(Fields.Name) ? (object)DBNull.Value : _name) });
+						cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Int64) { Value = (this.IsNull(Fields.Param1) ? (object)DBNull.Value : _param1) });
+						cmd.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (this.IsNull(Fields.Param2) ? (object)DBNull.Value : _param2) });
+						cmd.Parameters.Add(new SqliteParameter("@val11", DbType.Int64) { Value = (this.IsNull(Fields.Param3) ? (object)DBNull.Value : _param3) });
+						cmd.Parameters.Add(new SqliteParameter("@val12", DbType.String) { Value = (this.IsNull(Fields.Paramstring1) ? (object)DBNull.Value : _paramstring1) });
 						object recordsAffected = cmd.ExecuteScalar();
 						// The Id setter is bypassed here so that _isDirty can be cleared two lines
 						// later without the setter having set it again.
@@ -1074,18 +1073,18 @@ namespace DAOData
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [can_repeat]=@val1,[condition1_min_val]=@val2,[condition1_type]=@val3,[condition2_min_val]=@val4,[condition2_type]=@val5,[duration]=@val6,[generate_random]=@val7,[name]=@val8,[param1]=@val9,[param2]=@val10,[param3]=@val11,[paramstring1]=@val12 WHERE id=@val13";
-					cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = (this.IsNull(Fields.Can_repeat) ? Convert.ToInt64(0) : _can_repeat) });
-					cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = (this.IsNull(Fields.Condition1_min_val) ? Convert.ToInt64(0) : _condition1_min_val) });
-					cmd.Parameters.Add(new SqliteParameter("@val3", DbType.String) { Value = (this.IsNull(Fields.Condition1_type) ? String.Empty : _condition1_type) });
-					cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (this.IsNull(Fields.Condition2_min_val) ? Convert.ToInt64(0) : _condition2_min_val) });
-					cmd.Parameters.Add(new SqliteParameter("@val5", DbType.String) { Value = (this.IsNull(Fields.Condition2_type) ? String.Empty : _condition2_type) });
-					cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Single) { Value = (this.IsNull(Fields.Duration) ? Convert.ToSingle(0) : _duration) });
-					cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (this.IsNull(Fields.Generate_random) ? Convert.ToInt64(0) : _generate_random) });
-					cmd.Parameters.Add(new SqliteParameter("@val8", DbType.String) { Value = (this.IsNull(Fields.Name) ? String.Empty : _name) });
-					cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Int64) { Value = (this.IsNull(Fields.Param1) ? Convert.ToInt64(0) : _param1) });
-					cmd.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (this.IsNull(Fields.Param2) ? Convert.ToInt64(0) : _param2) });
-					cmd.Parameters.Add(new SqliteParameter("@val11", DbType.Int64) { Value = (this.IsNull(Fields.Param3) ? Convert.ToInt64(0) : _param3) });
-					cmd.Parameters.Add(new SqliteParameter("@val12", DbType.String) { Value = (this.IsNull(Fields.Paramstring1) ? String.Empty : _paramstring1) });
+					cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = (this.IsNull(Fields.Can_repeat) ? (object)DBNull.Value : _can_repeat) });
+					cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = (this.IsNull(Fields.Condition1_min_val) ? (object)DBNull.Value : _condition1_min_val) });
+					cmd.Parameters.Add(new SqliteParameter("@val3", DbType.String) { Value = (this.IsNull(Fields.Condition1_type) ? (object)DBNull.Value : _condition1_type) });
+					cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (this.IsNull(Fields.Condition2_min_val) ? (object)DBNull.Value : _condition2_min_val) });
+					cmd.Parameters.Add(new SqliteParameter("@val5", DbType.String) { Value = (this.IsNull(Fields.Condition2_type) ? (object)DBNull.Value : _condition2_type) });
+					cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Single) { Value = (this.IsNull(Fields.Duration) ? (object)DBNull.Value : _duration) });
+					cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (this.IsNull(Fields.Generate_random) ? (object)DBNull.Value : _generate_random) });
+					cmd.Parameters.Add(new SqliteParameter("@val8", DbType.String) { Value = (this.IsNull(Fields.Name) ? (object)DBNull.Value : _name) });
+					cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Int64) { Value = (this.IsNull(Fields.Param1) ? (object)DBNull.Value : _param1) });
+					cmd.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (this.IsNull(Fields.Param2) ? (object)DBNull.Value : _param2) });
+					cmd.Parameters.Add(new SqliteParameter("@val11", DbType.Int64) { Value = (this.IsNull(Fields.Param3) ? (object)DBNull.Value : _param3) });
+					cmd.Parameters.Add(new SqliteParameter("@val12", DbType.String) { Value = (this.IsNull(Fields.Paramstring1) ? (object)DBNull.Value : _paramstring1) });
 					// The WHERE clause uses the key the object was loaded with, not the current
 					// _id, so a row whose primary key was changed in memory is still found under
 					// its old key.
@@ -1312,8 +1311,8 @@ namespace DAOData
         }
 	    
         /// <summary>
-        /// A null string is written as "", one length-prefix byte, as Save stores it, so null and
-        /// "" serialize alike. Int64 and float values are written as 8 and 4 raw
+        /// A null string, such as a field loaded as NULL, is written as "", one length-prefix
+        /// byte, so null and "" serialize alike. Int64 and float values are written as 8 and 4 raw
         /// bytes; anything else is written as a length-prefixed string.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)

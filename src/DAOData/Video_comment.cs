@@ -112,8 +112,8 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Assigning null flags the column as null, and Save then stores an empty string. Any
-        /// non-null value, including "", clears the flag.
+        /// Assigning null flags the column as null, and Save then stores NULL. Any non-null
+        /// value, including "", clears the flag.
         /// </summary>
         public virtual string Comment
         {
@@ -201,7 +201,7 @@ namespace DAOData
 
         /// <summary>
         /// A long cannot be null, so assigning always clears the null flag. SetNull is the only way
-        /// to flag it again, and a null-flagged number is saved as 0.
+        /// to flag it again, and a null-flagged number is saved as NULL.
         /// </summary>
         public virtual long Id_user
         {
@@ -1010,7 +1010,7 @@ namespace DAOData
 
         /// <summary>
         /// This is public so callers can clear a column explicitly. It marks the object dirty, and
-        /// Save writes the column as an empty string or 0.
+        /// Save writes the column as NULL.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -1049,8 +1049,7 @@ namespace DAOData
         /// <summary>
         /// Deletes the stored row with the current Id, then turns the object back into an unsaved
         /// new row. A later Save inserts a fresh row with a new id. The field values stay in
-        /// memory, but every flag except Id's is reset to null, so that insert would write empty
-        /// strings and zeros.
+        /// memory, but every flag except Id's is reset to null, so that insert would write NULLs.
         /// </summary>
         public void Delete()
         {
@@ -1086,7 +1085,7 @@ namespace DAOData
         /// Writes pending changes. Nothing happens when no setter or SetNull has run since the last
         /// load or save. A row loaded with only some columns is read-only: Save throws unless
         /// forceSave is true. A forced save writes every column, so columns that were never loaded
-        /// go out as an empty string or 0.
+        /// go out as NULL.
         /// </summary>
         public void Save(bool forceSave)
         {
@@ -1115,75 +1114,74 @@ namespace DAOData
                         // @val10. The parameters below must be added in that same mapping. The
                         // trailing SELECT returns the new row id in the same command.
                         sqliteCommand.CommandText = "INSERT INTO [video_comment] ([comment],[extra_info],[id_savegame],[id_user],[id_video],[is_interest],[karma],[param1],[param2],[param3]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10); SELECT last_insert_rowid();";
-                        // A field flagged null is written as an empty string for text columns, or
-                        // as 0 for number columns. It is never stored as SQL NULL, so a later
-                        // reload reports these fields as not null.
+                        // A field flagged null is stored as SQL NULL, so a later reload reports
+                        // these fields as null.
                         sqliteCommand.Parameters.Add(IsNull(Fields.Comment) ? new SqliteParameter("@val1", DbType.String)
                         {
-                            Value = string.Empty
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val1", DbType.String)
                         {
                             Value = _comment
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Extra_info) ? new SqliteParameter("@val2", DbType.String)
                         {
-                            Value = string.Empty
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val2", DbType.String)
                         {
                             Value = _extra_info
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64)
                         {
-                            Value = 0
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val3", DbType.Int64)
                         {
                             Value = _id_savegame
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Id_user) ? new SqliteParameter("@val4", DbType.Int64)
                         {
-                            Value = 0
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val4", DbType.Int64)
                         {
                             Value = _id_user
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Id_video) ? new SqliteParameter("@val5", DbType.Int64)
                         {
-                            Value = 0
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val5", DbType.Int64)
                         {
                             Value = _id_video
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Is_interest) ? new SqliteParameter("@val6", DbType.Int64)
                         {
-                            Value = 0
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val6", DbType.Int64)
                         {
                             Value = _is_interest
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Karma) ? new SqliteParameter("@val7", DbType.Int64)
                         {
-                            Value = 0
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val7", DbType.Int64)
                         {
                             Value = _karma
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val8", DbType.String)
                         {
-                            Value = string.Empty
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val8", DbType.String)
                         {
                             Value = _param1
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val9", DbType.String)
                         {
-                            Value = string.Empty
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val9", DbType.String)
                         {
                             Value = _param2
                         });
                         sqliteCommand.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val10", DbType.String)
                         {
-                            Value = string.Empty
+                            Value = DBNull.Value
                         } : new SqliteParameter("@val10", DbType.String)
                         {
                             Value = _param3
@@ -1230,70 +1228,70 @@ namespace DAOData
                 sqliteCommand2.CommandText = "UPDATE [video_comment] SET [comment]=@val1,[extra_info]=@val2,[id_savegame]=@val3,[id_user]=@val4,[id_video]=@val5,[is_interest]=@val6,[karma]=@val7,[param1]=@val8,[param2]=@val9,[param3]=@val10 WHERE id=@val11";
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Comment) ? new SqliteParameter("@val1", DbType.String)
                 {
-                    Value = string.Empty
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val1", DbType.String)
                 {
                     Value = _comment
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Extra_info) ? new SqliteParameter("@val2", DbType.String)
                 {
-                    Value = string.Empty
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val2", DbType.String)
                 {
                     Value = _extra_info
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64)
                 {
-                    Value = 0
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val3", DbType.Int64)
                 {
                     Value = _id_savegame
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Id_user) ? new SqliteParameter("@val4", DbType.Int64)
                 {
-                    Value = 0
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val4", DbType.Int64)
                 {
                     Value = _id_user
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Id_video) ? new SqliteParameter("@val5", DbType.Int64)
                 {
-                    Value = 0
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val5", DbType.Int64)
                 {
                     Value = _id_video
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Is_interest) ? new SqliteParameter("@val6", DbType.Int64)
                 {
-                    Value = 0
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val6", DbType.Int64)
                 {
                     Value = _is_interest
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Karma) ? new SqliteParameter("@val7", DbType.Int64)
                 {
-                    Value = 0
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val7", DbType.Int64)
                 {
                     Value = _karma
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val8", DbType.String)
                 {
-                    Value = string.Empty
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val8", DbType.String)
                 {
                     Value = _param1
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val9", DbType.String)
                 {
-                    Value = string.Empty
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val9", DbType.String)
                 {
                     Value = _param2
                 });
                 sqliteCommand2.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val10", DbType.String)
                 {
-                    Value = string.Empty
+                    Value = DBNull.Value
                 } : new SqliteParameter("@val10", DbType.String)
                 {
                     Value = _param3
@@ -1473,8 +1471,8 @@ namespace DAOData
 
         /// <summary>
         /// Writes a long as its 8 raw bytes through BinaryWriter. Any other object is written as
-        /// its ToString text, with BinaryWriter's length prefix. A null object is written as "",
-        /// the value Save stores for it, so null and "" give the same snapshot.
+        /// its ToString text, with BinaryWriter's length prefix. A null object, such as a field
+        /// loaded as NULL, is written as "", so null and "" give the same snapshot.
         /// </summary>
         private byte[] ObjectToByteArray(object obj)
         {

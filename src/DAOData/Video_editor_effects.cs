@@ -662,11 +662,11 @@ public abstract class Video_editor_effects
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "INSERT INTO [video_editor_effects] ([improvement],[name],[render_points],[skill],[software_version]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
-					cmd.Parameters.Add(IsNull(Fields.Improvement) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _improvement});
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty} : new SqliteParameter("@val2", DbType.String) {Value = _name});
-					cmd.Parameters.Add(IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _render_points});
-					cmd.Parameters.Add(IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _skill});
-					cmd.Parameters.Add(IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) {Value = 0} : new SqliteParameter("@val5", DbType.Int64) {Value = _software_version});
+					cmd.Parameters.Add(IsNull(Fields.Improvement) ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _improvement});
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.String) {Value = _name});
+					cmd.Parameters.Add(IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _render_points});
+					cmd.Parameters.Add(IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _skill});
+					cmd.Parameters.Add(IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Int64) {Value = _software_version});
 
 					object insertId = cmd.ExecuteScalar();
 					_id = (long) insertId;
@@ -694,11 +694,11 @@ public abstract class Video_editor_effects
 				cmd.Connection = conn;
 				cmd.CommandType = CommandType.Text;
 				cmd.CommandText = "UPDATE [video_editor_effects] SET [improvement]=@val1,[name]=@val2,[render_points]=@val3,[skill]=@val4,[software_version]=@val5 WHERE id=@val6";
-				cmd.Parameters.Add(IsNull(Fields.Improvement	) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _improvement});
-				cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty} : new SqliteParameter("@val2", DbType.String) {Value = _name});
-				cmd.Parameters.Add(IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _render_points});
-				cmd.Parameters.Add(IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _skill});
-				cmd.Parameters.Add(IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) {Value = 0} : new SqliteParameter("@val5", DbType.Int64) {Value = _software_version});
+				cmd.Parameters.Add(IsNull(Fields.Improvement	) ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _improvement});
+				cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String) {Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.String) {Value = _name});
+				cmd.Parameters.Add(IsNull(Fields.Render_points) ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _render_points});
+				cmd.Parameters.Add(IsNull(Fields.Skill) ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _skill});
+				cmd.Parameters.Add(IsNull(Fields.Software_version) ? new SqliteParameter("@val5", DbType.Int64) {Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Int64) {Value = _software_version});
 
                 cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 				

@@ -20,7 +20,7 @@ namespace DAOData
     {
         /// <summary>
         /// New unsaved record. Every field starts flagged null, so a Save before any setter is used
-        /// inserts 0 for each number and an empty string for name.
+        /// inserts NULL for each field.
         /// </summary>
         protected Video_type()
         {
@@ -45,8 +45,7 @@ namespace DAOData
 
         /// <summary>
         /// Loads only the listed fields. With a non-empty list the record becomes read-only,
-        /// because a full UPDATE would write 0 or empty string over every column that was not
-        /// loaded.
+        /// because a full UPDATE would write NULL over every column that was not loaded.
         /// </summary>
         protected Video_type(Int64 id, List<Fields> fields)
         {
@@ -131,7 +130,7 @@ namespace DAOData
             {
                 _name = value;
                 _isDirty = true;
-                // A null name is stored as a null flag, and Save writes an empty string for it.
+                // A null name is stored as a null flag, and Save writes NULL for it.
                 if (value != null)
                 {
                     UnsetNull(Fields.Name);
@@ -678,7 +677,7 @@ namespace DAOData
 
         /// <summary>
         /// Marks the record dirty even when the field was already null, so a Save follows. The
-        /// stored field value is left as it was, but Save writes 0 or empty string for it.
+        /// stored field value is left as it was, but Save writes NULL for it.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -755,8 +754,8 @@ namespace DAOData
                 return;
             }
 
-            // A partially loaded record would overwrite its unloaded columns with 0 or empty
-            // string, so saving it requires forceSave.
+            // A partially loaded record would overwrite its unloaded columns with NULL, so saving
+            // it requires forceSave.
             if (_isReadOnly && !forceSave)
             {
                 throw new DAO.ReadOnlyException(@"video_type is in a read-only state because only partial fields have been loaded!");
@@ -774,20 +773,19 @@ namespace DAOData
                         // Both statements run in one command. ExecuteScalar returns the rowid from
                         // the trailing SELECT.
                         cmd.CommandText = @"INSERT INTO [video_type] ([acting],[audio],[best_background_music],[best_sound_set],[channel_type],[chroma_required],[max_videos_per_item],[name],[requires_channel_item],[script],[video]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11); SELECT last_insert_rowid();";
-                        // A null flag is written as 0 for numbers and an empty string for name,
-                        // never as SQL NULL. A later load therefore reads the field back as not
-                        // null.
-                        cmd.Parameters.Add(IsNull(Fields.Acting) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _acting });
-                        cmd.Parameters.Add(IsNull(Fields.Audio) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _audio });
-                        cmd.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _best_background_music });
-                        cmd.Parameters.Add(IsNull(Fields.Best_sound_set) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _best_sound_set });
-                        cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _channel_type });
-                        cmd.Parameters.Add(IsNull(Fields.Chroma_required) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _chroma_required });
-                        cmd.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _max_videos_per_item });
-                        cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = String.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _name });
-                        cmd.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _requires_channel_item });
-                        cmd.Parameters.Add(IsNull(Fields.Script) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _script });
-                        cmd.Parameters.Add(IsNull(Fields.Video) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _video });
+                        // A null flag is written as SQL NULL. A later load therefore reads the
+                        // field back as null.
+                        cmd.Parameters.Add(IsNull(Fields.Acting) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _acting });
+                        cmd.Parameters.Add(IsNull(Fields.Audio) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _audio });
+                        cmd.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _best_background_music });
+                        cmd.Parameters.Add(IsNull(Fields.Best_sound_set) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _best_sound_set });
+                        cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _channel_type });
+                        cmd.Parameters.Add(IsNull(Fields.Chroma_required) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _chroma_required });
+                        cmd.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _max_videos_per_item });
+                        cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _name });
+                        cmd.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _requires_channel_item });
+                        cmd.Parameters.Add(IsNull(Fields.Script) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _script });
+                        cmd.Parameters.Add(IsNull(Fields.Video) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _video });
                         object o = cmd.ExecuteScalar();
                         // SQLite returns last_insert_rowid as an Int64, which becomes the new key.
                         _id = (Int64)o;
@@ -826,17 +824,17 @@ namespace DAOData
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = @"UPDATE [video_type] SET [acting]=@val1,[audio]=@val2,[best_background_music]=@val3,[best_sound_set]=@val4,[channel_type]=@val5,[chroma_required]=@val6,[max_videos_per_item]=@val7,[name]=@val8,[requires_channel_item]=@val9,[script]=@val10,[video]=@val11 WHERE id=@val12";
-                    cmd.Parameters.Add(IsNull(Fields.Acting) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _acting });
-                    cmd.Parameters.Add(IsNull(Fields.Audio) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _audio });
-                    cmd.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _best_background_music });
-                    cmd.Parameters.Add(IsNull(Fields.Best_sound_set) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _best_sound_set });
-                    cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _channel_type });
-                    cmd.Parameters.Add(IsNull(Fields.Chroma_required) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _chroma_required });
-                    cmd.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _max_videos_per_item });
-                    cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = String.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _name });
-                    cmd.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _requires_channel_item });
-                    cmd.Parameters.Add(IsNull(Fields.Script) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _script });
-                    cmd.Parameters.Add(IsNull(Fields.Video) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _video });
+                    cmd.Parameters.Add(IsNull(Fields.Acting) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _acting });
+                    cmd.Parameters.Add(IsNull(Fields.Audio) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _audio });
+                    cmd.Parameters.Add(IsNull(Fields.Best_background_music) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _best_background_music });
+                    cmd.Parameters.Add(IsNull(Fields.Best_sound_set) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _best_sound_set });
+                    cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _channel_type });
+                    cmd.Parameters.Add(IsNull(Fields.Chroma_required) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _chroma_required });
+                    cmd.Parameters.Add(IsNull(Fields.Max_videos_per_item) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _max_videos_per_item });
+                    cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _name });
+                    cmd.Parameters.Add(IsNull(Fields.Requires_channel_item) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _requires_channel_item });
+                    cmd.Parameters.Add(IsNull(Fields.Script) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _script });
+                    cmd.Parameters.Add(IsNull(Fields.Video) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _video });
                     // Uses the key captured at load, so the WHERE clause still finds the row the
                     // record was read from.
                     cmd.Parameters.AddWithValue("@val12", _oldPrimaryKeyValue);
@@ -1021,7 +1019,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// A null name gives the same 4 zero bytes as an empty name, which Save stores for it.
+        /// A null name, such as one loaded as NULL, gives the same 4 zero bytes as an empty name.
         /// The 4-byte length prefix keeps the boundaries between fields unambiguous.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)

@@ -342,7 +342,7 @@ namespace DAOData
 			else
 			{
 				// A missing column marks the object read-only, because Save would otherwise
-				// overwrite that column with 0.
+				// overwrite that column with NULL.
 				_isReadOnly = true;
 				SetNull(DAO.Social_network_friend.Fields.Id);				
             }
@@ -515,7 +515,7 @@ namespace DAOData
 		/// <param name="field">The name of the field which should get a NULL value.</param>
 		public void SetNull(DAO.Social_network_friend.Fields field)
 		{
-			// Setting a field to null marks the object dirty, so a Save writes 0 for that column.
+			// Setting a field to null marks the object dirty, so a Save writes NULL for that column.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}		
@@ -600,7 +600,7 @@ namespace DAOData
 			}
 		
 			// Objects built from a partial field list, or from a DataRow missing a column, refuse
-			// to save. Otherwise they would write 0 into the columns that were never loaded.
+			// to save. Otherwise they would write NULL into the columns that were never loaded.
 			if (_isReadOnly && !forceSave)
 			{
 				throw new DAO.ReadOnlyException("social_network_friend is in a read-only state because only partial fields have been loaded!");                            
@@ -621,12 +621,11 @@ namespace DAOData
 						cmd.CommandText = "INSERT INTO [social_network_friend] ([id_savegame],[youtuber_id]) VALUES (@val1,@val2); SELECT last_insert_rowid();";
 						
 						
-							// A field still flagged null is stored as 0, not NULL. For example,
-							// setting only Youtuber_id = 12 inserts id_savegame = 0 and
-							// youtuber_id = 12.
-							cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1",DbType.Int64){Value= 0} : new SqliteParameter("@val1",DbType.Int64){Value=_id_savegame}));
+							// A field still flagged null is stored as NULL. For example, setting
+							// only Youtuber_id = 12 inserts id_savegame = NULL and youtuber_id = 12.
+							cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1",DbType.Int64){Value= DBNull.Value} : new SqliteParameter("@val1",DbType.Int64){Value=_id_savegame}));
 						
-							cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2",DbType.Int64){Value= 0} : new SqliteParameter("@val2",DbType.Int64){Value=_youtuber_id}));
+							cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2",DbType.Int64){Value= DBNull.Value} : new SqliteParameter("@val2",DbType.Int64){Value=_youtuber_id}));
 						
 							Object newId = cmd.ExecuteScalar();
 							_id = (Int64) newId;		 
@@ -663,12 +662,11 @@ namespace DAOData
 				{
 					cmd.Connection = con ;				
 					cmd.CommandType = CommandType.Text;
-					// In UPDATE, a field marked null is written as 0, not as SQL NULL, exactly as
-					// in INSERT.
+					// In UPDATE, a field marked null is written as SQL NULL, exactly as in INSERT.
 					cmd.CommandText = "UPDATE [social_network_friend] SET [id_savegame]=@val1,[youtuber_id]=@val2 WHERE id=@val3";
 					
-						cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1",DbType.Int64){Value= 0} : new SqliteParameter("@val1",DbType.Int64){Value=_id_savegame}));									  
-						cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2",DbType.Int64){Value= 0} : new SqliteParameter("@val2",DbType.Int64){Value=_youtuber_id}));									  
+						cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Id_savegame) ? new SqliteParameter("@val1",DbType.Int64){Value= DBNull.Value} : new SqliteParameter("@val1",DbType.Int64){Value=_id_savegame}));									  
+						cmd.Parameters.Add((IsNull(DAO.Social_network_friend.Fields.Youtuber_id) ? new SqliteParameter("@val2",DbType.Int64){Value= DBNull.Value} : new SqliteParameter("@val2",DbType.Int64){Value=_youtuber_id}));									  
 					// The WHERE clause uses the key as it was loaded, not the current _id. This
 					// way a changed primary key still targets the original row.
 					cmd.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);
