@@ -319,7 +319,7 @@ namespace DAOData
 			{
 				// A column that is missing from the row means only part of the row was loaded. The
 				// object becomes read-only so that Save cannot overwrite the absent columns with
-				// empty values.
+				// NULL.
 				_isReadOnly = true;
 				SetNull(DAO.Music_song_artist.Fields.Id);
 			}
@@ -484,7 +484,7 @@ namespace DAOData
 			if (!_isDirty)
 				return;
 			// forceSave skips the partial-load guard. Columns that were not loaded are then
-			// written as empty strings.
+			// written as NULL.
 			if (forceSave == false && _isReadOnly)
 				throw new DAO.ReadOnlyException("music_song_artist is in a read-only state because only partial fields have been loaded!");
 			if(!_isUpdate)
@@ -498,8 +498,8 @@ namespace DAOData
 					// The insert and the SELECT of last_insert_rowid() run in one command, so the
 					// new id comes back from ExecuteScalar on the same connection.
 					cmd.CommandText = "INSERT INTO [music_song_artist] ([name]) VALUES (@val1); SELECT last_insert_rowid();";
-									// A null Name is stored as an empty string, not as SQL NULL.
-									cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = string.Empty} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
+									// A null Name is stored as SQL NULL.
+									cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = DBNull.Value} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
 				var affected = cmd.ExecuteScalar();
 									_id = (long) affected;
 					_oldPrimaryKeyValue = _id;
@@ -527,7 +527,7 @@ namespace DAOData
                     cmd.Connection = connection;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [music_song_artist] SET [name]=@val1 WHERE id=@val2";
-									cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = string.Empty} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
+									cmd.Parameters.Add(IsNull(DAO.Music_song_artist.Fields.Name) ? new SqliteParameter(LayerGenValueNames, DbType.String) {Value = DBNull.Value} : new SqliteParameter(LayerGenValueNames, DbType.String) {Value = _name});
 					// Matches on the key as it was loaded, not on the current _id.
 					cmd.Parameters.AddWithValue("@val2", _oldPrimaryKeyValue);
 					// Under Strict, the check runs before the write. An out-of-sync row throws and
@@ -623,7 +623,7 @@ namespace DAOData
 		/// <summary>
 		/// Builds the snapshot used for concurrency checks. It is the Id as 8 bytes followed by the
 		/// BinaryWriter form of Name, a length prefix and then the characters. A null Name is
-		/// serialized as an empty string, as it is stored.
+		/// serialized as an empty string, so null and empty give the same bytes.
 		/// </summary>
 		private byte[] GetSerializedObject(Music_song_artist cls)
 		{

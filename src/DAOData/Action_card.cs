@@ -57,7 +57,7 @@ namespace DAOData
 				_title = value;
 				_isDirty = true;
 
-				// Null is recorded as a null flag; Save still writes an empty string for it.
+				// Null is recorded as a null flag; Save writes it as NULL.
 				if(value == null)
 				{
 					SetNull(DAO.Action_card.Fields.Title);
@@ -395,8 +395,8 @@ namespace DAOData
 		#region Constructors
 
 		/// <summary>
-		/// Every column starts null. Setters clear the flag, and Save writes 0 or an empty title
-		/// for columns still flagged.
+		/// Every column starts null. Setters clear the flag, and Save writes NULL for columns
+		/// still flagged.
 		/// </summary>
 		private readonly Dictionary<DAO.Action_card.Fields, bool> _nullDictionary = new Dictionary<DAO.Action_card.Fields, bool>()
 		{
@@ -1124,8 +1124,7 @@ namespace DAOData
 		}
 		
 		/// <summary>
-		/// Marking a column null also makes the instance dirty so the change is saved, as 0 or an
-		/// empty title.
+		/// Marking a column null also makes the instance dirty so the change is saved, as NULL.
 		/// </summary>
 		public void SetNull(DAO.Action_card.Fields field)
 		{
@@ -1229,8 +1228,8 @@ namespace DAOData
 			if( _isDirty == false )
 				return;
 				
-			// An instance loaded with only some fields would overwrite the unloaded columns with 0
-			// or an empty title, so saving it needs forceSave.
+			// An instance loaded with only some fields would overwrite the unloaded columns with
+			// NULL, so saving it needs forceSave.
 			if (_isReadOnly == true && forceSave == false)
 			{
 				throw new DAO.ReadOnlyException("action_card is in a read-only state because only partial fields have been loaded!");
@@ -1253,24 +1252,23 @@ namespace DAOData
 						// assigns it, and last_insert_rowid returns it through ExecuteScalar.
 						cmd.CommandText = "INSERT INTO [action_card] ([channel_type],[copyright],[emotion],[energy_cost],[min_level],[section],[skill],[skill_points],[skill2],[skill2_points],[target_age],[target_gender],[target_style],[target_tone],[title]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14,@val15); SELECT last_insert_rowid();";
 						
-						// Columns marked null are written as 0, and a null title as an empty
-						// string, so no NULL is ever stored by Save. A reload then shows those
-						// columns as set, not null.
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _channel_type});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Copyright) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _copyright});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Emotion) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _emotion});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Energy_cost) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _energy_cost});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Min_level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _min_level});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Section) ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _section});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = _skill});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill_points) ? new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _skill_points});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _skill2});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2_points) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _skill2_points});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_age) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _target_age});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_gender) ? new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _target_gender});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_style) ? new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = _target_style});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_tone) ? new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = _target_tone});
-						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Title) ? new SqliteParameter("@val15", System.Data.DbType.String) {Value = string.Empty} : new SqliteParameter("@val15", System.Data.DbType.String) {Value = _title});
+						// Columns marked null are written as NULL, so a reload shows them as null
+						// again.
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _channel_type});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Copyright) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _copyright});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Emotion) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _emotion});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Energy_cost) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _energy_cost});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Min_level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _min_level});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Section) ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _section});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = _skill});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill_points) ? new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _skill_points});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _skill2});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2_points) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _skill2_points});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_age) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _target_age});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_gender) ? new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _target_gender});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_style) ? new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = _target_style});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_tone) ? new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = _target_tone});
+						cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Title) ? new SqliteParameter("@val15", System.Data.DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val15", System.Data.DbType.String) {Value = _title});
 						
 						object newId = cmd.ExecuteScalar();
 						// The new row id replaces whatever Id held, and becomes the key later
@@ -1316,21 +1314,21 @@ namespace DAOData
 					// current Id, so a changed Id moves the row to its new key.
 					cmd.CommandText = "UPDATE [action_card] SET [channel_type]=@val1,[copyright]=@val2,[emotion]=@val3,[energy_cost]=@val4,[min_level]=@val5,[section]=@val6,[skill]=@val7,[skill_points]=@val8,[skill2]=@val9,[skill2_points]=@val10,[target_age]=@val11,[target_gender]=@val12,[target_style]=@val13,[target_tone]=@val14,[title]=@val15 WHERE id=@val16";
 					
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _channel_type});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Copyright) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _copyright});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Emotion) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _emotion});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Energy_cost) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _energy_cost});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Min_level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _min_level});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Section) ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _section});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = _skill});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill_points) ? new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _skill_points});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _skill2});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2_points) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _skill2_points});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_age) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _target_age});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_gender) ? new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _target_gender});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_style) ? new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = _target_style});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_tone) ? new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = 0} : new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = _target_tone});
-					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Title) ? new SqliteParameter("@val15", System.Data.DbType.String) {Value = string.Empty} : new SqliteParameter("@val15", System.Data.DbType.String) {Value = _title});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Channel_type) ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _channel_type});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Copyright) ? new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _copyright});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Emotion) ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _emotion});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Energy_cost) ? new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64) {Value = _energy_cost});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Min_level) ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = _min_level});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Section) ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = _section});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill) ? new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64) {Value = _skill});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill_points) ? new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64) {Value = _skill_points});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2) ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = _skill2});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Skill2_points) ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = _skill2_points});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_age) ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = _target_age});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_gender) ? new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Int64) {Value = _target_gender});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_style) ? new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Int64) {Value = _target_style});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Target_tone) ? new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val14", System.Data.DbType.Int64) {Value = _target_tone});
+					cmd.Parameters.Add(IsNull(DAO.Action_card.Fields.Title) ? new SqliteParameter("@val15", System.Data.DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val15", System.Data.DbType.String) {Value = _title});
 					
 					cmd.Parameters.AddWithValue("@val16", _oldPrimaryKeyValue);
 				

@@ -47,7 +47,7 @@ namespace DAOData
 
         /// <summary>
         /// Creates an empty record to be inserted. All fields start flagged null, so a Save after
-        /// setting only some of them writes defaults for the rest.
+        /// setting only some of them writes NULL for the rest.
         /// </summary>
         protected Cocina_desafio_data()
         {
@@ -136,7 +136,7 @@ namespace DAOData
 
         /// <summary>
         /// Loads only the listed fields. A non-empty list makes the record read-only so that Save
-        /// cannot overwrite unloaded columns with defaults.
+        /// cannot overwrite unloaded columns with NULL.
         /// </summary>
         protected Cocina_desafio_data(long id, List<Fields> fields)
         {
@@ -414,8 +414,7 @@ namespace DAOData
         public virtual string Jugadores
         {
             get { return _jugadores; }
-            // Assigning null flags the field as null; Save then stores an empty string rather than
-            // NULL.
+            // Assigning null flags the field as null; Save then stores NULL.
             set { _jugadores = value; _isDirty = true; if (value == null) { SetNull(Fields.Jugadores); } else { UnsetNull(Fields.Jugadores); } }
         }
         public virtual string Platos
@@ -902,7 +901,7 @@ namespace DAOData
 
         /// <summary>
         /// Deletes by the current id, then marks every non-key field null and the record clean and
-        /// new, so a following Save would insert a fresh row of default values only after a setter
+        /// new, so a following Save would insert a fresh row of NULL values only after a setter
         /// makes it dirty again.
         /// </summary>
         public void Delete()
@@ -939,8 +938,8 @@ namespace DAOData
         /// <summary>
         /// Writes the record only when something changed. A new record is inserted and takes the id
         /// SQLite assigns; a loaded record is updated in place by its original key. forceSave lets
-        /// a partially loaded record be written anyway, and any column not loaded is written as its
-        /// default.
+        /// a partially loaded record be written anyway, and any column not loaded is written as
+        /// NULL.
         /// </summary>
         public void Save(bool forceSave)
         {
@@ -948,7 +947,7 @@ namespace DAOData
             // loading does nothing.
             if (!_isDirty) return;
             // Partial loads and rows missing columns set _isReadOnly; without forceSave the write
-            // is refused so absent columns are not overwritten with defaults.
+            // is refused so absent columns are not overwritten with NULL.
             if (_isReadOnly && !forceSave)
                 throw new DAO.ReadOnlyException("cocina_desafio_data is in a read-only state because only partial fields have been loaded!");
             if (!_isUpdate)
@@ -963,21 +962,20 @@ namespace DAOData
                         // The trailing SELECT last_insert_rowid() runs in the same command on the
                         // shared connection, so ExecuteScalar returns the new row's id.
                         command.CommandText = "INSERT INTO [cocina_desafio_data] ([combo],[dificultad],[fecha_creacion],[grabar_video],[id_organizador],[jugadores],[paciencia_tipo],[platos],[puntuacion],[puntuacion_a_superar],[refresco],[tema_del_dia]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12); SELECT last_insert_rowid();";
-                        // Fields marked null are stored as 0, 0f or an empty string instead of SQL
-                        // NULL, so after a save a null field reads back as that default, not as
-                        // null.
-                        command.Parameters.Add(IsNull(Fields.Combo) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _combo });
-                        command.Parameters.Add(IsNull(Fields.Dificultad) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _dificultad });
-                        command.Parameters.Add(IsNull(Fields.Fecha_creacion) ? new SqliteParameter("@val3", DbType.Single) { Value = 0f } : new SqliteParameter("@val3", DbType.Single) { Value = _fecha_creacion });
-                        command.Parameters.Add(IsNull(Fields.Grabar_video) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _grabar_video });
-                        command.Parameters.Add(IsNull(Fields.Id_organizador) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_organizador });
-                        command.Parameters.Add(IsNull(Fields.Jugadores) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _jugadores });
-                        command.Parameters.Add(IsNull(Fields.Paciencia_tipo) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _paciencia_tipo });
-                        command.Parameters.Add(IsNull(Fields.Platos) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _platos });
-                        command.Parameters.Add(IsNull(Fields.Puntuacion) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _puntuacion });
-                        command.Parameters.Add(IsNull(Fields.Puntuacion_a_superar) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _puntuacion_a_superar });
-                        command.Parameters.Add(IsNull(Fields.Refresco) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco });
-                        command.Parameters.Add(IsNull(Fields.Tema_del_dia) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _tema_del_dia });
+                        // Fields marked null are stored as SQL NULL, so after a save a null field
+                        // reads back as null.
+                        command.Parameters.Add(IsNull(Fields.Combo) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _combo });
+                        command.Parameters.Add(IsNull(Fields.Dificultad) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _dificultad });
+                        command.Parameters.Add(IsNull(Fields.Fecha_creacion) ? new SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Single) { Value = _fecha_creacion });
+                        command.Parameters.Add(IsNull(Fields.Grabar_video) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _grabar_video });
+                        command.Parameters.Add(IsNull(Fields.Id_organizador) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_organizador });
+                        command.Parameters.Add(IsNull(Fields.Jugadores) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _jugadores });
+                        command.Parameters.Add(IsNull(Fields.Paciencia_tipo) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _paciencia_tipo });
+                        command.Parameters.Add(IsNull(Fields.Platos) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _platos });
+                        command.Parameters.Add(IsNull(Fields.Puntuacion) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _puntuacion });
+                        command.Parameters.Add(IsNull(Fields.Puntuacion_a_superar) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _puntuacion_a_superar });
+                        command.Parameters.Add(IsNull(Fields.Refresco) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco });
+                        command.Parameters.Add(IsNull(Fields.Tema_del_dia) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _tema_del_dia });
                         var val = command.ExecuteScalar();
 
                         // The rowid comes back as a 64-bit integer, matching the long cast.
@@ -1014,18 +1012,18 @@ namespace DAOData
                     // in LayerGenFieldNames, not the field order of the class; a new column needs
                     // a matching name and parameter in both the INSERT and this UPDATE.
                     command.CommandText = "UPDATE [cocina_desafio_data] SET [combo]=@val1,[dificultad]=@val2,[fecha_creacion]=@val3,[grabar_video]=@val4,[id_organizador]=@val5,[jugadores]=@val6,[paciencia_tipo]=@val7,[platos]=@val8,[puntuacion]=@val9,[puntuacion_a_superar]=@val10,[refresco]=@val11,[tema_del_dia]=@val12 WHERE id=@val13";
-                    command.Parameters.Add(IsNull(Fields.Combo) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _combo });
-                    command.Parameters.Add(IsNull(Fields.Dificultad) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _dificultad });
-                    command.Parameters.Add(IsNull(Fields.Fecha_creacion) ? new SqliteParameter("@val3", DbType.Single) { Value = 0f } : new SqliteParameter("@val3", DbType.Single) { Value = _fecha_creacion });
-                    command.Parameters.Add(IsNull(Fields.Grabar_video) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _grabar_video });
-                    command.Parameters.Add(IsNull(Fields.Id_organizador) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_organizador });
-                    command.Parameters.Add(IsNull(Fields.Jugadores) ? new SqliteParameter("@val6", DbType.String) { Value = string.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _jugadores });
-                    command.Parameters.Add(IsNull(Fields.Paciencia_tipo) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _paciencia_tipo });
-                    command.Parameters.Add(IsNull(Fields.Platos) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _platos });
-                    command.Parameters.Add(IsNull(Fields.Puntuacion) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _puntuacion });
-                    command.Parameters.Add(IsNull(Fields.Puntuacion_a_superar) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _puntuacion_a_superar });
-                    command.Parameters.Add(IsNull(Fields.Refresco) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco });
-                    command.Parameters.Add(IsNull(Fields.Tema_del_dia) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _tema_del_dia });
+                    command.Parameters.Add(IsNull(Fields.Combo) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _combo });
+                    command.Parameters.Add(IsNull(Fields.Dificultad) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _dificultad });
+                    command.Parameters.Add(IsNull(Fields.Fecha_creacion) ? new SqliteParameter("@val3", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Single) { Value = _fecha_creacion });
+                    command.Parameters.Add(IsNull(Fields.Grabar_video) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _grabar_video });
+                    command.Parameters.Add(IsNull(Fields.Id_organizador) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_organizador });
+                    command.Parameters.Add(IsNull(Fields.Jugadores) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _jugadores });
+                    command.Parameters.Add(IsNull(Fields.Paciencia_tipo) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _paciencia_tipo });
+                    command.Parameters.Add(IsNull(Fields.Platos) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _platos });
+                    command.Parameters.Add(IsNull(Fields.Puntuacion) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _puntuacion });
+                    command.Parameters.Add(IsNull(Fields.Puntuacion_a_superar) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _puntuacion_a_superar });
+                    command.Parameters.Add(IsNull(Fields.Refresco) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco });
+                    command.Parameters.Add(IsNull(Fields.Tema_del_dia) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _tema_del_dia });
                     // The WHERE clause uses the key held at load time, so a changed Id still
                     // updates the row that was originally read.
                     command.Parameters.AddWithValue("@val13", _oldPrimaryKeyValue);

@@ -298,7 +298,7 @@ namespace DAOData
                 return;
 
             // Objects loaded with a field list refuse to save, since the fields that were not
-            // loaded would be written as 0. Passing forceSave overrides this.
+            // loaded would be written as NULL. Passing forceSave overrides this.
             if (_isReadOnly && !forceSave)
                 throw new DAO.ReadOnlyException("cocina_ingrediente_owned is in a read-only state because only partial fields have been loaded!");
 
@@ -319,13 +319,12 @@ namespace DAOData
                         // returns the id that this connection just generated.
                         cmd.CommandText = "INSERT INTO [cocina_ingrediente_owned] (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
                         
-                        // A field flagged null is written as 0, not as SQL NULL. A new object that
-                        // only had Cantidad set inserts 0 for date, id_ingrediente and
-                        // id_savegame.
-                        cmd.Parameters.Add(IsNull(Fields.Cantidad) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
-                        cmd.Parameters.Add(IsNull(Fields.Date) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _date });
-                        cmd.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
-                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+                        // A field flagged null is written as SQL NULL. A new object that only had
+                        // Cantidad set inserts NULL for date, id_ingrediente and id_savegame.
+                        cmd.Parameters.Add(IsNull(Fields.Cantidad) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
+                        cmd.Parameters.Add(IsNull(Fields.Date) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _date });
+                        cmd.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
+                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
 
                         // last_insert_rowid() comes back as a 64-bit integer, so the direct cast
                         // to long holds.
@@ -366,10 +365,10 @@ namespace DAOData
                     cmd.CommandType = CommandType.Text;
 
                     cmd.CommandText = "UPDATE [cocina_ingrediente_owned] SET [cantidad]=@val1,[date]=@val2,[id_ingrediente]=@val3,[id_savegame]=@val4 WHERE id=@val5";
-                    cmd.Parameters.Add(IsNull(Fields.Cantidad) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
-                    cmd.Parameters.Add(IsNull(Fields.Date) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _date });
-                    cmd.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
-                    cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+                    cmd.Parameters.Add(IsNull(Fields.Cantidad) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _cantidad });
+                    cmd.Parameters.Add(IsNull(Fields.Date) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _date });
+                    cmd.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_ingrediente });
+                    cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
                     // WHERE uses the key as loaded, not the current Id. This is what lets Save
                     // change a row's primary key.
                     cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
@@ -742,7 +741,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Setting a field to null counts as a change, so the next Save writes 0 for it.
+        /// Setting a field to null counts as a change, so the next Save writes NULL for it.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -769,7 +768,7 @@ namespace DAOData
 
         /// <summary>
         /// After the delete the object counts as new. If a setter marks it dirty again, Save
-        /// inserts a fresh row and writes 0 for every field still flagged null.
+        /// inserts a fresh row and writes NULL for every field still flagged null.
         /// </summary>
         public void Delete()
         {

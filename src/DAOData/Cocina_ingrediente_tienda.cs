@@ -52,7 +52,7 @@ namespace DAOData
 			_concurrency = ConcurrencyOptions.Ignore;
 			_isUpdate = true;
 			_isDirty = false;
-			// A field list means only some columns are read. Save would then write 0 for the
+			// A field list means only some columns are read. Save would then write NULL for the
 			// columns that were not loaded, so Save refuses unless forceSave is passed.
 			_isReadOnly = fields != null && fields.Count > 0; // If not all fields were loaded, we are read only
 			_connectionString = ConnectionString;
@@ -460,7 +460,7 @@ namespace DAOData
 				return;
 			}
 			
-			// forceSave skips the partial-load check, and any unloaded field is then written as 0.
+			// forceSave skips the partial-load check, and any unloaded field is then written as NULL.
 			if (_isReadOnly && !forceSave)
 			{
 				throw new DAO.ReadOnlyException(LayerGenTableName + " is in a read-only state because only partial fields have been loaded!");
@@ -479,12 +479,12 @@ namespace DAOData
 					// Two statements run in one command. ExecuteScalar returns the first column of
 					// the first result, which is the new rowid from last_insert_rowid().
 					command.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-					// Null fields are stored as 0, not as DBNull. The parameter order @val1,
+					// Null fields are stored as DBNull. The parameter order @val1,
 					// @val2, @val3 must match LayerGenFieldNames, which lists id_ingrediente,
 					// id_savegame and stock, not the order of the properties.
-					command.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){ Value = 0} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_ingrediente});
-					command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){ Value = 0} : new SqliteParameter("@val2", DbType.Int64){ Value = _id_savegame});
-					command.Parameters.Add(IsNull(Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){ Value = 0} : new SqliteParameter("@val3", DbType.Int64){ Value = _stock});
+					command.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){ Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_ingrediente});
+					command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){ Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){ Value = _id_savegame});
+					command.Parameters.Add(IsNull(Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){ Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){ Value = _stock});
 	
 					object idobj = command.ExecuteScalar();
 					_id = (Int64) idobj;
@@ -523,9 +523,9 @@ namespace DAOData
 				command.CommandType = CommandType.Text;
 				// The SET order must match the @val1 to @val3 parameters added below.
 				command.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [id_ingrediente]=@val1,[id_savegame]=@val2,[stock]=@val3" + " WHERE " + LayerGenPrimaryKey + "=@val4";
-				command.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){ Value = 0} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_ingrediente});
-				command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){ Value = 0} : new SqliteParameter("@val2", DbType.Int64){ Value = _id_savegame});
-				command.Parameters.Add(IsNull(Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){ Value = 0} : new SqliteParameter("@val3", DbType.Int64){ Value = _stock});
+				command.Parameters.Add(IsNull(Fields.Id_ingrediente) ? new SqliteParameter("@val1", DbType.Int64){ Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){ Value = _id_ingrediente});
+				command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){ Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){ Value = _id_savegame});
+				command.Parameters.Add(IsNull(Fields.Stock) ? new SqliteParameter("@val3", DbType.Int64){ Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){ Value = _stock});
 				
 				// The WHERE clause uses the key as it was last loaded or saved, not the current
 				// Id, so a changed Id still updates the original row.

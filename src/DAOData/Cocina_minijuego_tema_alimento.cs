@@ -118,7 +118,7 @@ namespace DAOData
             _isUpdate = true;
             _isDirty = false;
             // A partial load cannot be saved without forceSave, because the columns that were not
-            // loaded would be written back as 0.
+            // loaded would be written back as NULL.
             _isReadOnly = ((fields != null) && (fields.Count > 0));
             _connectionString = ConnectionString;
             _nullDictionary = new Dictionary<DAO.Cocina_minijuego_tema_alimento.Fields, bool>()
@@ -706,12 +706,12 @@ namespace DAOData
                         // Both statements run in one command, and ExecuteScalar returns the rowid
                         // of the row just inserted, which becomes the new primary key.
                         sqlCmd.CommandText = "INSERT INTO [cocina_minijuego_tema_alimento] ([alimento],[booster],[detractor],[tema]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-                        // A field flagged null is written as 0, not as SQL NULL, so after a round
-                        // trip through the database null and 0 look the same.
-                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0 } : new SqliteParameter("@val1", DbType.Int64) {Value = _alimento});
-                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0 } : new SqliteParameter("@val2", DbType.Int64) {Value = _booster});
-                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0 } : new SqliteParameter("@val3", DbType.Int64) {Value = _detractor});
-                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0 } : new SqliteParameter("@val4", DbType.Int64) {Value = _tema});
+                        // A field flagged null is written as SQL NULL, so after a round trip
+                        // through the database it is still null.
+                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) {Value = _alimento});
+                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) {Value = _booster});
+                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) {Value = _detractor});
+                        sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) {Value = _tema});
                         object rawId = sqlCmd.ExecuteScalar();
                         // SQLite returns last_insert_rowid as a 64-bit integer, so the unboxing
                         // cast to long matches that type.
@@ -749,10 +749,10 @@ namespace DAOData
                     sqlCmd.Connection = sqlCn;
                     sqlCmd.CommandType = CommandType.Text;
                     sqlCmd.CommandText = "UPDATE [cocina_minijuego_tema_alimento] SET [alimento]=@val1,[booster]=@val2,[detractor]=@val3,[tema]=@val4 WHERE id=@val5";
-                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0 } : new SqliteParameter("@val1", DbType.Int64) {Value = _alimento});
-                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0 } : new SqliteParameter("@val2", DbType.Int64) {Value = _booster});
-                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0 } : new SqliteParameter("@val3", DbType.Int64) {Value = _detractor});
-                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0 } : new SqliteParameter("@val4", DbType.Int64) {Value = _tema});
+                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Alimento) ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) {Value = _alimento});
+                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Booster) ? new SqliteParameter("@val2", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) {Value = _booster});
+                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Detractor) ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) {Value = _detractor});
+                    sqlCmd.Parameters.Add(IsNull(DAO.Cocina_minijuego_tema_alimento.Fields.Tema) ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) {Value = _tema});
                     // Uses the key captured at load or the last save, so the row that gets updated
                     // is the one the object came from.
                     sqlCmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);

@@ -266,7 +266,7 @@ namespace DAOData
         
 		/// <summary>
 		/// Any expected column missing from the row's table makes the record read-only. Saving it
-		/// would overwrite the unseen columns with 0.
+		/// would overwrite the unseen columns with NULL.
 		/// </summary>
 		protected void Fill(DataRow dr)
 		{
@@ -550,7 +550,7 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Marks the record dirty so the change is saved. The field is then written as 0.
+		/// Marks the record dirty so the change is saved. The field is then written as NULL.
 		/// </summary>
 		public void SetNull(DAO.Company.Fields field)
 		{
@@ -641,14 +641,14 @@ namespace DAOData
 						cmd.CommandText = "INSERT INTO [company] ([affinity],[id_company],[id_npc],[id_youtuber],[present_collected],[unlocked])" +
 						                  " VALUES (@val1,@val2,@val3,@val4,@val5,@val6); SELECT last_insert_rowid();";
 
-						// Fields flagged null are written as 0, not SQL NULL, so a null flag does
-						// not survive a save and reload as null.
-						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _affinity});
-						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_company) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _id_company});
-						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_npc) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _id_npc});
-						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_youtuber) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _id_youtuber});
-						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Present_collected) ? new SqliteParameter("@val5", DbType.Int64){Value = 0} : new SqliteParameter("@val5", DbType.Int64){Value = _present_collected});
-						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Unlocked) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _unlocked});
+						// Fields flagged null are written as SQL NULL, so a null flag survives a
+						// save and reload as null.
+						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _affinity});
+						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_company) ? new SqliteParameter("@val2", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _id_company});
+						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_npc) ? new SqliteParameter("@val3", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _id_npc});
+						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_youtuber) ? new SqliteParameter("@val4", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _id_youtuber});
+						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Present_collected) ? new SqliteParameter("@val5", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _present_collected});
+						cmd.Parameters.Add(IsNull(DAO.Company.Fields.Unlocked) ? new SqliteParameter("@val6", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _unlocked});
 						
 						// The batch ends with last_insert_rowid(), so the scalar is the new row's
 						// id, which becomes both Id and the key later updates target.
@@ -688,12 +688,12 @@ namespace DAOData
 					// The WHERE clause uses the key captured at load or last save (@val7), not the
 					// current Id, so the row matched is the one this object was read from.
 					cmd.CommandText = "UPDATE [company] SET [affinity]=@val1,[id_company]=@val2,[id_npc]=@val3,[id_youtuber]=@val4,[present_collected]=@val5,[unlocked]=@val6 WHERE id=@val7";
-					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _affinity});
-					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_company) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _id_company});
-					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_npc) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _id_npc});
-					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_youtuber) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _id_youtuber});
-					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Present_collected) ? new SqliteParameter("@val5", DbType.Int64){Value = 0} : new SqliteParameter("@val5", DbType.Int64){Value = _present_collected});
-					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Unlocked) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _unlocked});
+					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _affinity});
+					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_company) ? new SqliteParameter("@val2", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _id_company});
+					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_npc) ? new SqliteParameter("@val3", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _id_npc});
+					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Id_youtuber) ? new SqliteParameter("@val4", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _id_youtuber});
+					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Present_collected) ? new SqliteParameter("@val5", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _present_collected});
+					cmd.Parameters.Add(IsNull(DAO.Company.Fields.Unlocked) ? new SqliteParameter("@val6", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _unlocked});
 
 					cmd.Parameters.AddWithValue("@val7", _oldPrimaryKeyValue);
 					// Runs before the write. It re-reads the row by Id and compares it with the

@@ -914,8 +914,8 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Public, so callers can clear a value. The field keeps its old value, but Save writes the
-		/// column default in its place.
+		/// Public, so callers can clear a value. The field keeps its old value, but Save writes
+		/// NULL in its place.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -1001,7 +1001,7 @@ namespace DAOData
 			}
 
 	        // forceSave only bypasses the read-only check. When it does, the columns that were not
-	        // loaded are written as 0 or an empty string.
+	        // loaded are written as NULL.
 	        if (_isReadOnly && !forceSave)
 	        {
 	            throw new DAO.ReadOnlyException(
@@ -1023,34 +1023,33 @@ namespace DAOData
                         // the SELECT, which becomes the new id.
                         cmd.CommandText =
                             "INSERT INTO [decoration_item] ([buy_location],[image_path],[level],[num_house],[prefab],[price],[reward_motivation],[reward_social],[season]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9); SELECT last_insert_rowid();";
-                        // Null fields are written as 0, an empty string or 0f rather than SQL
-                        // NULL, so a reload returns them as set values.
+                        // Null fields are written as SQL NULL, so a reload returns them as null.
                         cmd.Parameters.Add(IsNull(Fields.Buy_location)
-                            ? new SqliteParameter("@val1", DbType.Int64) {Value = 0}
+                            ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val1", DbType.Int64) {Value = _buy_location});
                         cmd.Parameters.Add(IsNull(Fields.Image_path)
-                            ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty}
+                            ? new SqliteParameter("@val2", DbType.String) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val2", DbType.String) {Value = _image_path});
                         cmd.Parameters.Add(IsNull(Fields.Level)
-                            ? new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+                            ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val3", DbType.Int64) {Value = _level});
                         cmd.Parameters.Add(IsNull(Fields.Num_house)
-                            ? new SqliteParameter("@val4", DbType.Int64) {Value = 0}
+                            ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val4", DbType.Int64) {Value = _num_house});
                         cmd.Parameters.Add(IsNull(Fields.Prefab)
-                            ? new SqliteParameter("@val5", DbType.String) {Value = string.Empty}
+                            ? new SqliteParameter("@val5", DbType.String) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val5", DbType.String) {Value = _prefab});
                         cmd.Parameters.Add(IsNull(Fields.Price)
-                            ? new SqliteParameter("@val6", DbType.Single) {Value = 0f}
+                            ? new SqliteParameter("@val6", DbType.Single) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val6", DbType.Single) {Value = _price});
                         cmd.Parameters.Add(IsNull(Fields.Reward_motivation)
-                            ? new SqliteParameter("@val7", DbType.Int64) {Value = 0}
+                            ? new SqliteParameter("@val7", DbType.Int64) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val7", DbType.Int64) {Value = _reward_motivation});
                         cmd.Parameters.Add(IsNull(Fields.Reward_social)
-                            ? new SqliteParameter("@val8", DbType.Int64) {Value = 0}
+                            ? new SqliteParameter("@val8", DbType.Int64) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val8", DbType.Int64) {Value = _reward_social});
                         cmd.Parameters.Add(IsNull(Fields.Season)
-                            ? new SqliteParameter("@val9", DbType.Int64) {Value = 0}
+                            ? new SqliteParameter("@val9", DbType.Int64) {Value = System.DBNull.Value}
                             : new SqliteParameter("@val9", DbType.Int64) {Value = _season});
 
                             object objID = cmd.ExecuteScalar();
@@ -1100,31 +1099,31 @@ namespace DAOData
 			            "UPDATE [decoration_item] SET [buy_location]=@val1,[image_path]=@val2,[level]=@val3,[num_house]=@val4,[prefab]=@val5,[price]=@val6,[reward_motivation]=@val7,[reward_social]=@val8,[season]=@val9 WHERE id" +
 			            "=@val10";
 			        cmd.Parameters.Add(IsNull(Fields.Buy_location)
-			            ? new SqliteParameter("@val1", DbType.Int64) {Value = 0}
+			            ? new SqliteParameter("@val1", DbType.Int64) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val1", DbType.Int64) {Value = _buy_location});
 			        cmd.Parameters.Add(IsNull(Fields.Image_path)
-			            ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty}
+			            ? new SqliteParameter("@val2", DbType.String) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val2", DbType.String) {Value = _image_path});
 			        cmd.Parameters.Add(IsNull(Fields.Level)
-			            ? new SqliteParameter("@val3", DbType.Int64) {Value = 0}
+			            ? new SqliteParameter("@val3", DbType.Int64) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val3", DbType.Int64) {Value = _level});
 			        cmd.Parameters.Add(IsNull(Fields.Num_house)
-			            ? new SqliteParameter("@val4", DbType.Int64) {Value = 0}
+			            ? new SqliteParameter("@val4", DbType.Int64) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val4", DbType.Int64) {Value = _num_house});
 			        cmd.Parameters.Add(IsNull(Fields.Prefab)
-			            ? new SqliteParameter("@val5", DbType.String) {Value = string.Empty}
+			            ? new SqliteParameter("@val5", DbType.String) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val5", DbType.String) {Value = _prefab});
 			        cmd.Parameters.Add(IsNull(Fields.Price)
-			            ? new SqliteParameter("@val6", DbType.Single) {Value = 0f}
+			            ? new SqliteParameter("@val6", DbType.Single) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val6", DbType.Single) {Value = _price});
 			        cmd.Parameters.Add(IsNull(Fields.Reward_motivation)
-			            ? new SqliteParameter("@val7", DbType.Int64) {Value = 0}
+			            ? new SqliteParameter("@val7", DbType.Int64) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val7", DbType.Int64) {Value = _reward_motivation});
 			        cmd.Parameters.Add(IsNull(Fields.Reward_social)
-			            ? new SqliteParameter("@val8", DbType.Int64) {Value = 0}
+			            ? new SqliteParameter("@val8", DbType.Int64) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val8", DbType.Int64) {Value = _reward_social});
 			        cmd.Parameters.Add(IsNull(Fields.Season)
-			            ? new SqliteParameter("@val9", DbType.Int64) {Value = 0}
+			            ? new SqliteParameter("@val9", DbType.Int64) {Value = System.DBNull.Value}
 			            : new SqliteParameter("@val9", DbType.Int64) {Value = _season});
 			        // AddWithValue infers the parameter type from the long value.
 			        cmd.Parameters.AddWithValue("@val10", _oldPrimaryKeyValue);

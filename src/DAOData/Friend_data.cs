@@ -560,7 +560,7 @@ namespace DAOData
 		protected void Fill(DataRow dr)
 		{
 			// Any missing column marks the object read-only, because a later Save would overwrite
-			// the absent column with 0.
+			// the absent column with NULL.
 			if (HasField(_internalNameDictionary[Fields.Id], dr))
 			{
 				if (dr[_internalNameDictionary[Fields.Id]] == DBNull.Value) { SetNull(Fields.Id); }
@@ -829,7 +829,7 @@ namespace DAOData
 		/// </summary>
 		public void SetNull(Fields field)
 		{
-			// Flagging a field null counts as a change, so Save will write it, as 0.
+			// Flagging a field null counts as a change, so Save will write it, as NULL.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -915,7 +915,7 @@ namespace DAOData
 			// constructor and never assigned.
 			if (!_isDirty) { return; }
 
-			// A partially loaded record would overwrite the columns it never read with 0, so
+			// A partially loaded record would overwrite the columns it never read with NULL, so
 			// saving it requires forceSave.
 			if (_isReadOnly && !forceSave)
 			{
@@ -939,15 +939,15 @@ namespace DAOData
 						cmd.CommandText =
 							"INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" +
 							LayerGenValueNames + "); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0, never as SQL NULL, so after a save
-						// and reload the field comes back as 0 and not null.
-						cmd.Parameters.Add(IsNull(Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
-						cmd.Parameters.Add(IsNull(Fields.Factor) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
-						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
-						cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val4", DbType.Single) { Value = 0f } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
-						cmd.Parameters.Add(IsNull(Fields.Orders_failed) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
-						cmd.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
-						cmd.Parameters.Add(IsNull(Fields.Youtuber) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
+						// A field flagged null is written as SQL NULL, so after a save and reload
+						// the field comes back null.
+						cmd.Parameters.Add(IsNull(Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
+						cmd.Parameters.Add(IsNull(Fields.Factor) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
+						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
+						cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
+						cmd.Parameters.Add(IsNull(Fields.Orders_failed) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
+						cmd.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
+						cmd.Parameters.Add(IsNull(Fields.Youtuber) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
 						object id = cmd.ExecuteScalar();
 						_id = (long) id;
 						_oldPrimaryKeyValue = _id;
@@ -976,13 +976,13 @@ namespace DAOData
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [affinity]=@val1,[factor]=@val2,[id_savegame]=@val3,[level]=@val4,[orders_failed]=@val5,[relation]=@val6,[youtuber]=@val7 WHERE " + LayerGenPrimaryKey + "=@val8";
-					cmd.Parameters.Add(IsNull(Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
-					cmd.Parameters.Add(IsNull(Fields.Factor) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val4", DbType.Single) { Value = 0f } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
-					cmd.Parameters.Add(IsNull(Fields.Orders_failed) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
-					cmd.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
-					cmd.Parameters.Add(IsNull(Fields.Youtuber) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
+					cmd.Parameters.Add(IsNull(Fields.Affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _affinity });
+					cmd.Parameters.Add(IsNull(Fields.Factor) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _factor });
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(Fields.Level) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _level });
+					cmd.Parameters.Add(IsNull(Fields.Orders_failed) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _orders_failed });
+					cmd.Parameters.Add(IsNull(Fields.Relation) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _relation });
+					cmd.Parameters.Add(IsNull(Fields.Youtuber) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _youtuber });
 
 					// The WHERE clause uses the key as it was loaded, not the current _id, so the
 					// update targets the row that was originally read.

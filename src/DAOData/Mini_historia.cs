@@ -77,7 +77,7 @@ namespace DAOData {
         private readonly DAO.Mini_historia.ConcurrencyOptions _concurrency;
         /// <summary>
         /// All fields start flagged null. A new object that is saved without setting a field writes
-        /// 0 or "" for it.
+        /// NULL for it.
         /// </summary>
         private readonly Dictionary<Fields, bool> _nullDictionary = new Dictionary<Fields, bool>() {
             { Fields.Id, true },
@@ -290,7 +290,7 @@ namespace DAOData {
         }
 
         /// <summary>
-        /// Assigning null flags the field null, and Save then stores "". Any other value, including
+        /// Assigning null flags the field null, and Save then stores NULL. Any other value, including
         /// "", clears the flag. The same rule holds for every string property.
         /// </summary>
         public virtual string Description {
@@ -1480,7 +1480,7 @@ namespace DAOData {
         /// </summary>
         /// <param name="field">The field to set null</param>
         public void SetNull(Fields field) {
-            // Marking a field null counts as a change, so the next Save writes 0 or "" for it.
+            // Marking a field null counts as a change, so the next Save writes NULL for it.
             _isDirty = true;
             _nullDictionary[field] = true;
         }
@@ -1500,7 +1500,7 @@ namespace DAOData {
         /// </summary>
         private void ResetToDefault() {
             // Only the null flags are reset. The backing values stay in memory and the Id flag is
-            // untouched. A later Save writes 0 or "" for each field unless it is set again.
+            // untouched. A later Save writes NULL for each field unless it is set again.
             _nullDictionary[Fields.Description] = true;
             _nullDictionary[Fields.Key_title] = true;
             _nullDictionary[Fields.Key_positive_button] = true;
@@ -1584,7 +1584,7 @@ namespace DAOData {
 
             // A partial load makes the object read-only, so saving it would overwrite columns that
             // were never read. forceSave skips this guard, and every unloaded field is then
-            // written as 0 or "".
+            // written as NULL.
             if (_isReadOnly && !forceSave) {
                 throw new DAO.ReadOnlyException("mini_historia is in a read-only state because only partial fields have been loaded!");
             } else {
@@ -1603,48 +1603,45 @@ namespace DAOData {
                             // ExecuteScalar returns the single value of the SELECT, which is the
                             // rowid SQLite assigned to the new row.
                             cmd.CommandText = "INSERT INTO [mini_historia] ([cansancio_negativo],[cansancio_positivo],[channel_type],[description],[escenario],[fama_negativo],[fama_positivo],[hambre_negativo],[hambre_positivo],[item],[item_negativo],[item_positivo],[key_negative_button],[key_negative_response],[key_positive_button],[key_positive_response],[key_title],[keypoint],[money_negativo],[money_positivo],[nivel_amigo_negativo],[nivel_amigo_positivo],[parent],[parent_answer],[probabilidad],[render_imagen],[repetible],[status_subscriptores_negativo],[status_subscriptores_positivo],[subscriptores_negativo],[subscriptores_positivo],[var_max],[var_min],[var_name]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14,@val15,@val16,@val17,@val18,@val19,@val20,@val21,@val22,@val23,@val24,@val25,@val26,@val27,@val28,@val29,@val30,@val31,@val32,@val33,@val34); SELECT last_insert_rowid();";
-                            // A field flagged null is written as 0, or as an empty string for
-                            // text, never as DBNull. A row saved with null fields reads back as 0
-                            // or "" and is then flagged not null. The @valN numbering follows the
-                            // bracketed column list in the INSERT, which is alphabetical and
-                            // differs from the field declaration order, so each parameter must
-                            // keep its slot.
-                            cmd.Parameters.Add((IsNull(Fields.Cansancio_negativo)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _cansancio_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Cansancio_positivo)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _cansancio_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Channel_type)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _channel_type });
-                            cmd.Parameters.Add((IsNull(Fields.Description)) ? new SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", DbType.String) { Value = _description });
-                            cmd.Parameters.Add((IsNull(Fields.Escenario)) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _escenario });
-                            cmd.Parameters.Add((IsNull(Fields.Fama_negativo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _fama_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Fama_positivo)) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _fama_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Hambre_negativo)) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _hambre_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Hambre_positivo)) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _hambre_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Item)) ? new SqliteParameter("@val10", DbType.String) { Value = string.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _item });
-                            cmd.Parameters.Add((IsNull(Fields.Item_negativo)) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _item_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Item_positivo)) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _item_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Key_negative_button)) ? new SqliteParameter("@val13", DbType.String) { Value = string.Empty } : new SqliteParameter("@val13", DbType.String) { Value = _key_negative_button });
-                            cmd.Parameters.Add((IsNull(Fields.Key_negative_response)) ? new SqliteParameter("@val14", DbType.String) { Value = string.Empty } : new SqliteParameter("@val14", DbType.String) { Value = _key_negative_response });
-                            cmd.Parameters.Add((IsNull(Fields.Key_positive_button)) ? new SqliteParameter("@val15", DbType.String) { Value = string.Empty } : new SqliteParameter("@val15", DbType.String) { Value = _key_positive_button });
-                            cmd.Parameters.Add((IsNull(Fields.Key_positive_response)) ? new SqliteParameter("@val16", DbType.String) { Value = string.Empty } : new SqliteParameter("@val16", DbType.String) { Value = _key_positive_response });
-                            cmd.Parameters.Add((IsNull(Fields.Key_title)) ? new SqliteParameter("@val17", DbType.String) { Value = string.Empty } : new SqliteParameter("@val17", DbType.String) { Value = _key_title });
-                            cmd.Parameters.Add((IsNull(Fields.Keypoint)) ? new SqliteParameter("@val18", DbType.String) { Value = string.Empty } : new SqliteParameter("@val18", DbType.String) { Value = _keypoint });
-                            cmd.Parameters.Add((IsNull(Fields.Money_negativo)) ? new SqliteParameter("@val19", DbType.Int64) { Value = 0 } : new SqliteParameter("@val19", DbType.Int64) { Value = _money_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Money_positivo)) ? new SqliteParameter("@val20", DbType.Int64) { Value = 0 } : new SqliteParameter("@val20", DbType.Int64) { Value = _money_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_negativo)) ? new SqliteParameter("@val21", DbType.Int64) { Value = 0 } : new SqliteParameter("@val21", DbType.Int64) { Value = _nivel_amigo_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_positivo)) ? new SqliteParameter("@val22", DbType.Int64) { Value = 0 } : new SqliteParameter("@val22", DbType.Int64) { Value = _nivel_amigo_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Parent)) ? new SqliteParameter("@val23", DbType.Int64) { Value = 0 } : new SqliteParameter("@val23", DbType.Int64) { Value = _parent });
-                            cmd.Parameters.Add((IsNull(Fields.Parent_answer)) ? new SqliteParameter("@val24", DbType.Int64) { Value = 0 } : new SqliteParameter("@val24", DbType.Int64) { Value = _parent_answer });
-                            // The float column is the only one bound as DbType.Single. The null
-                            // fallback is 0f, so the boxed value stays a float.
-                            cmd.Parameters.Add((IsNull(Fields.Probabilidad)) ? new SqliteParameter("@val25", DbType.Single) { Value = 0f } : new SqliteParameter("@val25", DbType.Single) { Value = _probabilidad });
-                            cmd.Parameters.Add((IsNull(Fields.Render_imagen)) ? new SqliteParameter("@val26", DbType.String) { Value = string.Empty } : new SqliteParameter("@val26", DbType.String) { Value = _render_imagen });
-                            cmd.Parameters.Add((IsNull(Fields.Repetible)) ? new SqliteParameter("@val27", DbType.Int64) { Value = 0 } : new SqliteParameter("@val27", DbType.Int64) { Value = _repetible });
-                            cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_negativo)) ? new SqliteParameter("@val28", DbType.Int64) { Value = 0 } : new SqliteParameter("@val28", DbType.Int64) { Value = _status_subscriptores_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_positivo)) ? new SqliteParameter("@val29", DbType.Int64) { Value = 0 } : new SqliteParameter("@val29", DbType.Int64) { Value = _status_subscriptores_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Subscriptores_negativo)) ? new SqliteParameter("@val30", DbType.Int64) { Value = 0 } : new SqliteParameter("@val30", DbType.Int64) { Value = _subscriptores_negativo });
-                            cmd.Parameters.Add((IsNull(Fields.Subscriptores_positivo)) ? new SqliteParameter("@val31", DbType.Int64) { Value = 0 } : new SqliteParameter("@val31", DbType.Int64) { Value = _subscriptores_positivo });
-                            cmd.Parameters.Add((IsNull(Fields.Var_max)) ? new SqliteParameter("@val32", DbType.Int64) { Value = 0 } : new SqliteParameter("@val32", DbType.Int64) { Value = _var_max });
-                            cmd.Parameters.Add((IsNull(Fields.Var_min)) ? new SqliteParameter("@val33", DbType.Int64) { Value = 0 } : new SqliteParameter("@val33", DbType.Int64) { Value = _var_min });
-                            cmd.Parameters.Add((IsNull(Fields.Var_name)) ? new SqliteParameter("@val34", DbType.String) { Value = string.Empty } : new SqliteParameter("@val34", DbType.String) { Value = _var_name });
+                            // A field flagged null is written as DBNull, so it reads back as null.
+                            // The @valN numbering follows the bracketed column list in the INSERT,
+                            // which is alphabetical and differs from the field declaration order,
+                            // so each parameter must keep its slot.
+                            cmd.Parameters.Add((IsNull(Fields.Cansancio_negativo)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _cansancio_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Cansancio_positivo)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _cansancio_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Channel_type)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _channel_type });
+                            cmd.Parameters.Add((IsNull(Fields.Description)) ? new SqliteParameter("@val4", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.String) { Value = _description });
+                            cmd.Parameters.Add((IsNull(Fields.Escenario)) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _escenario });
+                            cmd.Parameters.Add((IsNull(Fields.Fama_negativo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _fama_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Fama_positivo)) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _fama_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Hambre_negativo)) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _hambre_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Hambre_positivo)) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _hambre_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Item)) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _item });
+                            cmd.Parameters.Add((IsNull(Fields.Item_negativo)) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _item_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Item_positivo)) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _item_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Key_negative_button)) ? new SqliteParameter("@val13", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.String) { Value = _key_negative_button });
+                            cmd.Parameters.Add((IsNull(Fields.Key_negative_response)) ? new SqliteParameter("@val14", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.String) { Value = _key_negative_response });
+                            cmd.Parameters.Add((IsNull(Fields.Key_positive_button)) ? new SqliteParameter("@val15", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.String) { Value = _key_positive_button });
+                            cmd.Parameters.Add((IsNull(Fields.Key_positive_response)) ? new SqliteParameter("@val16", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.String) { Value = _key_positive_response });
+                            cmd.Parameters.Add((IsNull(Fields.Key_title)) ? new SqliteParameter("@val17", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.String) { Value = _key_title });
+                            cmd.Parameters.Add((IsNull(Fields.Keypoint)) ? new SqliteParameter("@val18", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val18", DbType.String) { Value = _keypoint });
+                            cmd.Parameters.Add((IsNull(Fields.Money_negativo)) ? new SqliteParameter("@val19", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val19", DbType.Int64) { Value = _money_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Money_positivo)) ? new SqliteParameter("@val20", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val20", DbType.Int64) { Value = _money_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_negativo)) ? new SqliteParameter("@val21", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val21", DbType.Int64) { Value = _nivel_amigo_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_positivo)) ? new SqliteParameter("@val22", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val22", DbType.Int64) { Value = _nivel_amigo_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Parent)) ? new SqliteParameter("@val23", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val23", DbType.Int64) { Value = _parent });
+                            cmd.Parameters.Add((IsNull(Fields.Parent_answer)) ? new SqliteParameter("@val24", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val24", DbType.Int64) { Value = _parent_answer });
+                            // The float column is the only one bound as DbType.Single.
+                            cmd.Parameters.Add((IsNull(Fields.Probabilidad)) ? new SqliteParameter("@val25", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val25", DbType.Single) { Value = _probabilidad });
+                            cmd.Parameters.Add((IsNull(Fields.Render_imagen)) ? new SqliteParameter("@val26", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val26", DbType.String) { Value = _render_imagen });
+                            cmd.Parameters.Add((IsNull(Fields.Repetible)) ? new SqliteParameter("@val27", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val27", DbType.Int64) { Value = _repetible });
+                            cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_negativo)) ? new SqliteParameter("@val28", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val28", DbType.Int64) { Value = _status_subscriptores_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_positivo)) ? new SqliteParameter("@val29", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val29", DbType.Int64) { Value = _status_subscriptores_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Subscriptores_negativo)) ? new SqliteParameter("@val30", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val30", DbType.Int64) { Value = _subscriptores_negativo });
+                            cmd.Parameters.Add((IsNull(Fields.Subscriptores_positivo)) ? new SqliteParameter("@val31", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val31", DbType.Int64) { Value = _subscriptores_positivo });
+                            cmd.Parameters.Add((IsNull(Fields.Var_max)) ? new SqliteParameter("@val32", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val32", DbType.Int64) { Value = _var_max });
+                            cmd.Parameters.Add((IsNull(Fields.Var_min)) ? new SqliteParameter("@val33", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val33", DbType.Int64) { Value = _var_min });
+                            cmd.Parameters.Add((IsNull(Fields.Var_name)) ? new SqliteParameter("@val34", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val34", DbType.String) { Value = _var_name });
 
                             object newID = cmd.ExecuteScalar();
                             // SQLite returns last_insert_rowid as a 64-bit integer, so the
@@ -1681,40 +1678,40 @@ namespace DAOData {
                         // These parameters are the same 34 as in the INSERT branch, with the same
                         // @valN numbering. The UPDATE text assigns columns in that same
                         // alphabetical order, and @val35 carries the row key.
-                        cmd.Parameters.Add((IsNull(Fields.Cansancio_negativo)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _cansancio_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Cansancio_positivo)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _cansancio_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Channel_type)) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _channel_type });
-                        cmd.Parameters.Add((IsNull(Fields.Description)) ? new SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", DbType.String) { Value = _description });
-                        cmd.Parameters.Add((IsNull(Fields.Escenario)) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _escenario });
-                        cmd.Parameters.Add((IsNull(Fields.Fama_negativo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _fama_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Fama_positivo)) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _fama_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Hambre_negativo)) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _hambre_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Hambre_positivo)) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _hambre_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Item)) ? new SqliteParameter("@val10", DbType.String) { Value = string.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _item });
-                        cmd.Parameters.Add((IsNull(Fields.Item_negativo)) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _item_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Item_positivo)) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _item_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Key_negative_button)) ? new SqliteParameter("@val13", DbType.String) { Value = string.Empty } : new SqliteParameter("@val13", DbType.String) { Value = _key_negative_button });
-                        cmd.Parameters.Add((IsNull(Fields.Key_negative_response)) ? new SqliteParameter("@val14", DbType.String) { Value = string.Empty } : new SqliteParameter("@val14", DbType.String) { Value = _key_negative_response });
-                        cmd.Parameters.Add((IsNull(Fields.Key_positive_button)) ? new SqliteParameter("@val15", DbType.String) { Value = string.Empty } : new SqliteParameter("@val15", DbType.String) { Value = _key_positive_button });
-                        cmd.Parameters.Add((IsNull(Fields.Key_positive_response)) ? new SqliteParameter("@val16", DbType.String) { Value = string.Empty } : new SqliteParameter("@val16", DbType.String) { Value = _key_positive_response });
-                        cmd.Parameters.Add((IsNull(Fields.Key_title)) ? new SqliteParameter("@val17", DbType.String) { Value = string.Empty } : new SqliteParameter("@val17", DbType.String) { Value = _key_title });
-                        cmd.Parameters.Add((IsNull(Fields.Keypoint)) ? new SqliteParameter("@val18", DbType.String) { Value = string.Empty } : new SqliteParameter("@val18", DbType.String) { Value = _keypoint });
-                        cmd.Parameters.Add((IsNull(Fields.Money_negativo)) ? new SqliteParameter("@val19", DbType.Int64) { Value = 0 } : new SqliteParameter("@val19", DbType.Int64) { Value = _money_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Money_positivo)) ? new SqliteParameter("@val20", DbType.Int64) { Value = 0 } : new SqliteParameter("@val20", DbType.Int64) { Value = _money_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_negativo)) ? new SqliteParameter("@val21", DbType.Int64) { Value = 0 } : new SqliteParameter("@val21", DbType.Int64) { Value = _nivel_amigo_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_positivo)) ? new SqliteParameter("@val22", DbType.Int64) { Value = 0 } : new SqliteParameter("@val22", DbType.Int64) { Value = _nivel_amigo_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Parent)) ? new SqliteParameter("@val23", DbType.Int64) { Value = 0 } : new SqliteParameter("@val23", DbType.Int64) { Value = _parent });
-                        cmd.Parameters.Add((IsNull(Fields.Parent_answer)) ? new SqliteParameter("@val24", DbType.Int64) { Value = 0 } : new SqliteParameter("@val24", DbType.Int64) { Value = _parent_answer });
-                        cmd.Parameters.Add((IsNull(Fields.Probabilidad)) ? new SqliteParameter("@val25", DbType.Single) { Value = 0f } : new SqliteParameter("@val25", DbType.Single) { Value = _probabilidad });
-                        cmd.Parameters.Add((IsNull(Fields.Render_imagen)) ? new SqliteParameter("@val26", DbType.String) { Value = string.Empty } : new SqliteParameter("@val26", DbType.String) { Value = _render_imagen });
-                        cmd.Parameters.Add((IsNull(Fields.Repetible)) ? new SqliteParameter("@val27", DbType.Int64) { Value = 0 } : new SqliteParameter("@val27", DbType.Int64) { Value = _repetible });
-                        cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_negativo)) ? new SqliteParameter("@val28", DbType.Int64) { Value = 0 } : new SqliteParameter("@val28", DbType.Int64) { Value = _status_subscriptores_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_positivo)) ? new SqliteParameter("@val29", DbType.Int64) { Value = 0 } : new SqliteParameter("@val29", DbType.Int64) { Value = _status_subscriptores_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Subscriptores_negativo)) ? new SqliteParameter("@val30", DbType.Int64) { Value = 0 } : new SqliteParameter("@val30", DbType.Int64) { Value = _subscriptores_negativo });
-                        cmd.Parameters.Add((IsNull(Fields.Subscriptores_positivo)) ? new SqliteParameter("@val31", DbType.Int64) { Value = 0 } : new SqliteParameter("@val31", DbType.Int64) { Value = _subscriptores_positivo });
-                        cmd.Parameters.Add((IsNull(Fields.Var_max)) ? new SqliteParameter("@val32", DbType.Int64) { Value = 0 } : new SqliteParameter("@val32", DbType.Int64) { Value = _var_max });
-                        cmd.Parameters.Add((IsNull(Fields.Var_min)) ? new SqliteParameter("@val33", DbType.Int64) { Value = 0 } : new SqliteParameter("@val33", DbType.Int64) { Value = _var_min });
-                        cmd.Parameters.Add((IsNull(Fields.Var_name)) ? new SqliteParameter("@val34", DbType.String) { Value = string.Empty } : new SqliteParameter("@val34", DbType.String) { Value = _var_name });
+                        cmd.Parameters.Add((IsNull(Fields.Cansancio_negativo)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _cansancio_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Cansancio_positivo)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _cansancio_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Channel_type)) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _channel_type });
+                        cmd.Parameters.Add((IsNull(Fields.Description)) ? new SqliteParameter("@val4", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.String) { Value = _description });
+                        cmd.Parameters.Add((IsNull(Fields.Escenario)) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _escenario });
+                        cmd.Parameters.Add((IsNull(Fields.Fama_negativo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _fama_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Fama_positivo)) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _fama_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Hambre_negativo)) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _hambre_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Hambre_positivo)) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _hambre_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Item)) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _item });
+                        cmd.Parameters.Add((IsNull(Fields.Item_negativo)) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _item_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Item_positivo)) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _item_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Key_negative_button)) ? new SqliteParameter("@val13", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.String) { Value = _key_negative_button });
+                        cmd.Parameters.Add((IsNull(Fields.Key_negative_response)) ? new SqliteParameter("@val14", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.String) { Value = _key_negative_response });
+                        cmd.Parameters.Add((IsNull(Fields.Key_positive_button)) ? new SqliteParameter("@val15", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.String) { Value = _key_positive_button });
+                        cmd.Parameters.Add((IsNull(Fields.Key_positive_response)) ? new SqliteParameter("@val16", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.String) { Value = _key_positive_response });
+                        cmd.Parameters.Add((IsNull(Fields.Key_title)) ? new SqliteParameter("@val17", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.String) { Value = _key_title });
+                        cmd.Parameters.Add((IsNull(Fields.Keypoint)) ? new SqliteParameter("@val18", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val18", DbType.String) { Value = _keypoint });
+                        cmd.Parameters.Add((IsNull(Fields.Money_negativo)) ? new SqliteParameter("@val19", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val19", DbType.Int64) { Value = _money_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Money_positivo)) ? new SqliteParameter("@val20", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val20", DbType.Int64) { Value = _money_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_negativo)) ? new SqliteParameter("@val21", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val21", DbType.Int64) { Value = _nivel_amigo_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Nivel_amigo_positivo)) ? new SqliteParameter("@val22", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val22", DbType.Int64) { Value = _nivel_amigo_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Parent)) ? new SqliteParameter("@val23", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val23", DbType.Int64) { Value = _parent });
+                        cmd.Parameters.Add((IsNull(Fields.Parent_answer)) ? new SqliteParameter("@val24", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val24", DbType.Int64) { Value = _parent_answer });
+                        cmd.Parameters.Add((IsNull(Fields.Probabilidad)) ? new SqliteParameter("@val25", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val25", DbType.Single) { Value = _probabilidad });
+                        cmd.Parameters.Add((IsNull(Fields.Render_imagen)) ? new SqliteParameter("@val26", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val26", DbType.String) { Value = _render_imagen });
+                        cmd.Parameters.Add((IsNull(Fields.Repetible)) ? new SqliteParameter("@val27", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val27", DbType.Int64) { Value = _repetible });
+                        cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_negativo)) ? new SqliteParameter("@val28", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val28", DbType.Int64) { Value = _status_subscriptores_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Status_subscriptores_positivo)) ? new SqliteParameter("@val29", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val29", DbType.Int64) { Value = _status_subscriptores_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Subscriptores_negativo)) ? new SqliteParameter("@val30", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val30", DbType.Int64) { Value = _subscriptores_negativo });
+                        cmd.Parameters.Add((IsNull(Fields.Subscriptores_positivo)) ? new SqliteParameter("@val31", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val31", DbType.Int64) { Value = _subscriptores_positivo });
+                        cmd.Parameters.Add((IsNull(Fields.Var_max)) ? new SqliteParameter("@val32", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val32", DbType.Int64) { Value = _var_max });
+                        cmd.Parameters.Add((IsNull(Fields.Var_min)) ? new SqliteParameter("@val33", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val33", DbType.Int64) { Value = _var_min });
+                        cmd.Parameters.Add((IsNull(Fields.Var_name)) ? new SqliteParameter("@val34", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val34", DbType.String) { Value = _var_name });
                         // The WHERE clause uses the key the object was loaded or last saved with,
                         // not Id. The row is still found if Id was changed through the protected
                         // setter since then.
@@ -1971,8 +1968,8 @@ namespace DAOData {
 
 
         private byte[] ObjectToByteArray(object obj) {
-            // A null string is written as an empty one, a single length byte of 0, because Save
-            // stores a null string as "".
+            // A null string is written as an empty one, a single length byte of 0, because
+            // BinaryWriter cannot write a null.
             if (obj == null) {
                 obj = string.Empty;
             }

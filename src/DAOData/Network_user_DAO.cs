@@ -1152,7 +1152,7 @@ namespace DAOData
 		/// </remarks>
 		public void SetNull(DAO.Network_user.Fields field)
 		{
-			// Marking a field null counts as a change, so the next Save writes 0 for it.
+			// Marking a field null counts as a change, so the next Save writes NULL for it.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -1175,7 +1175,7 @@ namespace DAOData
 		private void ResetToDefault()
 		{
 			// Id is left out, so its value and its null flag survive the reset. The other fields
-			// keep their old values but are flagged null, so a save writes them as 0.
+			// keep their old values but are flagged null, so a save writes them as NULL.
 			_nullDictionary[Fields.Id_network] = true;
 			_nullDictionary[Fields.Id_youtuber] = true;
 			_nullDictionary[Fields.Id_channel] = true;
@@ -1264,22 +1264,21 @@ namespace DAOData
 						// becomes the Id.
 						cmd.CommandText = @"INSERT INTO [network_user] ([banned],[date_banned],[id_channel],[id_network],[id_savegame],[id_youtuber],[join_date],[month_encargos],[month_events],[month_money],[month_subs],[month_videos],[month_views]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13); SELECT last_insert_rowid();";
 
-						// A field still marked null is written as 0 or 0f, so the database never
-						// receives NULL from this class. A null read back later therefore comes in
-						// as zero.
-						cmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = @_banned });
-						cmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", DbType.Double) { Value = 0f } : new SqliteParameter("@val2", DbType.Double) { Value = @_date_banned });
-						cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = @_id_channel });
-						cmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = @_id_network });
-						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = @_id_savegame });
-						cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = @_id_youtuber });
-						cmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", DbType.Double) { Value = 0f } : new SqliteParameter("@val7", DbType.Double) { Value = @_join_date });
-						cmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = @_month_encargos });
-						cmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = @_month_events });
-						cmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", DbType.Double) { Value = 0f } : new SqliteParameter("@val10", DbType.Double) { Value = @_month_money });
-						cmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = @_month_subs });
-						cmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = @_month_videos });
-						cmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", DbType.Int64) { Value = 0 } : new SqliteParameter("@val13", DbType.Int64) { Value = @_month_views });
+						// A field still marked null is written as SQL NULL, so it reads back as
+						// null.
+						cmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = @_banned });
+						cmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Double) { Value = @_date_banned });
+						cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = @_id_channel });
+						cmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = @_id_network });
+						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = @_id_savegame });
+						cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = @_id_youtuber });
+						cmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Double) { Value = @_join_date });
+						cmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = @_month_encargos });
+						cmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = @_month_events });
+						cmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Double) { Value = @_month_money });
+						cmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = @_month_subs });
+						cmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = @_month_videos });
+						cmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Int64) { Value = @_month_views });
 
 						object newId = cmd.ExecuteScalar();
 						// ExecuteScalar returns the result of last_insert_rowid(), and that is
@@ -1316,19 +1315,19 @@ namespace DAOData
 
 					cmd.CommandText = @"UPDATE [network_user] SET [banned]=@val1,[date_banned]=@val2,[id_channel]=@val3,[id_network]=@val4,[id_savegame]=@val5,[id_youtuber]=@val6,[join_date]=@val7,[month_encargos]=@val8,[month_events]=@val9,[month_money]=@val10,[month_subs]=@val11,[month_videos]=@val12,[month_views]=@val13 WHERE id=@val14";
 
-					cmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = @_banned });
-					cmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", DbType.Double) { Value = 0f } : new SqliteParameter("@val2", DbType.Double) { Value = @_date_banned });
-					cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = @_id_channel });
-					cmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = @_id_network });
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = @_id_savegame });
-					cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = @_id_youtuber });
-					cmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", DbType.Double) { Value = 0f } : new SqliteParameter("@val7", DbType.Double) { Value = @_join_date });
-					cmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = @_month_encargos });
-					cmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = @_month_events });
-					cmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", DbType.Double) { Value = 0f } : new SqliteParameter("@val10", DbType.Double) { Value = @_month_money });
-					cmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = @_month_subs });
-					cmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = @_month_videos });
-					cmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", DbType.Int64) { Value = 0 } : new SqliteParameter("@val13", DbType.Int64) { Value = @_month_views });
+					cmd.Parameters.Add(IsNull(Fields.Banned) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = @_banned });
+					cmd.Parameters.Add(IsNull(Fields.Date_banned) ? new SqliteParameter("@val2", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Double) { Value = @_date_banned });
+					cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = @_id_channel });
+					cmd.Parameters.Add(IsNull(Fields.Id_network) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = @_id_network });
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = @_id_savegame });
+					cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = @_id_youtuber });
+					cmd.Parameters.Add(IsNull(Fields.Join_date) ? new SqliteParameter("@val7", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Double) { Value = @_join_date });
+					cmd.Parameters.Add(IsNull(Fields.Month_encargos) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = @_month_encargos });
+					cmd.Parameters.Add(IsNull(Fields.Month_events) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = @_month_events });
+					cmd.Parameters.Add(IsNull(Fields.Month_money) ? new SqliteParameter("@val10", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Double) { Value = @_month_money });
+					cmd.Parameters.Add(IsNull(Fields.Month_subs) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = @_month_subs });
+					cmd.Parameters.Add(IsNull(Fields.Month_videos) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = @_month_videos });
+					cmd.Parameters.Add(IsNull(Fields.Month_views) ? new SqliteParameter("@val13", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Int64) { Value = @_month_views });
 
 					// Primary Key (use the old primary key value in the WHERE condition)
 					cmd.Parameters.AddWithValue("@val14", @_oldPrimaryKeyValue);

@@ -143,7 +143,7 @@ namespace DAOData
 		/// <summary>
 		/// Loads only the listed columns. A non-empty list makes the record read-only, so Save
 		/// refuses to write unless forced. This stops columns that were never loaded from being
-		/// overwritten with 0 or an empty string.
+		/// overwritten with NULL.
 		/// </summary>
 		protected Savegame (long id, List<Fields> fields)
 		{
@@ -497,7 +497,7 @@ namespace DAOData
 			} 
 		}
         /// <summary>
-        /// Value-type setters can only clear the null flag. To store an empty value, call SetNull
+        /// Value-type setters can only clear the null flag. To store NULL, call SetNull
         /// afterwards.
         /// </summary>
         public virtual float Current_date { 
@@ -509,8 +509,8 @@ namespace DAOData
 			} 
 		}
         /// <summary>
-        /// For string fields, assigning null flags the field as null. Save then writes an empty
-        /// string, not a database NULL.
+        /// For string fields, assigning null flags the field as null. Save then writes a database
+        /// NULL.
         /// </summary>
         public virtual string Save_date { 
 			get { return _save_date; } 
@@ -1262,8 +1262,7 @@ namespace DAOData
 	    }
 
 		/// <summary>
-		/// Marks the record dirty so Save writes the field. Save writes a null field as 0, 0f or an
-		/// empty string, depending on its type.
+		/// Marks the record dirty so Save writes the field. Save writes a null field as NULL.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -1381,27 +1380,27 @@ namespace DAOData
 							// columns alphabetically: @val1 is arrow_times and @val17 is
 							// work_hours. Reordering either one writes values into the wrong
 							// columns.
-							cmd.Parameters.Add((IsNull(Fields.Arrow_times)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _arrow_times });
-							cmd.Parameters.Add((IsNull(Fields.Cards_awarded)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _cards_awarded });
+							cmd.Parameters.Add((IsNull(Fields.Arrow_times)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _arrow_times });
+							cmd.Parameters.Add((IsNull(Fields.Cards_awarded)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _cards_awarded });
 							// Real columns are bound as Double while the fields are float. A null
-							// field is written as 0f, not a database NULL.
-							cmd.Parameters.Add((IsNull(Fields.Current_date)) ? new SqliteParameter("@val3", DbType.Double) { Value = 0f } : new SqliteParameter("@val3", DbType.Double) { Value = _current_date });
-							cmd.Parameters.Add((IsNull(Fields.Db_version)) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _db_version });
-							cmd.Parameters.Add((IsNull(Fields.House)) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _house });
-							cmd.Parameters.Add((IsNull(Fields.Id_archienemigo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_archienemigo });
-							cmd.Parameters.Add((IsNull(Fields.Last_month)) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _last_month });
-							cmd.Parameters.Add((IsNull(Fields.Last_week)) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _last_week });
-							cmd.Parameters.Add((IsNull(Fields.Money)) ? new SqliteParameter("@val9", DbType.Double) { Value = 0f } : new SqliteParameter("@val9", DbType.Double) { Value = _money });
-							// A null string field is stored as an empty string. Reloading then
-							// reads "" and clears the null flag.
-							cmd.Parameters.Add((IsNull(Fields.Name)) ? new SqliteParameter("@val10", DbType.String) { Value = string.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _name });
-							cmd.Parameters.Add((IsNull(Fields.Random_hash)) ? new SqliteParameter("@val11", DbType.String) { Value = string.Empty } : new SqliteParameter("@val11", DbType.String) { Value = _random_hash });
-							cmd.Parameters.Add((IsNull(Fields.Save_date)) ? new SqliteParameter("@val12", DbType.String) { Value = string.Empty } : new SqliteParameter("@val12", DbType.String) { Value = _save_date });
-							cmd.Parameters.Add((IsNull(Fields.Study_hours)) ? new SqliteParameter("@val13", DbType.Double) { Value = 0f } : new SqliteParameter("@val13", DbType.Double) { Value = _study_hours });
-							cmd.Parameters.Add((IsNull(Fields.Study_times)) ? new SqliteParameter("@val14", DbType.Int64) { Value = 0 } : new SqliteParameter("@val14", DbType.Int64) { Value = _study_times });
-							cmd.Parameters.Add((IsNull(Fields.Tutorial)) ? new SqliteParameter("@val15", DbType.String) { Value = string.Empty } : new SqliteParameter("@val15", DbType.String) { Value = _tutorial });
-							cmd.Parameters.Add((IsNull(Fields.Unpayed)) ? new SqliteParameter("@val16", DbType.Int64) { Value = 0 } : new SqliteParameter("@val16", DbType.Int64) { Value = _unpayed });
-							cmd.Parameters.Add((IsNull(Fields.Work_hours)) ? new SqliteParameter("@val17", DbType.Double) { Value = 0f } : new SqliteParameter("@val17", DbType.Double) { Value = _work_hours });
+							// field is written as a database NULL.
+							cmd.Parameters.Add((IsNull(Fields.Current_date)) ? new SqliteParameter("@val3", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Double) { Value = _current_date });
+							cmd.Parameters.Add((IsNull(Fields.Db_version)) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _db_version });
+							cmd.Parameters.Add((IsNull(Fields.House)) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _house });
+							cmd.Parameters.Add((IsNull(Fields.Id_archienemigo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_archienemigo });
+							cmd.Parameters.Add((IsNull(Fields.Last_month)) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _last_month });
+							cmd.Parameters.Add((IsNull(Fields.Last_week)) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _last_week });
+							cmd.Parameters.Add((IsNull(Fields.Money)) ? new SqliteParameter("@val9", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Double) { Value = _money });
+							// A null string field is stored as NULL, so reloading keeps the null
+							// flag.
+							cmd.Parameters.Add((IsNull(Fields.Name)) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _name });
+							cmd.Parameters.Add((IsNull(Fields.Random_hash)) ? new SqliteParameter("@val11", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.String) { Value = _random_hash });
+							cmd.Parameters.Add((IsNull(Fields.Save_date)) ? new SqliteParameter("@val12", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.String) { Value = _save_date });
+							cmd.Parameters.Add((IsNull(Fields.Study_hours)) ? new SqliteParameter("@val13", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Double) { Value = _study_hours });
+							cmd.Parameters.Add((IsNull(Fields.Study_times)) ? new SqliteParameter("@val14", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.Int64) { Value = _study_times });
+							cmd.Parameters.Add((IsNull(Fields.Tutorial)) ? new SqliteParameter("@val15", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.String) { Value = _tutorial });
+							cmd.Parameters.Add((IsNull(Fields.Unpayed)) ? new SqliteParameter("@val16", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.Int64) { Value = _unpayed });
+							cmd.Parameters.Add((IsNull(Fields.Work_hours)) ? new SqliteParameter("@val17", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.Double) { Value = _work_hours });
 
                             object retVal = cmd.ExecuteScalar();
                             // last_insert_rowid comes back as a boxed Int64, so the direct cast to
@@ -1450,23 +1449,23 @@ namespace DAOData
 						// primary key column itself is never written.
 						cmd.CommandText = "UPDATE [" + LayerGenTableName + "] SET [arrow_times]=@val1,[cards_awarded]=@val2,[current_date]=@val3,[db_version]=@val4,[house]=@val5,[id_archienemigo]=@val6,[last_month]=@val7,[last_week]=@val8,[money]=@val9,[name]=@val10,[random_hash]=@val11,[save_date]=@val12,[study_hours]=@val13,[study_times]=@val14,[tutorial]=@val15,[unpayed]=@val16,[work_hours]=@val17 WHERE id=@val18";
 						
-						cmd.Parameters.Add((IsNull(Fields.Arrow_times)) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _arrow_times });
-						cmd.Parameters.Add((IsNull(Fields.Cards_awarded)) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _cards_awarded });
-						cmd.Parameters.Add((IsNull(Fields.Current_date)) ? new SqliteParameter("@val3", DbType.Double) { Value = 0f } : new SqliteParameter("@val3", DbType.Double) { Value = _current_date });
-						cmd.Parameters.Add((IsNull(Fields.Db_version)) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _db_version });
-						cmd.Parameters.Add((IsNull(Fields.House)) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _house });
-						cmd.Parameters.Add((IsNull(Fields.Id_archienemigo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_archienemigo });
-						cmd.Parameters.Add((IsNull(Fields.Last_month)) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _last_month });
-						cmd.Parameters.Add((IsNull(Fields.Last_week)) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _last_week });
-						cmd.Parameters.Add((IsNull(Fields.Money)) ? new SqliteParameter("@val9", DbType.Double) { Value = 0f } : new SqliteParameter("@val9", DbType.Double) { Value = _money });
-						cmd.Parameters.Add((IsNull(Fields.Name)) ? new SqliteParameter("@val10", DbType.String) { Value = string.Empty } : new SqliteParameter("@val10", DbType.String) { Value = _name });
-						cmd.Parameters.Add((IsNull(Fields.Random_hash)) ? new SqliteParameter("@val11", DbType.String) { Value = string.Empty } : new SqliteParameter("@val11", DbType.String) { Value = _random_hash });
-						cmd.Parameters.Add((IsNull(Fields.Save_date)) ? new SqliteParameter("@val12", DbType.String) { Value = string.Empty } : new SqliteParameter("@val12", DbType.String) { Value = _save_date });
-						cmd.Parameters.Add((IsNull(Fields.Study_hours)) ? new SqliteParameter("@val13", DbType.Double) { Value = 0f } : new SqliteParameter("@val13", DbType.Double) { Value = _study_hours });
-						cmd.Parameters.Add((IsNull(Fields.Study_times)) ? new SqliteParameter("@val14", DbType.Int64) { Value = 0 } : new SqliteParameter("@val14", DbType.Int64) { Value = _study_times });
-						cmd.Parameters.Add((IsNull(Fields.Tutorial)) ? new SqliteParameter("@val15", DbType.String) { Value = string.Empty } : new SqliteParameter("@val15", DbType.String) { Value = _tutorial });
-						cmd.Parameters.Add((IsNull(Fields.Unpayed)) ? new SqliteParameter("@val16", DbType.Int64) { Value = 0 } : new SqliteParameter("@val16", DbType.Int64) { Value = _unpayed });
-						cmd.Parameters.Add((IsNull(Fields.Work_hours)) ? new SqliteParameter("@val17", DbType.Double) { Value = 0f } : new SqliteParameter("@val17", DbType.Double) { Value = _work_hours });
+						cmd.Parameters.Add((IsNull(Fields.Arrow_times)) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _arrow_times });
+						cmd.Parameters.Add((IsNull(Fields.Cards_awarded)) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _cards_awarded });
+						cmd.Parameters.Add((IsNull(Fields.Current_date)) ? new SqliteParameter("@val3", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Double) { Value = _current_date });
+						cmd.Parameters.Add((IsNull(Fields.Db_version)) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _db_version });
+						cmd.Parameters.Add((IsNull(Fields.House)) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _house });
+						cmd.Parameters.Add((IsNull(Fields.Id_archienemigo)) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_archienemigo });
+						cmd.Parameters.Add((IsNull(Fields.Last_month)) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _last_month });
+						cmd.Parameters.Add((IsNull(Fields.Last_week)) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _last_week });
+						cmd.Parameters.Add((IsNull(Fields.Money)) ? new SqliteParameter("@val9", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Double) { Value = _money });
+						cmd.Parameters.Add((IsNull(Fields.Name)) ? new SqliteParameter("@val10", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.String) { Value = _name });
+						cmd.Parameters.Add((IsNull(Fields.Random_hash)) ? new SqliteParameter("@val11", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.String) { Value = _random_hash });
+						cmd.Parameters.Add((IsNull(Fields.Save_date)) ? new SqliteParameter("@val12", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.String) { Value = _save_date });
+						cmd.Parameters.Add((IsNull(Fields.Study_hours)) ? new SqliteParameter("@val13", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Double) { Value = _study_hours });
+						cmd.Parameters.Add((IsNull(Fields.Study_times)) ? new SqliteParameter("@val14", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.Int64) { Value = _study_times });
+						cmd.Parameters.Add((IsNull(Fields.Tutorial)) ? new SqliteParameter("@val15", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.String) { Value = _tutorial });
+						cmd.Parameters.Add((IsNull(Fields.Unpayed)) ? new SqliteParameter("@val16", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.Int64) { Value = _unpayed });
+						cmd.Parameters.Add((IsNull(Fields.Work_hours)) ? new SqliteParameter("@val17", DbType.Double) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.Double) { Value = _work_hours });
 						// Matches on the key as it was at load or last save, in
 						// _oldPrimaryKeyValue.
 						cmd.Parameters.AddWithValue("@val18", _oldPrimaryKeyValue);
@@ -1654,7 +1653,7 @@ namespace DAOData
         /// Encodes a value as a 4-byte length followed by its UTF-8 text. For example, Money 12.5
         /// gives "12.5", 4 bytes of text, so 8 bytes in all. The prefix keeps field boundaries
         /// apart: "ab" followed by "c" differs from "a" followed by "bc". null is encoded the same
-        /// as "", matching how Save stores a null string, so the two compare equal.
+        /// as "", so the two compare equal.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)
         {

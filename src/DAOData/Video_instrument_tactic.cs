@@ -64,7 +64,7 @@ namespace DAOData
 		{
 			_isUpdate = true;
 			// A non-empty field list makes the object read-only, so Save(false) throws rather than
-			// write unloaded columns as 0.
+			// write unloaded columns as NULL.
 			_isReadOnly = fields != null && fields.Count > 0; // If fields are specified then object is read only
 			Get(id, fields);
 			_oldPrimaryKeyValue = _id;
@@ -372,7 +372,7 @@ namespace DAOData
 		
 		public void SetNull(DAO.Video_instrument_tactic.Fields field)
 		{
-			// Marking a field null makes the object dirty, so the next Save writes 0 for that
+			// Marking a field null makes the object dirty, so the next Save writes NULL for that
 			// field.
 			_isDirty = true;
 			_nullDictionary[field] = true;
@@ -445,7 +445,7 @@ namespace DAOData
 			// the read-only guard.
 			if (!_isDirty) return;
 			// Objects loaded with a partial field list are read-only, so their unloaded columns
-			// cannot overwrite stored values with 0.
+			// cannot overwrite stored values with NULL.
 			if (_isReadOnly && !forceSave) throw new DAO.ReadOnlyException("video_instrument_tactic is in a read-only state because only partial fields have been loaded!");
 			
 			if (!_isUpdate)
@@ -462,11 +462,11 @@ namespace DAOData
 						// LayerGenFieldNames, so @val2 is recording_order and @val3 is
 						// tecnica_num.
 						cmd.CommandText = @"INSERT INTO [video_instrument_tactic] ([id_instrument_family],[recording_order],[tecnica_num]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-						// A null field is written as 0, never as a database NULL. As a result, a
-						// later load reads that field back as non-null with the value 0.
-						cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
-						cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
-						cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
+						// A null field is written as a database NULL, so a later load reads that
+						// field back as null.
+						cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
+						cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
+						cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
 						
 						object newID = cmd.ExecuteScalar();
 						// ExecuteScalar returns the rowid boxed as a long here, so this unboxing
@@ -505,9 +505,9 @@ namespace DAOData
 					cmd.Connection = myConnection;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = @"UPDATE [video_instrument_tactic] SET [id_instrument_family]=@val1,[recording_order]=@val2,[tecnica_num]=@val3 WHERE " + LayerGenPrimaryKey + "=@val4";
-					cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
-					cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
-					cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
+					cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Id_instrument_family) ? new SqliteParameter("@val1", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_instrument_family });
+					cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Recording_order) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _recording_order });
+					cmd.Parameters.Add(IsNull(DAO.Video_instrument_tactic.Fields.Tecnica_num) ? new SqliteParameter("@val3", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _tecnica_num });
 
 					// The WHERE clause matches on the key held at load or last save, not on the
 					// current _id. The concurrency check, however, reloads by the current Id.

@@ -22,8 +22,8 @@ namespace DAOData
 		private long _skill_cap;
 		private bool _isDirty;
 		/// <summary>
-		/// One flag per field. True means the value is treated as unset, and Save then writes 0 for
-		/// it instead of the field's value.
+		/// One flag per field. True means the value is treated as unset, and Save then writes NULL
+		/// for it instead of the field's value.
 		/// </summary>
 		private readonly System.Collections.Generic.Dictionary<DAO.Youtuber_skill.Fields, bool> _nullDictionary;
 		/// <summary>
@@ -103,7 +103,7 @@ namespace DAOData
 
 		/// <summary>
 		/// Loads only the listed columns. A non-empty list makes the record read-only, so a plain
-		/// Save throws instead of writing zeros over the columns that were not loaded.
+		/// Save throws instead of writing NULL over the columns that were not loaded.
 		/// </summary>
 		protected Youtuber_skill(long id, System.Collections.Generic.List<DAO.Youtuber_skill.Fields> fields)
 		{
@@ -350,8 +350,8 @@ namespace DAOData
 			}
 			else
 			{
-				// A row without this column cannot be saved faithfully, because Save would write 0
-				// for it. The read-only flag blocks Save unless forceSave is passed.
+				// A row without this column cannot be saved faithfully, because Save would write
+				// NULL for it. The read-only flag blocks Save unless forceSave is passed.
 				_isReadOnly = true;
 				this.SetNull(DAO.Youtuber_skill.Fields.Id);
 			}
@@ -569,7 +569,7 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Marking a field null counts as a change, so the next Save writes 0 into that column.
+		/// Marking a field null counts as a change, so the next Save writes NULL into that column.
 		/// </summary>
 		public void SetNull(DAO.Youtuber_skill.Fields field)
 		{
@@ -599,7 +599,7 @@ namespace DAOData
 
 		/// <summary>
 		/// Deletes by the current _id, then turns the object back into an unsaved record. A later
-		/// Save inserts a new row with a new id and all fields written as 0 unless set again.
+		/// Save inserts a new row with a new id and all fields written as NULL unless set again.
 		/// </summary>
 		public void Delete()
 		{
@@ -664,11 +664,11 @@ namespace DAOData
 				        // must match @val1..@val4 below and LayerGenFieldNames. This order differs
 				        // from the order of the properties.
 				        cmd.CommandText = "INSERT INTO [youtuber_skill] ([id_youtuber],[skill_amount],[skill_cap],[skill_type]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0, never as NULL.
-						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Id_youtuber) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = this._id_youtuber });
-						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_amount) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = this._skill_amount });
-						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_cap) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = this._skill_cap });
-						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_type) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = this._skill_type });
+						// A field flagged null is written as NULL.
+						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Id_youtuber) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = this._id_youtuber });
+						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_amount) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = this._skill_amount });
+						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_cap) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = this._skill_cap });
+						cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_type) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = this._skill_type });
 				        // The trailing SELECT returns the new rowid, which SQLite gives as a long.
 				        object idField = cmd.ExecuteScalar();
                         this._id = (long)idField;
@@ -710,10 +710,10 @@ namespace DAOData
                     // The WHERE clause uses _oldPrimaryKeyValue, the key the record was loaded or
                     // inserted with.
                     cmd.CommandText = "UPDATE [youtuber_skill] SET [id_youtuber]=@val1,[skill_amount]=@val2,[skill_cap]=@val3,[skill_type]=@val4 WHERE id=@val5";
-                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Id_youtuber) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = this._id_youtuber });
-                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_amount) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = this._skill_amount });
-                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_cap) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = this._skill_cap });
-                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_type) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = this._skill_type });
+                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Id_youtuber) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) { Value = this._id_youtuber });
+                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_amount) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Single) { Value = this._skill_amount });
+                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_cap) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) { Value = this._skill_cap });
+                    cmd.Parameters.Add(IsNull(DAO.Youtuber_skill.Fields.Skill_type) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) { Value = this._skill_type });
 	                cmd.Parameters.AddWithValue("@val5", this._oldPrimaryKeyValue);
 					// The check runs before the write. If the stored row no longer matches the
 					// snapshot, nothing is written and OutOfSyncException is raised.
