@@ -34,7 +34,7 @@ namespace DAOData
 		private const string LayerGenValueNames = "@val1,@val2,@val3,@val4";
 		protected const string LayerGenPrimaryKey = "id";
 		/// <summary>
-		/// Every field starts null. A field is written as 0 until it is set or loaded.
+		/// Every field starts null. A field is written as NULL until it is set or loaded.
 		/// </summary>
 		private readonly Dictionary<Fields, bool> _nullDictionary = new Dictionary<Fields, bool>();
 		/// <summary>
@@ -361,7 +361,7 @@ namespace DAOData
 			else 
 			{
 				// A DataRow lacking any column makes the object read-only. Saving it would
-				// overwrite that column with 0.
+				// overwrite that column with NULL.
 				this._isReadOnly = true;
 				this.SetNull(Fields.Id);
 			}
@@ -598,7 +598,7 @@ namespace DAOData
 			_nullDictionary[field] = false;
 		}
 		/// <summary>
-		/// Marking a field null also marks the object dirty, so Save will write 0 for it.
+		/// Marking a field null also marks the object dirty, so Save will write NULL for it.
 		/// </summary>
 		public void SetNull(Fields field){
 			_isDirty = true;
@@ -668,7 +668,7 @@ namespace DAOData
 			// Nothing is written and no exception is raised when the object is unchanged, even if
 			// it is read-only.
 			if (!_isDirty) return;
-			// A partially loaded row refuses to save unless forced. A forced save writes 0 for
+			// A partially loaded row refuses to save unless forced. A forced save writes NULL for
 			// every field that was not loaded, because unloaded fields are still marked null.
 			if (_isReadOnly && !forceSave) throw new DAO.ReadOnlyException("action_card_owned is in a read-only state because only partial fields have been loaded!");
 			if (!_isUpdate)
@@ -684,12 +684,12 @@ namespace DAOData
 						// ExecuteScalar yields the new rowid from the SELECT, which SQLite returns
 						// as Int64.
 						cmd.CommandText = "INSERT INTO [action_card_owned] ([active],[card_read],[id_card],[id_savegame]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-						// Null fields are stored as 0, never as SQL NULL. A row saved with unset
-						// fields reads back as non-null zeros.
-						if (this.IsNull(Fields.Active)) cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = _active });
-						if (this.IsNull(Fields.Card_read)) cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = _card_read });
-						if (this.IsNull(Fields.Id_card)) cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = _id_card });
-						if (this.IsNull(Fields.Id_savegame)) cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+						// Null fields are stored as SQL NULL. A row saved with unset fields reads
+						// back as null.
+						if (this.IsNull(Fields.Active)) cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = _active });
+						if (this.IsNull(Fields.Card_read)) cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = _card_read });
+						if (this.IsNull(Fields.Id_card)) cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = _id_card });
+						if (this.IsNull(Fields.Id_savegame)) cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
 						object result = cmd.ExecuteScalar();
 						// The new key is taken only after a successful insert. On failure _id,
 						// _isUpdate and _isDirty stay as they were, so a retry inserts again.
@@ -721,10 +721,10 @@ namespace DAOData
 					cmd.Connection = cn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [action_card_owned] SET [active]=@val1,[card_read]=@val2,[id_card]=@val3,[id_savegame]=@val4 WHERE id=@val5";
-					if (this.IsNull(Fields.Active)) cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = _active });
-					if (this.IsNull(Fields.Card_read)) cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = _card_read });
-					if (this.IsNull(Fields.Id_card)) cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = _id_card });
-					if (this.IsNull(Fields.Id_savegame)) cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = 0 }); else cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+					if (this.IsNull(Fields.Active)) cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = _active });
+					if (this.IsNull(Fields.Card_read)) cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = _card_read });
+					if (this.IsNull(Fields.Id_card)) cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = _id_card });
+					if (this.IsNull(Fields.Id_savegame)) cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value }); else cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
 					// The WHERE uses the key the row was loaded or inserted with, not the current
 					// _id. If a derived class changes Id, the update still targets the stored row
 					// and moves it to the new key.

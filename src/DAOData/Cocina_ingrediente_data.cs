@@ -80,7 +80,7 @@ namespace DAOData
 			_connectionString = ConnectionString;
 			
 			// Every field starts flagged null. Only values actually loaded or assigned clear the
-			// flag, so unset fields are saved as defaults.
+			// flag, so unset fields are saved as NULL.
 			var fields = new Dictionary<Fields, bool>();
 			fields.Add(Fields.Id, true);
 			fields.Add(Fields.Nombre, true);
@@ -459,7 +459,7 @@ namespace DAOData
 				_isDirty = true;
 				_nombre = value;
 				
-				// A null string is flagged null and is saved as an empty string.
+				// A null string is flagged null and is saved as NULL.
 				if (value == null)
 					SetNull(Fields.Nombre);
 				else
@@ -497,7 +497,7 @@ namespace DAOData
 				_id_familia = value;
 				
 				// Value-type fields cannot hold null, so any assignment clears the null flag; use
-				// SetNull to store the default instead.
+				// SetNull to store NULL instead.
 				UnsetNull(Fields.Id_familia);
 			}
 		}
@@ -1070,7 +1070,7 @@ namespace DAOData
 		
 		/// <summary>
 		/// Marking a field null makes the instance dirty, so the change is written on the next Save
-		/// as the field's default (0, 0f or empty string).
+		/// as NULL.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -1153,8 +1153,8 @@ namespace DAOData
 				return;
 			
 			// Read-only is set by a constructor given a non-empty field list, or by Fill when the
-			// DataRow lacks a column. Writing then would overwrite the unloaded columns with 0 or
-			// an empty string.
+			// DataRow lacks a column. Writing then would overwrite the unloaded columns with
+			// NULL.
 			if (_isReadOnly && !forceSave)
 				throw new DAO.ReadOnlyException("cocina_ingrediente_data is in a read-only state because only partial fields have been loaded!");
 
@@ -1172,33 +1172,32 @@ namespace DAOData
 						// The trailing SELECT returns the rowid SQLite just assigned, which
 						// becomes the new Id.
 						cmd.CommandText = "INSERT INTO [cocina_ingrediente_data] ([calidad],[cantidad_por_slot],[id_companyia],[id_familia],[imagen],[max_stock],[nivel_minimo],[nombre],[peso],[precio],[refresco_stock],[tiempo_entrega]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12); SELECT last_insert_rowid();";
-						// Fields flagged null are written as 0, 0f or an empty string, never as
-						// database NULL. A record saved with null fields therefore reads back with
-						// IsNull false and those defaults.
+						// Fields flagged null are written as database NULL, so a record saved
+						// with null fields reads back with IsNull true.
 						cmd.Parameters.Add(
-							IsNull(Fields.Calidad) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _calidad });
+							IsNull(Fields.Calidad) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _calidad });
 						cmd.Parameters.Add(
-							IsNull(Fields.Cantidad_por_slot) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _cantidad_por_slot });
+							IsNull(Fields.Cantidad_por_slot) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _cantidad_por_slot });
 						cmd.Parameters.Add(
-							IsNull(Fields.Id_companyia) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_companyia });
+							IsNull(Fields.Id_companyia) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_companyia });
 						cmd.Parameters.Add(
-							IsNull(Fields.Id_familia) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_familia });
+							IsNull(Fields.Id_familia) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_familia });
 						cmd.Parameters.Add(
-							IsNull(Fields.Imagen) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _imagen });
+							IsNull(Fields.Imagen) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _imagen });
 						cmd.Parameters.Add(
-							IsNull(Fields.Max_stock) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _max_stock });
+							IsNull(Fields.Max_stock) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _max_stock });
 						cmd.Parameters.Add(
-							IsNull(Fields.Nivel_minimo) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _nivel_minimo });
+							IsNull(Fields.Nivel_minimo) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _nivel_minimo });
 						cmd.Parameters.Add(
-							IsNull(Fields.Nombre) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _nombre });
+							IsNull(Fields.Nombre) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _nombre });
 						cmd.Parameters.Add(
-							IsNull(Fields.Peso) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _peso });
+							IsNull(Fields.Peso) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _peso });
 						cmd.Parameters.Add(
-							IsNull(Fields.Precio) ? new SqliteParameter("@val10", DbType.Single) { Value = 0f } : new SqliteParameter("@val10", DbType.Single) { Value = _precio });
+							IsNull(Fields.Precio) ? new SqliteParameter("@val10", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Single) { Value = _precio });
 						cmd.Parameters.Add(
-							IsNull(Fields.Refresco_stock) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco_stock });
+							IsNull(Fields.Refresco_stock) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco_stock });
 						cmd.Parameters.Add(
-							IsNull(Fields.Tiempo_entrega) ? new SqliteParameter("@val12", DbType.Single) { Value = 0f } : new SqliteParameter("@val12", DbType.Single) { Value = _tiempo_entrega });
+							IsNull(Fields.Tiempo_entrega) ? new SqliteParameter("@val12", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Single) { Value = _tiempo_entrega });
 						object val = cmd.ExecuteScalar();
 						// last_insert_rowid comes back as a 64-bit integer, so the unboxing cast
 						// to long matches it.
@@ -1234,29 +1233,29 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [cocina_ingrediente_data] SET [calidad]=@val1,[cantidad_por_slot]=@val2,[id_companyia]=@val3,[id_familia]=@val4,[imagen]=@val5,[max_stock]=@val6,[nivel_minimo]=@val7,[nombre]=@val8,[peso]=@val9,[precio]=@val10,[refresco_stock]=@val11,[tiempo_entrega]=@val12 WHERE id=@val13";
 					cmd.Parameters.Add(
-						IsNull(Fields.Calidad) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _calidad });
+						IsNull(Fields.Calidad) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _calidad });
 					cmd.Parameters.Add(
-						IsNull(Fields.Cantidad_por_slot) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _cantidad_por_slot });
+						IsNull(Fields.Cantidad_por_slot) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _cantidad_por_slot });
 					cmd.Parameters.Add(
-						IsNull(Fields.Id_companyia) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_companyia });
+						IsNull(Fields.Id_companyia) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_companyia });
 					cmd.Parameters.Add(
-						IsNull(Fields.Id_familia) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_familia });
+						IsNull(Fields.Id_familia) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_familia });
 					cmd.Parameters.Add(
-						IsNull(Fields.Imagen) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _imagen });
+						IsNull(Fields.Imagen) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _imagen });
 					cmd.Parameters.Add(
-						IsNull(Fields.Max_stock) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _max_stock });
+						IsNull(Fields.Max_stock) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _max_stock });
 					cmd.Parameters.Add(
-						IsNull(Fields.Nivel_minimo) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _nivel_minimo });
+						IsNull(Fields.Nivel_minimo) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _nivel_minimo });
 					cmd.Parameters.Add(
-						IsNull(Fields.Nombre) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _nombre });
+						IsNull(Fields.Nombre) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _nombre });
 					cmd.Parameters.Add(
-						IsNull(Fields.Peso) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _peso });
+						IsNull(Fields.Peso) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _peso });
 					cmd.Parameters.Add(
-						IsNull(Fields.Precio) ? new SqliteParameter("@val10", DbType.Single) { Value = 0f } : new SqliteParameter("@val10", DbType.Single) { Value = _precio });
+						IsNull(Fields.Precio) ? new SqliteParameter("@val10", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Single) { Value = _precio });
 					cmd.Parameters.Add(
-						IsNull(Fields.Refresco_stock) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco_stock });
+						IsNull(Fields.Refresco_stock) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _refresco_stock });
 					cmd.Parameters.Add(
-						IsNull(Fields.Tiempo_entrega) ? new SqliteParameter("@val12", DbType.Single) { Value = 0f } : new SqliteParameter("@val12", DbType.Single) { Value = _tiempo_entrega });
+						IsNull(Fields.Tiempo_entrega) ? new SqliteParameter("@val12", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Single) { Value = _tiempo_entrega });
 					// The WHERE key is the primary key the row was loaded or saved under, not the
 					// current _id. This way the UPDATE still finds the stored row if Id was
 					// changed on this instance.
@@ -1371,7 +1370,7 @@ namespace DAOData
 		/// Builds the concurrency snapshot by concatenating the per-field bytes in a fixed order:
 		/// Id, then the twelve data fields. The order must stay the same between the snapshot and
 		/// the comparison in IsDataEqual, or every save would be reported out of sync. A null
-		/// string is serialized as an empty string, which is what Save stores for it.
+		/// string, as a column stored as NULL loads, is serialized as an empty string.
 		/// </summary>
 		private byte[] GetSerializedObject(Cocina_ingrediente_data cls)
 		{

@@ -928,7 +928,7 @@ namespace DAOData
 		private readonly Dictionary<Fields, bool> _nullDictionary;
 		
 		/// <summary>
-		/// Marking a field NULL counts as a change, so Save writes it, and writes 0 in its place.
+		/// Marking a field NULL counts as a change, so Save writes it, and writes NULL in its place.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -1059,18 +1059,18 @@ namespace DAOData
 						VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10); 
 						SELECT last_insert_rowid();";
 						
-						// A NULL flag writes 0 rather than DBNull, so a field never set is stored
-						// as 0 and reads back as not null.
-						cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion});
-						cmd.Parameters.Add(IsNull(Fields.Ing2cal1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = _ing2cal1});
-						cmd.Parameters.Add(IsNull(Fields.Ing2cal2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0} : new SqliteParameter("@val3", DbType.Int64) { Value = _ing2cal2});
-						cmd.Parameters.Add(IsNull(Fields.Ing2cal3) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0} : new SqliteParameter("@val4", DbType.Int64) { Value = _ing2cal3});
-						cmd.Parameters.Add(IsNull(Fields.Ing3cal1) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0} : new SqliteParameter("@val5", DbType.Int64) { Value = _ing3cal1});
-						cmd.Parameters.Add(IsNull(Fields.Ing3cal2) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0} : new SqliteParameter("@val6", DbType.Int64) { Value = _ing3cal2});
-						cmd.Parameters.Add(IsNull(Fields.Ing3cal3) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0} : new SqliteParameter("@val7", DbType.Int64) { Value = _ing3cal3});
-						cmd.Parameters.Add(IsNull(Fields.Ing4cal1) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0} : new SqliteParameter("@val8", DbType.Int64) { Value = _ing4cal1});
-						cmd.Parameters.Add(IsNull(Fields.Ing4cal2) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0} : new SqliteParameter("@val9", DbType.Int64) { Value = _ing4cal2});
-						cmd.Parameters.Add(IsNull(Fields.Ing4cal3) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0} : new SqliteParameter("@val10", DbType.Int64) { Value = _ing4cal3});
+						// A NULL flag writes DBNull, so a field never set is stored as NULL and
+						// reads back as null.
+						cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion});
+						cmd.Parameters.Add(IsNull(Fields.Ing2cal1) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = _ing2cal1});
+						cmd.Parameters.Add(IsNull(Fields.Ing2cal2) ? new SqliteParameter("@val3", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) { Value = _ing2cal2});
+						cmd.Parameters.Add(IsNull(Fields.Ing2cal3) ? new SqliteParameter("@val4", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) { Value = _ing2cal3});
+						cmd.Parameters.Add(IsNull(Fields.Ing3cal1) ? new SqliteParameter("@val5", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Int64) { Value = _ing3cal1});
+						cmd.Parameters.Add(IsNull(Fields.Ing3cal2) ? new SqliteParameter("@val6", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val6", DbType.Int64) { Value = _ing3cal2});
+						cmd.Parameters.Add(IsNull(Fields.Ing3cal3) ? new SqliteParameter("@val7", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val7", DbType.Int64) { Value = _ing3cal3});
+						cmd.Parameters.Add(IsNull(Fields.Ing4cal1) ? new SqliteParameter("@val8", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val8", DbType.Int64) { Value = _ing4cal1});
+						cmd.Parameters.Add(IsNull(Fields.Ing4cal2) ? new SqliteParameter("@val9", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val9", DbType.Int64) { Value = _ing4cal2});
+						cmd.Parameters.Add(IsNull(Fields.Ing4cal3) ? new SqliteParameter("@val10", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val10", DbType.Int64) { Value = _ing4cal3});
 						
 						// The batch ends with SELECT last_insert_rowid(), so the scalar is the new
 						// row's id; SQLite returns it as a 64-bit integer, matching the cast.
@@ -1109,18 +1109,18 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = @"UPDATE [cocina_receta_resultado_adecuacion] SET [adecuacion]=@val1,[ing2cal1]=@val2,[ing2cal2]=@val3,[ing2cal3]=@val4,[ing3cal1]=@val5,[ing3cal2]=@val6,[ing3cal3]=@val7,[ing4cal1]=@val8,[ing4cal2]=@val9,[ing4cal3]=@val10 WHERE id=@val11";
 									
-					// Same mapping as the insert: NULL fields are written as 0, and every column
-					// is written, not only the changed ones.
-					cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion});
-					cmd.Parameters.Add(IsNull(Fields.Ing2cal1) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0} : new SqliteParameter("@val2", DbType.Int64) { Value = _ing2cal1});
-					cmd.Parameters.Add(IsNull(Fields.Ing2cal2) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0} : new SqliteParameter("@val3", DbType.Int64) { Value = _ing2cal2});
-					cmd.Parameters.Add(IsNull(Fields.Ing2cal3) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0} : new SqliteParameter("@val4", DbType.Int64) { Value = _ing2cal3});
-					cmd.Parameters.Add(IsNull(Fields.Ing3cal1) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0} : new SqliteParameter("@val5", DbType.Int64) { Value = _ing3cal1});
-					cmd.Parameters.Add(IsNull(Fields.Ing3cal2) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0} : new SqliteParameter("@val6", DbType.Int64) { Value = _ing3cal2});
-					cmd.Parameters.Add(IsNull(Fields.Ing3cal3) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0} : new SqliteParameter("@val7", DbType.Int64) { Value = _ing3cal3});
-					cmd.Parameters.Add(IsNull(Fields.Ing4cal1) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0} : new SqliteParameter("@val8", DbType.Int64) { Value = _ing4cal1});
-					cmd.Parameters.Add(IsNull(Fields.Ing4cal2) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0} : new SqliteParameter("@val9", DbType.Int64) { Value = _ing4cal2});
-					cmd.Parameters.Add(IsNull(Fields.Ing4cal3) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0} : new SqliteParameter("@val10", DbType.Int64) { Value = _ing4cal3});
+					// Same mapping as the insert: NULL fields are written as NULL, and every
+					// column is written, not only the changed ones.
+					cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion});
+					cmd.Parameters.Add(IsNull(Fields.Ing2cal1) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) { Value = _ing2cal1});
+					cmd.Parameters.Add(IsNull(Fields.Ing2cal2) ? new SqliteParameter("@val3", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) { Value = _ing2cal2});
+					cmd.Parameters.Add(IsNull(Fields.Ing2cal3) ? new SqliteParameter("@val4", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) { Value = _ing2cal3});
+					cmd.Parameters.Add(IsNull(Fields.Ing3cal1) ? new SqliteParameter("@val5", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val5", DbType.Int64) { Value = _ing3cal1});
+					cmd.Parameters.Add(IsNull(Fields.Ing3cal2) ? new SqliteParameter("@val6", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val6", DbType.Int64) { Value = _ing3cal2});
+					cmd.Parameters.Add(IsNull(Fields.Ing3cal3) ? new SqliteParameter("@val7", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val7", DbType.Int64) { Value = _ing3cal3});
+					cmd.Parameters.Add(IsNull(Fields.Ing4cal1) ? new SqliteParameter("@val8", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val8", DbType.Int64) { Value = _ing4cal1});
+					cmd.Parameters.Add(IsNull(Fields.Ing4cal2) ? new SqliteParameter("@val9", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val9", DbType.Int64) { Value = _ing4cal2});
+					cmd.Parameters.Add(IsNull(Fields.Ing4cal3) ? new SqliteParameter("@val10", DbType.Int64) { Value = System.DBNull.Value} : new SqliteParameter("@val10", DbType.Int64) { Value = _ing4cal3});
 					// The WHERE clause uses the key captured at load, so the row updated is the
 					// one originally read even if Id was changed since.
 					cmd.Parameters.AddWithValue("@val11", _oldPrimaryKeyValue);

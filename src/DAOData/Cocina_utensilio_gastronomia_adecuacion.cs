@@ -379,8 +379,8 @@ namespace DAOData {
     }
     
     /// <summary>
-    /// Public so callers can clear a value. The stored value stays in the field; Save then writes 0
-    /// in its place.
+    /// Public so callers can clear a value. The stored value stays in the field; Save then writes
+    /// NULL in its place.
     /// </summary>
     public void SetNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields field) {
       _isDirty = true;
@@ -434,14 +434,14 @@ namespace DAOData {
     /// <summary>
     /// Writes pending changes. Does nothing when nothing changed. forceSave lets a partially
     /// loaded, read-only record be written anyway, and then the columns that were not loaded are
-    /// written as 0. A new record is inserted; a loaded one is updated by its previous key.
+    /// written as NULL. A new record is inserted; a loaded one is updated by its previous key.
     /// </summary>
     public void Save(bool forceSave) {
       if (!_isDirty) {
         return;
       }
       // Partial loads leave the unloaded columns flagged null, and saving would overwrite their
-      // stored values with 0, so this is refused unless the caller insists.
+      // stored values with NULL, so this is refused unless the caller insists.
       if (_isReadOnly && !forceSave) {
         throw new DAO.ReadOnlyException("cocina_utensilio_gastronomia_adecuacion is in a read-only state because only partial fields have been loaded!");
       }
@@ -454,12 +454,12 @@ namespace DAOData {
             // The INSERT and the rowid query run as one command, so ExecuteScalar returns the new
             // id on this same connection. Id is left out because SQLite assigns it.
             cmd.CommandText = "INSERT INTO [cocina_utensilio_gastronomia_adecuacion] ([adecuacion],[id_familia],[id_gastronomia]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-            // A field still flagged null is stored as 0, never as SQL NULL. The parameter order
+            // A field still flagged null is stored as SQL NULL. The parameter order
             // @val1..@val3 follows the column order adecuacion, id_familia, id_gastronomia, not
             // the property order.
-            cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _adecuacion});
-            cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_familia});
-            cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_gastronomia});
+            cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _adecuacion});
+            cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_familia});
+            cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_gastronomia});
 
             Object obj = cmd.ExecuteScalar();
             // The new key is written to the field directly, not through the Id setter, so the
@@ -490,9 +490,9 @@ namespace DAOData {
           cmd.Connection = cnn;
           cmd.CommandType = System.Data.CommandType.Text;
           cmd.CommandText = "UPDATE [cocina_utensilio_gastronomia_adecuacion] SET [adecuacion]=@val1,[id_familia]=@val2,[id_gastronomia]=@val3 WHERE id=@val4";
-          cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _adecuacion});
-          cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_familia});
-          cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_gastronomia});
+          cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Adecuacion) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _adecuacion});
+          cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_familia) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {Value = _id_familia});
+          cmd.Parameters.Add(IsNull(DAO.Cocina_utensilio_gastronomia_adecuacion.Fields.Id_gastronomia) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value} : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {Value = _id_gastronomia});
         
           // The WHERE clause uses the key as it stood at the last load or save, so a changed Id
           // still points at the original row.

@@ -1203,7 +1203,7 @@ namespace DAOData {
 			_nullDictionary[Fields.Marketing_type] = true;
 			_nullDictionary[Fields.Score_to_beat] = true;
 			// Only the null flags are reset; the field values themselves stay in memory. Because
-			// every field is flagged null, the next insert writes defaults for all of them.
+			// every field is flagged null, the next insert writes NULL for all of them.
 			_oldPrimaryKeyValue = _id;
 		} // ResetToDefault
 
@@ -1269,23 +1269,22 @@ namespace DAOData {
 						// alphabetical order as the parameters added below. Moving one without the
 						// other would write a value into the wrong column.
 						command.CommandText = "INSERT INTO [concert_data] ([anticipated_price],[creation_date],[difficulty],[id_organizer],[init_subscribers],[instruments],[marketing_type],[min_players],[players],[recorded],[score],[score_to_beat],[song],[visitors]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14); SELECT last_insert_rowid();";
-						// Fields flagged null are written as 0, 0f or an empty string, never as
-						// DBNULL. After a reload, such a field reads back as non-null with that
-						// default value.
-						command.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = (IsNull(Fields.Anticipated_price) ? 0f : (object)_anticipated_price) });
-						command.Parameters.Add(new SqliteParameter("@val2", DbType.Single) { Value = (IsNull(Fields.Creation_date) ? 0f : (object)_creation_date) });
-						command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = (IsNull(Fields.Difficulty) ? 0 : (object)_difficulty) });
-						command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (IsNull(Fields.Id_organizer) ? 0 : (object)_id_organizer) });
-						command.Parameters.Add(new SqliteParameter("@val5", DbType.Int64) { Value = (IsNull(Fields.Init_subscribers) ? 0 : (object)_init_subscribers) });
-						command.Parameters.Add(new SqliteParameter("@val6", DbType.String) { Value = (IsNull(Fields.Instruments) ? string.Empty : (object)_instruments) });
-						command.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (IsNull(Fields.Marketing_type) ? 0 : (object)_marketing_type) });
-						command.Parameters.Add(new SqliteParameter("@val8", DbType.Int64) { Value = (IsNull(Fields.Min_players) ? 0 : (object)_min_players) });
-						command.Parameters.Add(new SqliteParameter("@val9", DbType.String) { Value = (IsNull(Fields.Players) ? string.Empty : (object)_players) });
-						command.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (IsNull(Fields.Recorded) ? 0 : (object)_recorded) });
-						command.Parameters.Add(new SqliteParameter("@val11", DbType.Single) { Value = (IsNull(Fields.Score) ? 0f : (object)_score) });
-						command.Parameters.Add(new SqliteParameter("@val12", DbType.Int64) { Value = (IsNull(Fields.Score_to_beat) ? 0 : (object)_score_to_beat) });
-						command.Parameters.Add(new SqliteParameter("@val13", DbType.Int64) { Value = (IsNull(Fields.Song) ? 0 : (object)_song) });
-						command.Parameters.Add(new SqliteParameter("@val14", DbType.String) { Value = (IsNull(Fields.Visitors) ? string.Empty : (object)_visitors) });
+						// Fields flagged null are written as DBNULL. After a reload, such a field
+						// reads back as null.
+						command.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = (IsNull(Fields.Anticipated_price) ? System.DBNull.Value : (object)_anticipated_price) });
+						command.Parameters.Add(new SqliteParameter("@val2", DbType.Single) { Value = (IsNull(Fields.Creation_date) ? System.DBNull.Value : (object)_creation_date) });
+						command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = (IsNull(Fields.Difficulty) ? System.DBNull.Value : (object)_difficulty) });
+						command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (IsNull(Fields.Id_organizer) ? System.DBNull.Value : (object)_id_organizer) });
+						command.Parameters.Add(new SqliteParameter("@val5", DbType.Int64) { Value = (IsNull(Fields.Init_subscribers) ? System.DBNull.Value : (object)_init_subscribers) });
+						command.Parameters.Add(new SqliteParameter("@val6", DbType.String) { Value = (IsNull(Fields.Instruments) ? System.DBNull.Value : (object)_instruments) });
+						command.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (IsNull(Fields.Marketing_type) ? System.DBNull.Value : (object)_marketing_type) });
+						command.Parameters.Add(new SqliteParameter("@val8", DbType.Int64) { Value = (IsNull(Fields.Min_players) ? System.DBNull.Value : (object)_min_players) });
+						command.Parameters.Add(new SqliteParameter("@val9", DbType.String) { Value = (IsNull(Fields.Players) ? System.DBNull.Value : (object)_players) });
+						command.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (IsNull(Fields.Recorded) ? System.DBNull.Value : (object)_recorded) });
+						command.Parameters.Add(new SqliteParameter("@val11", DbType.Single) { Value = (IsNull(Fields.Score) ? System.DBNull.Value : (object)_score) });
+						command.Parameters.Add(new SqliteParameter("@val12", DbType.Int64) { Value = (IsNull(Fields.Score_to_beat) ? System.DBNull.Value : (object)_score_to_beat) });
+						command.Parameters.Add(new SqliteParameter("@val13", DbType.Int64) { Value = (IsNull(Fields.Song) ? System.DBNull.Value : (object)_song) });
+						command.Parameters.Add(new SqliteParameter("@val14", DbType.String) { Value = (IsNull(Fields.Visitors) ? System.DBNull.Value : (object)_visitors) });
 
 						// The trailing SELECT last_insert_rowid() makes ExecuteScalar return the
 						// new row's key, and SQLite returns that key as a 64-bit integer. The key
@@ -1329,20 +1328,20 @@ namespace DAOData {
 					command.CommandType = CommandType.Text;
 					// The same column-to-@valN mapping as the insert. @val15 selects the row.
 					command.CommandText = "UPDATE [concert_data] SET [anticipated_price]=@val1,[creation_date]=@val2,[difficulty]=@val3,[id_organizer]=@val4,[init_subscribers]=@val5,[instruments]=@val6,[marketing_type]=@val7,[min_players]=@val8,[players]=@val9,[recorded]=@val10,[score]=@val11,[score_to_beat]=@val12,[song]=@val13,[visitors]=@val14 WHERE id=@val15";
-					command.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = (IsNull(Fields.Anticipated_price) ? 0f : (object)_anticipated_price) });
-					command.Parameters.Add(new SqliteParameter("@val2", DbType.Single) { Value = (IsNull(Fields.Creation_date) ? 0f : (object)_creation_date) });
-					command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = (IsNull(Fields.Difficulty) ? 0 : (object)_difficulty) });
-					command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (IsNull(Fields.Id_organizer) ? 0 : (object)_id_organizer) });
-					command.Parameters.Add(new SqliteParameter("@val5", DbType.Int64) { Value = (IsNull(Fields.Init_subscribers) ? 0 : (object)_init_subscribers) });
-					command.Parameters.Add(new SqliteParameter("@val6", DbType.String) { Value = (IsNull(Fields.Instruments) ? string.Empty : (object)_instruments) });
-					command.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (IsNull(Fields.Marketing_type) ? 0 : (object)_marketing_type) });
-					command.Parameters.Add(new SqliteParameter("@val8", DbType.Int64) { Value = (IsNull(Fields.Min_players) ? 0 : (object)_min_players) });
-					command.Parameters.Add(new SqliteParameter("@val9", DbType.String) { Value = (IsNull(Fields.Players) ? string.Empty : (object)_players) });
-					command.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (IsNull(Fields.Recorded) ? 0 : (object)_recorded) });
-					command.Parameters.Add(new SqliteParameter("@val11", DbType.Single) { Value = (IsNull(Fields.Score) ? 0f : (object)_score) });
-					command.Parameters.Add(new SqliteParameter("@val12", DbType.Int64) { Value = (IsNull(Fields.Score_to_beat) ? 0 : (object)_score_to_beat) });
-					command.Parameters.Add(new SqliteParameter("@val13", DbType.Int64) { Value = (IsNull(Fields.Song) ? 0 : (object)_song) });
-					command.Parameters.Add(new SqliteParameter("@val14", DbType.String) { Value = (IsNull(Fields.Visitors) ? string.Empty : (object)_visitors) });
+					command.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = (IsNull(Fields.Anticipated_price) ? System.DBNull.Value : (object)_anticipated_price) });
+					command.Parameters.Add(new SqliteParameter("@val2", DbType.Single) { Value = (IsNull(Fields.Creation_date) ? System.DBNull.Value : (object)_creation_date) });
+					command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = (IsNull(Fields.Difficulty) ? System.DBNull.Value : (object)_difficulty) });
+					command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = (IsNull(Fields.Id_organizer) ? System.DBNull.Value : (object)_id_organizer) });
+					command.Parameters.Add(new SqliteParameter("@val5", DbType.Int64) { Value = (IsNull(Fields.Init_subscribers) ? System.DBNull.Value : (object)_init_subscribers) });
+					command.Parameters.Add(new SqliteParameter("@val6", DbType.String) { Value = (IsNull(Fields.Instruments) ? System.DBNull.Value : (object)_instruments) });
+					command.Parameters.Add(new SqliteParameter("@val7", DbType.Int64) { Value = (IsNull(Fields.Marketing_type) ? System.DBNull.Value : (object)_marketing_type) });
+					command.Parameters.Add(new SqliteParameter("@val8", DbType.Int64) { Value = (IsNull(Fields.Min_players) ? System.DBNull.Value : (object)_min_players) });
+					command.Parameters.Add(new SqliteParameter("@val9", DbType.String) { Value = (IsNull(Fields.Players) ? System.DBNull.Value : (object)_players) });
+					command.Parameters.Add(new SqliteParameter("@val10", DbType.Int64) { Value = (IsNull(Fields.Recorded) ? System.DBNull.Value : (object)_recorded) });
+					command.Parameters.Add(new SqliteParameter("@val11", DbType.Single) { Value = (IsNull(Fields.Score) ? System.DBNull.Value : (object)_score) });
+					command.Parameters.Add(new SqliteParameter("@val12", DbType.Int64) { Value = (IsNull(Fields.Score_to_beat) ? System.DBNull.Value : (object)_score_to_beat) });
+					command.Parameters.Add(new SqliteParameter("@val13", DbType.Int64) { Value = (IsNull(Fields.Song) ? System.DBNull.Value : (object)_song) });
+					command.Parameters.Add(new SqliteParameter("@val14", DbType.String) { Value = (IsNull(Fields.Visitors) ? System.DBNull.Value : (object)_visitors) });
 					// The row is located by the key captured at load or insert time, not by the
 					// current Id. This way an update still reaches the stored row after Id has
 					// changed.
@@ -1546,8 +1545,8 @@ namespace DAOData {
 
         private Byte[] ObjectToByteArray(Object obj)
         {
-            // A null input, which in practice is a null string field, is written as an empty
-            // string, the way Save stores it, so null and empty strings produce the same bytes.
+            // A null input, which in practice is a null string field such as one loaded from
+            // NULL, is written as an empty string, so null and empty strings produce the same bytes.
             if (obj == null)
                 obj = string.Empty;
 

@@ -98,7 +98,7 @@ namespace DAOData
 		/// <summary>
 		/// Set when only some columns were loaded, either through an explicit field list or a
 		/// DataRow that lacks columns. Save then refuses to write unless forceSave is passed,
-		/// because the UPDATE writes every column and would store zeros for the ones that were
+		/// because the UPDATE writes every column and would store NULL for the ones that were
 		/// never read.
 		/// </summary>
 		private bool _isReadOnly = false;
@@ -132,7 +132,7 @@ namespace DAOData
 		
 		/// <summary>
 		/// Builds an empty object for insertion. Every field starts as null, and Save writes those
-		/// null fields as 0.
+		/// null fields as NULL.
 		/// </summary>
 		protected Course()
         {
@@ -594,7 +594,7 @@ namespace DAOData
         {
             get { return _type; }
             // Assigning any value, including 0, clears the null flag. This is the only way a field
-            // stops being written as 0 on Save.
+            // stops being written as NULL on Save.
             set { _type = value; _isDirty = true; UnsetNull(DAO.Course.Fields.Type);}
         }
 
@@ -1255,8 +1255,7 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Marks the object dirty so Save writes the change. The column then receives 0, not SQL
-		/// NULL.
+		/// Marks the object dirty so Save writes the change. The column then receives SQL NULL.
 		/// </summary>
 		public void SetNull(DAO.Course.Fields field)
 		{
@@ -1275,7 +1274,7 @@ namespace DAOData
 
 		/// <summary>
 		/// Flags every non-key field as null after a delete, leaving _id unchanged. A later Save
-		/// therefore inserts zeros unless the fields are set again.
+		/// therefore inserts NULLs unless the fields are set again.
 		/// </summary>
 		private void ResetToDefault()
 		{
@@ -1392,27 +1391,27 @@ namespace DAOData
                         // ExecuteScalar returns the new row's id on the same connection.
                         cmd.CommandText = "INSERT INTO [" + LayerGenTableName + "] (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();" ;
 
-						// A null field is sent as 0, not DBNull, so a row saved from an empty
-						// object holds zeros in every column. For example, a new object with only
-						// Days set to 5 inserts 5 for days and 0 everywhere else.
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Audio) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _audio});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Channel_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = _channel_type});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_energy) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _cost_energy});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_hunger) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _cost_hunger});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Days) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _days});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Edition) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _edition});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Effects) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = _effects});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Interpret) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _interpret});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Level_stars) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _level_stars});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Motivation) ? new SqliteParameter("@val10", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int64){Value = _motivation});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Prerequisite) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _prerequisite});
-						// Price is the only Single parameter. Its null value is 0f so the boxed
-						// value matches the declared DbType.
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Price) ? new SqliteParameter("@val12", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val12", System.Data.DbType.Single){Value = _price});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.RequiredLevel) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _requiredLevel});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Script) ? new SqliteParameter("@val14", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val14", System.Data.DbType.Int64){Value = _script});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Social_life) ? new SqliteParameter("@val15", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val15", System.Data.DbType.Int64){Value = _social_life});
-						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Type) ? new SqliteParameter("@val16", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val16", System.Data.DbType.Int64){Value = _type});
+						// A null field is sent as DBNull, so a row saved from an empty object
+						// holds NULL in every column. For example, a new object with only Days
+						// set to 5 inserts 5 for days and NULL everywhere else.
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Audio) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _audio});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Channel_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = _channel_type});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_energy) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _cost_energy});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_hunger) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _cost_hunger});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Days) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _days});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Edition) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _edition});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Effects) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = _effects});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Interpret) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _interpret});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Level_stars) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _level_stars});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Motivation) ? new SqliteParameter("@val10", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64){Value = _motivation});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Prerequisite) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _prerequisite});
+						// Price is the only Single parameter. Its null value is DBNull, like the
+						// others.
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Price) ? new SqliteParameter("@val12", System.Data.DbType.Single){Value = System.DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Single){Value = _price});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.RequiredLevel) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _requiredLevel});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Script) ? new SqliteParameter("@val14", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val14", System.Data.DbType.Int64){Value = _script});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Social_life) ? new SqliteParameter("@val15", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val15", System.Data.DbType.Int64){Value = _social_life});
+						cmd.Parameters.Add(IsNull(DAO.Course.Fields.Type) ? new SqliteParameter("@val16", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val16", System.Data.DbType.Int64){Value = _type});
 
 						object scopeIdentity = cmd.ExecuteScalar();
 						// SQLite returns the row id as a 64-bit integer, and this cast relies on
@@ -1457,22 +1456,22 @@ namespace DAOData
 					// loaded objects are read-only by default.
 					cmd.CommandText = "UPDATE [" + LayerGenTableName + "] SET [audio]=@val1,[channel_type]=@val2,[cost_energy]=@val3,[cost_hunger]=@val4,[days]=@val5,[edition]=@val6,[effects]=@val7,[interpret]=@val8,[level_stars]=@val9,[motivation]=@val10,[prerequisite]=@val11,[price]=@val12,[requiredLevel]=@val13,[script]=@val14,[social_life]=@val15,[type]=@val16 WHERE id=@val17";
 
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Audio) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _audio});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Channel_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = _channel_type});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_energy) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _cost_energy});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_hunger) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _cost_hunger});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Days) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _days});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Edition) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _edition});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Effects) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = _effects});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Interpret) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _interpret});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Level_stars) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _level_stars});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Motivation) ? new SqliteParameter("@val10", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int64){Value = _motivation});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Prerequisite) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _prerequisite});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Price) ? new SqliteParameter("@val12", System.Data.DbType.Single){Value = 0f} : new SqliteParameter("@val12", System.Data.DbType.Single){Value = _price});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.RequiredLevel) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _requiredLevel});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Script) ? new SqliteParameter("@val14", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val14", System.Data.DbType.Int64){Value = _script});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Social_life) ? new SqliteParameter("@val15", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val15", System.Data.DbType.Int64){Value = _social_life});
-					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Type) ? new SqliteParameter("@val16", System.Data.DbType.Int64){Value = 0} : new SqliteParameter("@val16", System.Data.DbType.Int64){Value = _type});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Audio) ? new SqliteParameter("@val1", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64){Value = _audio});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Channel_type) ? new SqliteParameter("@val2", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int64){Value = _channel_type});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_energy) ? new SqliteParameter("@val3", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int64){Value = _cost_energy});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Cost_hunger) ? new SqliteParameter("@val4", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int64){Value = _cost_hunger});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Days) ? new SqliteParameter("@val5", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64){Value = _days});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Edition) ? new SqliteParameter("@val6", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64){Value = _edition});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Effects) ? new SqliteParameter("@val7", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64){Value = _effects});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Interpret) ? new SqliteParameter("@val8", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Int64){Value = _interpret});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Level_stars) ? new SqliteParameter("@val9", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int64){Value = _level_stars});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Motivation) ? new SqliteParameter("@val10", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int64){Value = _motivation});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Prerequisite) ? new SqliteParameter("@val11", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64){Value = _prerequisite});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Price) ? new SqliteParameter("@val12", System.Data.DbType.Single){Value = System.DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Single){Value = _price});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.RequiredLevel) ? new SqliteParameter("@val13", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Int64){Value = _requiredLevel});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Script) ? new SqliteParameter("@val14", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val14", System.Data.DbType.Int64){Value = _script});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Social_life) ? new SqliteParameter("@val15", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val15", System.Data.DbType.Int64){Value = _social_life});
+					cmd.Parameters.Add(IsNull(DAO.Course.Fields.Type) ? new SqliteParameter("@val16", System.Data.DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val16", System.Data.DbType.Int64){Value = _type});
 					// The WHERE uses the key from the last load or save, so the row that gets
 					// updated is the one that was read.
 					cmd.Parameters.AddWithValue("@val17", _oldPrimaryKeyValue);

@@ -324,7 +324,7 @@ namespace DAOData
 				_isDirty = true; 
 		
 				// Assigning null to Name both stores null and sets the null flag, and Save then
-				// writes an empty string.
+				// writes NULL.
 				if (value == null)
 					SetNull(DAO.Gaming_genre.Fields.Name);
 				else
@@ -679,8 +679,7 @@ namespace DAOData
 		}
 		
 		/// <summary>
-		/// Setting a field to null marks the object dirty, so Save will write the default value for
-		/// that field.
+		/// Setting a field to null marks the object dirty, so Save will write NULL for that field.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -765,19 +764,19 @@ namespace DAOData
 		
 						cmd.CommandText = "INSERT INTO [gaming_genre] ([channel_type],[name],[target_age],[target_know_entertain],[target_serious_humor],[target_sex]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6); SELECT last_insert_rowid();";
 		
-						// A field marked null is written as 0, an empty string or 0f, never as
-						// database NULL, so a later load never sees it as null.
-						cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = _channel_type });
+						// A field marked null is written as database NULL, so a later load sees it
+						// as null.
+						cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = _channel_type });
 		
-						cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = string.Empty } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = _name });
+						cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = _name });
 		
-						cmd.Parameters.Add(IsNull(Fields.Target_age) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = _target_age });
+						cmd.Parameters.Add(IsNull(Fields.Target_age) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = _target_age });
 		
-						cmd.Parameters.Add(IsNull(Fields.Target_know_entertain) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = _target_know_entertain });
+						cmd.Parameters.Add(IsNull(Fields.Target_know_entertain) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = _target_know_entertain });
 		
-						cmd.Parameters.Add(IsNull(Fields.Target_serious_humor) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = _target_serious_humor });
+						cmd.Parameters.Add(IsNull(Fields.Target_serious_humor) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = _target_serious_humor });
 		
-						cmd.Parameters.Add(IsNull(Fields.Target_sex) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = _target_sex });
+						cmd.Parameters.Add(IsNull(Fields.Target_sex) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = _target_sex });
 		
 						// The batch ends with SELECT last_insert_rowid(), so ExecuteScalar returns
 						// the key SQLite just assigned; that value becomes both Id and the stored
@@ -814,12 +813,12 @@ namespace DAOData
 					cmd.Connection = cn;
 					cmd.CommandType = System.Data.CommandType.Text;
 					cmd.CommandText = "UPDATE [gaming_genre] SET [channel_type]=@val1,[name]=@val2,[target_age]=@val3,[target_know_entertain]=@val4,[target_serious_humor]=@val5,[target_sex]=@val6 WHERE id=@val7";
-					cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = 0 } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = _channel_type });
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = string.Empty } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = _name });
-					cmd.Parameters.Add(IsNull(Fields.Target_age) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = _target_age });
-					cmd.Parameters.Add(IsNull(Fields.Target_know_entertain) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = _target_know_entertain });
-					cmd.Parameters.Add(IsNull(Fields.Target_serious_humor) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = _target_serious_humor });
-					cmd.Parameters.Add(IsNull(Fields.Target_sex) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = 0f } : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = _target_sex });
+					cmd.Parameters.Add(IsNull(Fields.Channel_type) ? new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Int64){ Value = _channel_type });
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.String){ Value = _name });
+					cmd.Parameters.Add(IsNull(Fields.Target_age) ? new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Single){ Value = _target_age });
+					cmd.Parameters.Add(IsNull(Fields.Target_know_entertain) ? new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Single){ Value = _target_know_entertain });
+					cmd.Parameters.Add(IsNull(Fields.Target_serious_humor) ? new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Single){ Value = _target_serious_humor });
+					cmd.Parameters.Add(IsNull(Fields.Target_sex) ? new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = System.DBNull.Value } : new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single){ Value = _target_sex });
 					// The WHERE clause matches on the key held at load or last save, not on the
 					// current Id, so the row is found even after Id has been changed through its
 					// protected setter.

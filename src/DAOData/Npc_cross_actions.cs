@@ -341,7 +341,7 @@ namespace DAOData
             else
             {
                 // A column missing from the row means the record is only partly known. It becomes
-                // read-only so a Save cannot overwrite the missing columns with 0.
+                // read-only so a Save cannot overwrite the missing columns with NULL.
                 _isReadOnly = true;
                 SetNull(DAO.Npc_cross_actions.Fields.Id);
             }
@@ -541,7 +541,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Flagging a field null counts as a change, so Save will write 0 for it.
+        /// Flagging a field null counts as a change, so Save will write NULL for it.
         /// </summary>
         public void SetNull(DAO.Npc_cross_actions.Fields field)
         {
@@ -556,7 +556,7 @@ namespace DAOData
 
         /// <summary>
         /// Only the null flags are reset here. The stored values are kept, so an object marked
-        /// dirty again and saved would insert them, or 0 for any field flagged null.
+        /// dirty again and saved would insert them, or NULL for any field flagged null.
         /// </summary>
         private void ResetToDefault()
         {
@@ -639,12 +639,12 @@ namespace DAOData
                         // action, available, relation, via. That order differs from the property
                         // order, so @val2 is Available and @val3 is Relation.
                         cmd.CommandText = "INSERT INTO [npc_cross_actions] ([action],[available],[relation],[via]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-                        // A field flagged null is written as 0, not as SQL NULL. When it is read
-                        // back it is no longer null, because 0 is its value.
-                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
-                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
-                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
-                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
+                        // A field flagged null is written as SQL NULL, so it is still null when it
+                        // is read back.
+                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
+                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
+                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
+                        cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
                         // SQLite returns last_insert_rowid as a 64-bit integer, so the cast to
                         // long matches. The new id becomes both the current key and the old key.
                         var identity = cmd.ExecuteScalar();
@@ -680,10 +680,10 @@ namespace DAOData
                     // protected, so through the shown code the two keys only differ for
                     // subclasses.
                     cmd.CommandText = "UPDATE [npc_cross_actions] SET [action]=@val1,[available]=@val2,[relation]=@val3,[via]=@val4 WHERE id=@val5";
-                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
-                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
-                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
-                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
+                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Action) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _action });
+                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Available) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _available });
+                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Relation) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _relation });
+                    cmd.Parameters.Add(IsNull(DAO.Npc_cross_actions.Fields.Via) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _via });
                     
                     cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
                     

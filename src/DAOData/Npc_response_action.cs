@@ -343,7 +343,7 @@ namespace DAOData
             { 
                 _name = value; 
                 _isDirty = true; 
-                // Assigning null marks the name null, so Save writes an empty string for it.
+                // Assigning null marks the name null, so Save writes NULL for it.
                 if (value == null)
                     SetNull(Fields.Name);
                 else
@@ -682,8 +682,8 @@ namespace DAOData
         /// </summary>
         public void SetNull(Fields field)
         {
-            // Marking a field null also marks the object dirty, so the next Save writes the
-            // default for that field.
+            // Marking a field null also marks the object dirty, so the next Save writes NULL
+            // for that field.
             _isDirty = true;
             _nullDictionary[field] = true;
         }
@@ -759,7 +759,7 @@ namespace DAOData
 			// Saving a clean object returns without touching the database.
 			if (!_isDirty) return;
 			// A partially loaded object refuses to save unless forceSave is passed. Fields that
-			// were not loaded are marked null and would be written as 0 or an empty string.
+			// were not loaded are marked null and would be written as NULL.
 			if (_isReadOnly && !forceSave) throw new DAO.ReadOnlyException("npc_response_action is in a read-only " +
 				"state because only partial fields have been loaded!");
             if (!_isUpdate)
@@ -775,16 +775,15 @@ namespace DAOData
                         // The INSERT and SELECT last_insert_rowid() run as one command, so
                         // ExecuteScalar returns the new row's key on the same connection.
                         cmd.CommandText = "INSERT INTO [npc_response_action] ([dispersion_affinity],[inc_affinity_constant],[inc_affinity_per_day],[inc_relation],[inc_social_life],[min_affinity],[name]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
-                        // Fields marked null are written as 0, or as an empty string for name,
-                        // never as database NULL. The parameter order @val1 to @val7 must match
-                        // the column list.
-                        cmd.Parameters.Add(IsNull(Fields.Dispersion_affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) {Value = this._dispersion_affinity});
-                        cmd.Parameters.Add(IsNull(Fields.Inc_affinity_constant) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) {Value = this._inc_affinity_constant});
-                        cmd.Parameters.Add(IsNull(Fields.Inc_affinity_per_day) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) {Value = this._inc_affinity_per_day});
-                        cmd.Parameters.Add(IsNull(Fields.Inc_relation) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) {Value = this._inc_relation});
-                        cmd.Parameters.Add(IsNull(Fields.Inc_social_life) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) {Value = this._inc_social_life});
-                        cmd.Parameters.Add(IsNull(Fields.Min_affinity) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) {Value = this._min_affinity});
-                        cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", DbType.String) {Value = this._name});
+                        // Fields marked null are written as database NULL. The parameter order
+                        // @val1 to @val7 must match the column list.
+                        cmd.Parameters.Add(IsNull(Fields.Dispersion_affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) {Value = this._dispersion_affinity});
+                        cmd.Parameters.Add(IsNull(Fields.Inc_affinity_constant) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) {Value = this._inc_affinity_constant});
+                        cmd.Parameters.Add(IsNull(Fields.Inc_affinity_per_day) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) {Value = this._inc_affinity_per_day});
+                        cmd.Parameters.Add(IsNull(Fields.Inc_relation) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) {Value = this._inc_relation});
+                        cmd.Parameters.Add(IsNull(Fields.Inc_social_life) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) {Value = this._inc_social_life});
+                        cmd.Parameters.Add(IsNull(Fields.Min_affinity) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) {Value = this._min_affinity});
+                        cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.String) {Value = this._name});
 
                         var pk = cmd.ExecuteScalar();
                         // The new key becomes both Id and the update key, and _isUpdate switches
@@ -824,13 +823,13 @@ namespace DAOData
                 	cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [npc_response_action] SET [dispersion_affinity]=@val1,[inc_affinity_constant]=@val2,[inc_affinity_per_day]=@val3,[inc_relation]=@val4,[inc_social_life]=@val5,[min_affinity]=@val6,[name]=@val7 WHERE id=@val8";
-					cmd.Parameters.Add(IsNull(Fields.Dispersion_affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) {Value = this._dispersion_affinity});
-					cmd.Parameters.Add(IsNull(Fields.Inc_affinity_constant) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) {Value = this._inc_affinity_constant});
-					cmd.Parameters.Add(IsNull(Fields.Inc_affinity_per_day) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) {Value = this._inc_affinity_per_day});
-					cmd.Parameters.Add(IsNull(Fields.Inc_relation) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) {Value = this._inc_relation});
-					cmd.Parameters.Add(IsNull(Fields.Inc_social_life) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) {Value = this._inc_social_life});
-					cmd.Parameters.Add(IsNull(Fields.Min_affinity) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) {Value = this._min_affinity});
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty } : new SqliteParameter("@val7", DbType.String) {Value = this._name});
+					cmd.Parameters.Add(IsNull(Fields.Dispersion_affinity) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) {Value = this._dispersion_affinity});
+					cmd.Parameters.Add(IsNull(Fields.Inc_affinity_constant) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) {Value = this._inc_affinity_constant});
+					cmd.Parameters.Add(IsNull(Fields.Inc_affinity_per_day) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) {Value = this._inc_affinity_per_day});
+					cmd.Parameters.Add(IsNull(Fields.Inc_relation) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) {Value = this._inc_relation});
+					cmd.Parameters.Add(IsNull(Fields.Inc_social_life) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) {Value = this._inc_social_life});
+					cmd.Parameters.Add(IsNull(Fields.Min_affinity) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) {Value = this._min_affinity});
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.String) {Value = this._name});
 					// The WHERE clause uses the key captured at load or insert rather than the
 					// current Id, so the row is still found after Id is changed.
 					cmd.Parameters.AddWithValue("@val8", this._oldPrimaryKeyValue);
@@ -996,8 +995,8 @@ namespace DAOData
 
         private byte[] ObjectToByteArray(object obj)
         {
-            // A null name is encoded as "", a 4-byte zero length, the way Save stores it. This
-            // keeps the snapshot equal to the row read back.
+            // A null name, as one loaded from NULL, is encoded as "", a 4-byte zero length, so it
+            // serializes like an empty name.
             if (obj == null) obj = string.Empty;
             var text = obj as string;
             if (text != null)

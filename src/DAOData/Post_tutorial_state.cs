@@ -55,7 +55,7 @@ public abstract class Post_tutorial_state
         _isReadOnly = false;
         _connectionString = ConnectionString;
         // Every field starts flagged null until a load or a setter clears the flag; Save writes a
-        // null field as 0.
+        // null field as NULL.
         _nullDictionary = new Dictionary<DAO.Post_tutorial_state.Fields, bool>()
                 {
                     { DAO.Post_tutorial_state.Fields.Id, true }, 
@@ -295,7 +295,7 @@ public abstract class Post_tutorial_state
 
     /// <summary>
     /// Copies a DataRow into the fields. A column missing from the row's table makes the instance
-    /// read-only, because saving would overwrite that column with 0.
+    /// read-only, because saving would overwrite that column with NULL.
     /// </summary>
     protected void Fill(DataRow dr)
     {
@@ -481,7 +481,7 @@ public abstract class Post_tutorial_state
     }
     
     /// <summary>
-    /// Public so callers can clear a field. Counts as a change, so the next Save writes 0 for it.
+    /// Public so callers can clear a field. Counts as a change, so the next Save writes NULL for it.
     /// </summary>
     public void SetNull(DAO.Post_tutorial_state.Fields field)
     {
@@ -569,10 +569,10 @@ public abstract class Post_tutorial_state
                     myCommand.Connection = conn;
                     myCommand.CommandType = CommandType.Text;
                     myCommand.CommandText = "INSERT INTO [post_tutorial_state] ([id_savegame],[step]) VALUES (@val1,@val2); SELECT last_insert_rowid();";
-                    // A field flagged null is stored as 0, not as SQL NULL, so a NULL read back
-                    // becomes 0 after the next save.
-                    myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-                    myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _step });
+                    // A field flagged null is stored as SQL NULL, so a NULL read back stays NULL
+                    // after the next save.
+                    myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+                    myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _step });
                 
                     var scalar = myCommand.ExecuteScalar();
                     // ExecuteScalar returns the new rowid. The cast assumes it comes back as
@@ -611,8 +611,8 @@ public abstract class Post_tutorial_state
             myCommand.Connection = conn2;
             myCommand.CommandType = CommandType.Text;
             myCommand.CommandText = "UPDATE [post_tutorial_state] SET [id_savegame]=@val1,[step]=@val2 WHERE id=@val3";
-            myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-            myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _step });
+            myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+            myCommand.Parameters.Add(IsNull(DAO.Post_tutorial_state.Fields.Step) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _step });
             // Uses the remembered key, not _id, so the WHERE clause names the row as it was last
             // loaded or saved.
             myCommand.Parameters.AddWithValue("@val3", _oldPrimaryKeyValue);

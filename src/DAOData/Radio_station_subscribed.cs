@@ -509,9 +509,9 @@ namespace DAOData
                         cmd.CommandText = "INSERT INTO [radio_station_subscribed] " + "([id_radio]) " + "VALUES " +
                                           "(@val1); " +
                                           "SELECT last_insert_rowid();";
-                        // An empty Id_radio is stored as 0, not as SQL NULL.
+                        // An empty Id_radio is stored as SQL NULL.
                         cmd.Parameters.Add(IsNull(DAO.Radio_station_subscribed.Fields.Id_radio)
-                            ? new SqliteParameter(LayerGenValueNames, DbType.Int64) {Value = 0}
+                            ? new SqliteParameter(LayerGenValueNames, DbType.Int64) {Value = DBNull.Value}
                             : new SqliteParameter(LayerGenValueNames, DbType.Int64) {Value = _id_radio});
 
                         // The second statement returns the new rowid, and that value becomes _id.
@@ -550,7 +550,7 @@ namespace DAOData
                     cmd.CommandText = "UPDATE [radio_station_subscribed] SET " + "[id_radio]=@val1 " +
                                       "WHERE id=@val2";
                     cmd.Parameters.Add(IsNull(DAO.Radio_station_subscribed.Fields.Id_radio)
-                        ? new SqliteParameter(LayerGenValueNames, DbType.Int64) {Value = 0}
+                        ? new SqliteParameter(LayerGenValueNames, DbType.Int64) {Value = DBNull.Value}
                         : new SqliteParameter(LayerGenValueNames, DbType.Int64) {Value = _id_radio});
 
 

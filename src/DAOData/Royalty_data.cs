@@ -680,10 +680,10 @@ namespace DAOData
             LayerCodeGenSqlCommand.CommandText = "INSERT INTO [royalty_data] ([id_icon],[name],[price],[views]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
             
             //Check values and mark as null if necessary to insert
-            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Id_icon) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _id_icon});
-            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String){Value =  string.Empty} : new SqliteParameter("@val2", DbType.String){Value = _name});
-            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _price});
-            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _views});
+            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Id_icon) ? new SqliteParameter("@val1", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _id_icon});
+            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String){Value =  System.DBNull.Value} : new SqliteParameter("@val2", DbType.String){Value = _name});
+            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _price});
+            LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val4", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _views});
 
             //Get the ID (PK) after inserting
             var localId = LayerCodeGenSqlCommand.ExecuteScalar();
@@ -720,10 +720,10 @@ namespace DAOData
           LayerCodeGenSqlCommand.CommandText = "UPDATE [royalty_data] SET [id_icon]=@val1,[name]=@val2,[price]=@val3,[views]=@val4 WHERE id=@val5";
           
           //Check values and mark as null if necessary to update
-          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Id_icon) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _id_icon});
-          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String){Value =  string.Empty} : new SqliteParameter("@val2", DbType.String){Value = _name});
-          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _price});
-          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val4", DbType.Int64){Value = 0} : new SqliteParameter("@val4", DbType.Int64){Value = _views});
+          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Id_icon) ? new SqliteParameter("@val1", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _id_icon});
+          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val2", DbType.String){Value =  System.DBNull.Value} : new SqliteParameter("@val2", DbType.String){Value = _name});
+          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val3", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _price});
+          LayerCodeGenSqlCommand.Parameters.Add(IsNull(Fields.Views) ? new SqliteParameter("@val4", DbType.Int64){Value = System.DBNull.Value} : new SqliteParameter("@val4", DbType.Int64){Value = _views});
 
           LayerCodeGenSqlCommand.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
           

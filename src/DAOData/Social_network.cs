@@ -111,7 +111,7 @@ namespace DAOData
             _isUpdate = true;
             _isDirty = false;
             // Loading only some columns makes the object read-only, so Save refuses to overwrite
-            // the unloaded columns with defaults unless it is forced.
+            // the unloaded columns with NULL unless it is forced.
             _isReadOnly = fields != null && fields.Count != 0;
             _connectionString = ConnectionString;
 
@@ -625,8 +625,7 @@ namespace DAOData
             return;
         }
 
-        // forceSave only bypasses the read-only check. Unloaded columns are then written as 0 or
-        // an empty string.
+        // forceSave only bypasses the read-only check. Unloaded columns are then written as NULL.
         if(_isReadOnly && !forceSave)
         {
             // Disallow force save, it is possible to drop columns
@@ -650,13 +649,12 @@ namespace DAOData
                     
 					// Every parameter below must keep the name its column has in
 					// LayerGenFieldNames and LayerGenValueNames, with date first. A field marked
-					// null is written as 0, 0f or an empty string, never as SQL NULL. So a later
-					// load reports such a field as set to that default, not as null.
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _date });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty } : new SqliteParameter("@val3", DbType.String) { Value = _message });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", DbType.String) { Value = _photo_id });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _youtuber_id });
+					// null is written as SQL NULL, so a later load reports it as null.
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single) { Value = System.DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _date });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val3", DbType.String) { Value = _message });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val4", DbType.String) { Value = _photo_id });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _youtuber_id });
 
                     object objNewId = cmd.ExecuteScalar();
                     // SQLite returns last_insert_rowid as a 64-bit integer, which matches this
@@ -702,11 +700,11 @@ namespace DAOData
                                 "[date]=@val1,[id_savegame]=@val2,[message]=@val3,[photo_id]=@val4,[youtuber_id]=@val5" +
                                 " WHERE id=@val6";
 
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _date });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty } : new SqliteParameter("@val3", DbType.String) { Value = _message });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", DbType.String) { Value = _photo_id });
-					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _youtuber_id });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Date) ? new SqliteParameter("@val1", DbType.Single) { Value = System.DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _date });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Message) ? new SqliteParameter("@val3", DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val3", DbType.String) { Value = _message });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Photo_id) ? new SqliteParameter("@val4", DbType.String) { Value = System.DBNull.Value } : new SqliteParameter("@val4", DbType.String) { Value = _photo_id });
+					cmd.Parameters.Add(IsNull(DAO.Social_network.Fields.Youtuber_id) ? new SqliteParameter("@val5", DbType.Int64) { Value = System.DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _youtuber_id });
                     // The row is located by the key it was loaded or inserted with, not by the
                     // current _id. Changing Id through the protected setter therefore moves that
                     // row to the new key rather than touching another row.
@@ -907,8 +905,8 @@ namespace DAOData
     {
         if(obj == null)
         {
-            // A null string gives the same 4-byte zero length as an empty string, which is what
-            // Save stores for it. So null and "" compare as equal.
+            // A null string, as one loaded from NULL, gives the same 4-byte zero length as an
+            // empty string. So null and "" compare as equal.
             return new byte[4];
         }
         else

@@ -95,8 +95,7 @@ namespace DAOData
 			_isUpdate = true;
 			_isDirty = false;
 			// Naming any field list makes the record read-only, because the columns left out would
-			// be written back as 0 or empty text. Save then throws unless it is called with
-			// forceSave.
+			// be written back as NULL. Save then throws unless it is called with forceSave.
 			_isReadOnly = (!(fields == null || fields.Count == 0));
 			_connectionString = ConnectionString;
 			
@@ -818,23 +817,22 @@ namespace DAOData
 						// LayerGenFieldNames, and @val1..@val7 follow it alphabetically, not in
 						// declaration order.
 						insertCommand.CommandText =	"INSERT INTO [talent_tree] ([id_talenttree],[literal],[num_ranks],[rank_initial],[req_level],[req_talents],[type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0 for numbers or as empty text for
-						// strings, never as NULL. Reloading such a row therefore shows it as not
-						// null.
+						// A field flagged null is written as NULL. Reloading such a row therefore
+						// shows it as null.
 						insertCommand.Parameters.Add(IsNull(Fields.Id_talenttree) ? 
-							new SqliteParameter("@val1",DbType.Int64) {Value = 0} : new SqliteParameter("@val1",DbType.Int64) {Value = _id_talenttree});
+							new SqliteParameter("@val1",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1",DbType.Int64) {Value = _id_talenttree});
 						insertCommand.Parameters.Add(IsNull(Fields.Literal) ? 
-							new SqliteParameter("@val2",DbType.String) {Value = string.Empty} : new SqliteParameter("@val2",DbType.String) {Value = _literal});
+							new SqliteParameter("@val2",DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2",DbType.String) {Value = _literal});
 						insertCommand.Parameters.Add(IsNull(Fields.Num_ranks) ? 
-							new SqliteParameter("@val3",DbType.Int64) {Value = 0} : new SqliteParameter("@val3",DbType.Int64) {Value = _num_ranks});
+							new SqliteParameter("@val3",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3",DbType.Int64) {Value = _num_ranks});
 						insertCommand.Parameters.Add(IsNull(Fields.Rank_initial) ? 
-							new SqliteParameter("@val4",DbType.Int64) {Value = 0} : new SqliteParameter("@val4",DbType.Int64) {Value = _rank_initial});
+							new SqliteParameter("@val4",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4",DbType.Int64) {Value = _rank_initial});
 						insertCommand.Parameters.Add(IsNull(Fields.Req_level) ? 
-							new SqliteParameter("@val5",DbType.Int64) {Value = 0} : new SqliteParameter("@val5",DbType.Int64) {Value = _req_level});
+							new SqliteParameter("@val5",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5",DbType.Int64) {Value = _req_level});
 						insertCommand.Parameters.Add(IsNull(Fields.Req_talents) ? 
-							new SqliteParameter("@val6",DbType.String) {Value = string.Empty} : new SqliteParameter("@val6",DbType.String) {Value = _req_talents});
+							new SqliteParameter("@val6",DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val6",DbType.String) {Value = _req_talents});
 						insertCommand.Parameters.Add(IsNull(Fields.Type) ? 
-							new SqliteParameter("@val7",DbType.Int64) {Value = 0} : new SqliteParameter("@val7",DbType.Int64) {Value = _type});					
+							new SqliteParameter("@val7",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7",DbType.Int64) {Value = _type});					
 					
               			object pk = insertCommand.ExecuteScalar();
               		
@@ -875,19 +873,19 @@ namespace DAOData
 					cmd.CommandText = "UPDATE [talent_tree] SET [id_talenttree]=@val1,[literal]=@val2,[num_ranks]=@val3,[rank_initial]=@val4,[req_level]=@val5,[req_talents]=@val6,[type]=@val7 WHERE id=@val8";
 
 					cmd.Parameters.Add(IsNull(Fields.Id_talenttree) ? 
-						new SqliteParameter("@val1",DbType.Int64) {Value = 0} : new SqliteParameter("@val1",DbType.Int64) {Value = _id_talenttree});
+						new SqliteParameter("@val1",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1",DbType.Int64) {Value = _id_talenttree});
 					cmd.Parameters.Add(IsNull(Fields.Literal) ? 
-						new SqliteParameter("@val2",DbType.String) {Value = string.Empty} : new SqliteParameter("@val2",DbType.String) {Value = _literal});
+						new SqliteParameter("@val2",DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2",DbType.String) {Value = _literal});
 					cmd.Parameters.Add(IsNull(Fields.Num_ranks) ? 
-						new SqliteParameter("@val3",DbType.Int64) {Value = 0} : new SqliteParameter("@val3",DbType.Int64) {Value = _num_ranks});
+						new SqliteParameter("@val3",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3",DbType.Int64) {Value = _num_ranks});
 					cmd.Parameters.Add(IsNull(Fields.Rank_initial) ? 
-						new SqliteParameter("@val4",DbType.Int64) {Value = 0} : new SqliteParameter("@val4",DbType.Int64) {Value = _rank_initial});
+						new SqliteParameter("@val4",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4",DbType.Int64) {Value = _rank_initial});
 					cmd.Parameters.Add(IsNull(Fields.Req_level) ? 
-						new SqliteParameter("@val5",DbType.Int64) {Value = 0} : new SqliteParameter("@val5",DbType.Int64) {Value = _req_level});
+						new SqliteParameter("@val5",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val5",DbType.Int64) {Value = _req_level});
 					cmd.Parameters.Add(IsNull(Fields.Req_talents) ? 
-						new SqliteParameter("@val6",DbType.String) {Value = string.Empty} : new SqliteParameter("@val6",DbType.String) {Value = _req_talents});
+						new SqliteParameter("@val6",DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val6",DbType.String) {Value = _req_talents});
 					cmd.Parameters.Add(IsNull(Fields.Type) ? 
-						new SqliteParameter("@val7",DbType.Int64) {Value = 0} : new SqliteParameter("@val7",DbType.Int64) {Value = _type});				
+						new SqliteParameter("@val7",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7",DbType.Int64) {Value = _type});				
 						
 					// The WHERE clause uses the key recorded at load or at the last save, not the
 					// current Id, so the row is still matched if Id changes in between.
@@ -1052,8 +1050,8 @@ namespace DAOData
 
 		private byte[] ObjectToByteArray(Object obj)
 		{
-			// Null is written as an empty string, a one-byte length prefix, as Save stores it, so
-			// null and "" give the same snapshot.
+			// Null, as a string loaded from NULL holds, is written as an empty string, a one-byte
+			// length prefix, so null and "" give the same snapshot.
 			if(obj == null)
 				obj = string.Empty;
 			

@@ -69,8 +69,8 @@ namespace DAOData
     private long _oldPrimaryKeyValue;
 
     /// <summary>
-    /// Every column starts flagged null. Until a setter or a load clears a flag, Save writes 0, 0f
-    /// or an empty string for that column.
+    /// Every column starts flagged null. Until a setter or a load clears a flag, Save writes NULL
+    /// for that column.
     /// </summary>
     private readonly Dictionary<DAO.Youtuber.Fields, bool> _nullDictionary = new Dictionary<DAO.Youtuber.Fields, bool>
     {
@@ -184,8 +184,8 @@ namespace DAOData
       _isUpdate = true;
       _isDirty = false;
       // A partial load makes the object read-only. Save writes all 31 columns, and unloaded
-      // columns keep their null flag, which Save turns into 0, 0f or an empty string. Saving a
-      // partial record would therefore overwrite the stored values of every column not selected.
+      // columns keep their null flag, which Save turns into NULL. Saving a partial record would
+      // therefore overwrite the stored values of every column not selected.
       _isReadOnly = fields != null && fields.Count > 0;
 		  _connectionString = ConnectionString;
       Get(id, fields);
@@ -291,7 +291,7 @@ namespace DAOData
     {
       get { return _id_savegame; }
       // Assigning any value, including 0, clears the null flag so Save writes the real value
-      // instead of the default.
+      // instead of NULL.
       set{ _id_savegame = value; _isDirty = true; UnsetNull(DAO.Youtuber.Fields.Id_savegame); }
     }
 
@@ -302,7 +302,7 @@ namespace DAOData
     {
       get { return _name; }
       // Name is the only property that can be set to null. A null assignment flags the column
-      // null, and Save then writes an empty string.
+      // null, and Save then writes NULL.
       set{ _name = value; _isDirty = true; if (value == null) { SetNull(DAO.Youtuber.Fields.Name); } else { UnsetNull(DAO.Youtuber.Fields.Name); } }
     }
 
@@ -588,8 +588,8 @@ namespace DAOData
       else
       {
         // A column absent from the DataRow counts as a partial load. For the same reason as with a
-        // field list, the object becomes read-only so Save cannot overwrite that column with a
-        // default.
+        // field list, the object becomes read-only so Save cannot overwrite that column with
+        // NULL.
         _isReadOnly = true;
         SetNull(DAO.Youtuber.Fields.Id);
       }
@@ -1603,8 +1603,8 @@ namespace DAOData
     }
 
     /// <summary>
-    /// Marks every column except Id as null, so the next insert writes 0, 0f or an empty string for
-    /// them. The backing field values themselves are left as they were.
+    /// Marks every column except Id as null, so the next insert writes NULL for them. The backing
+    /// field values themselves are left as they were.
     /// </summary>
     private void ResetToDefault()
     {
@@ -1716,40 +1716,40 @@ namespace DAOData
               // order in the parameter list below. The trailing SELECT makes ExecuteScalar return
               // the row id assigned to the new record.
               cmd.CommandText = "INSERT INTO [youtuber] ([acting],[cooking],[cooking_exp],[editing],[effects],[energy],[fashion],[fashion_exp],[followers],[gaming],[gaming_exp],[hunger],[id_savegame],[is_professional],[last_ranking_calculed],[life],[life_exp],[main_exp],[main_level],[motivation],[music],[music_exp],[name],[perk],[player_controlled],[scripting],[sex],[social_life],[sound],[talent_points],[voice_type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14,@val15,@val16,@val17,@val18,@val19,@val20,@val21,@val22,@val23,@val24,@val25,@val26,@val27,@val28,@val29,@val30,@val31); SELECT last_insert_rowid();";
-              // A field flagged null is written as 0, 0f or an empty string, never as DBNull. A
-              // column that was never set is therefore stored as a zero value.
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Acting) ? new SqliteParameter("@val1", DbType.Single) {Value = 0f} : new SqliteParameter("@val1", DbType.Single) {Value = _acting});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _cooking});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking_exp) ? new SqliteParameter("@val3", DbType.Single) {Value = 0f} : new SqliteParameter("@val3", DbType.Single) {Value = _cooking_exp});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Editing) ? new SqliteParameter("@val4", DbType.Single) {Value = 0f} : new SqliteParameter("@val4", DbType.Single) {Value = _editing});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Effects) ? new SqliteParameter("@val5", DbType.Single) {Value = 0f} : new SqliteParameter("@val5", DbType.Single) {Value = _effects});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Energy) ? new SqliteParameter("@val6", DbType.Single) {Value = 0f} : new SqliteParameter("@val6", DbType.Single) {Value = _energy});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion) ? new SqliteParameter("@val7", DbType.Int64) {Value = 0} : new SqliteParameter("@val7", DbType.Int64) {Value = _fashion});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion_exp) ? new SqliteParameter("@val8", DbType.Single) {Value = 0f} : new SqliteParameter("@val8", DbType.Single) {Value = _fashion_exp});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Followers) ? new SqliteParameter("@val9", DbType.Int64) {Value = 0} : new SqliteParameter("@val9", DbType.Int64) {Value = _followers});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming) ? new SqliteParameter("@val10", DbType.Int64) {Value = 0} : new SqliteParameter("@val10", DbType.Int64) {Value = _gaming});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming_exp) ? new SqliteParameter("@val11", DbType.Single) {Value = 0f} : new SqliteParameter("@val11", DbType.Single) {Value = _gaming_exp});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Hunger) ? new SqliteParameter("@val12", DbType.Single) {Value = 0f} : new SqliteParameter("@val12", DbType.Single) {Value = _hunger});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Id_savegame) ? new SqliteParameter("@val13", DbType.Int64) {Value = 0} : new SqliteParameter("@val13", DbType.Int64) {Value = _id_savegame});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Is_professional) ? new SqliteParameter("@val14", DbType.Int64) {Value = 0} : new SqliteParameter("@val14", DbType.Int64) {Value = _is_professional});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Last_ranking_calculed) ? new SqliteParameter("@val15", DbType.Int64) {Value = 0} : new SqliteParameter("@val15", DbType.Int64) {Value = _last_ranking_calculed});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life) ? new SqliteParameter("@val16", DbType.Int64) {Value = 0} : new SqliteParameter("@val16", DbType.Int64) {Value = _life});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life_exp) ? new SqliteParameter("@val17", DbType.Single) {Value = 0f} : new SqliteParameter("@val17", DbType.Single) {Value = _life_exp});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_exp) ? new SqliteParameter("@val18", DbType.Single) {Value = 0f} : new SqliteParameter("@val18", DbType.Single) {Value = _main_exp});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_level) ? new SqliteParameter("@val19", DbType.Int64) {Value = 0} : new SqliteParameter("@val19", DbType.Int64) {Value = _main_level});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Motivation) ? new SqliteParameter("@val20", DbType.Single) {Value = 0f} : new SqliteParameter("@val20", DbType.Single) {Value = _motivation});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music) ? new SqliteParameter("@val21", DbType.Int64) {Value = 0} : new SqliteParameter("@val21", DbType.Int64) {Value = _music});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music_exp) ? new SqliteParameter("@val22", DbType.Single) {Value = 0f} : new SqliteParameter("@val22", DbType.Single) {Value = _music_exp});
-              // A null name is stored as an empty string.
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Name) ? new SqliteParameter("@val23", DbType.String) {Value = string.Empty} : new SqliteParameter("@val23", DbType.String) {Value = _name});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Perk) ? new SqliteParameter("@val24", DbType.Int64) {Value = 0} : new SqliteParameter("@val24", DbType.Int64) {Value = _perk});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Player_controlled) ? new SqliteParameter("@val25", DbType.Int64) {Value = 0} : new SqliteParameter("@val25", DbType.Int64) {Value = _player_controlled});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Scripting) ? new SqliteParameter("@val26", DbType.Single) {Value = 0f} : new SqliteParameter("@val26", DbType.Single) {Value = _scripting});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sex) ? new SqliteParameter("@val27", DbType.Int64) {Value = 0} : new SqliteParameter("@val27", DbType.Int64) {Value = _sex});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Social_life) ? new SqliteParameter("@val28", DbType.Single) {Value = 0f} : new SqliteParameter("@val28", DbType.Single) {Value = _social_life});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sound) ? new SqliteParameter("@val29", DbType.Single) {Value = 0f} : new SqliteParameter("@val29", DbType.Single) {Value = _sound});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Talent_points) ? new SqliteParameter("@val30", DbType.Int64) {Value = 0} : new SqliteParameter("@val30", DbType.Int64) {Value = _talent_points});
-              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Voice_type) ? new SqliteParameter("@val31", DbType.Int64) {Value = 0} : new SqliteParameter("@val31", DbType.Int64) {Value = _voice_type});
+              // A field flagged null is written as DBNull. A column that was never set is
+              // therefore stored as NULL.
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Acting) ? new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single) {Value = _acting});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _cooking});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking_exp) ? new SqliteParameter("@val3", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Single) {Value = _cooking_exp});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Editing) ? new SqliteParameter("@val4", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single) {Value = _editing});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Effects) ? new SqliteParameter("@val5", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Single) {Value = _effects});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Energy) ? new SqliteParameter("@val6", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Single) {Value = _energy});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion) ? new SqliteParameter("@val7", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Int64) {Value = _fashion});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion_exp) ? new SqliteParameter("@val8", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val8", DbType.Single) {Value = _fashion_exp});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Followers) ? new SqliteParameter("@val9", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64) {Value = _followers});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming) ? new SqliteParameter("@val10", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Int64) {Value = _gaming});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming_exp) ? new SqliteParameter("@val11", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val11", DbType.Single) {Value = _gaming_exp});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Hunger) ? new SqliteParameter("@val12", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val12", DbType.Single) {Value = _hunger});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Id_savegame) ? new SqliteParameter("@val13", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val13", DbType.Int64) {Value = _id_savegame});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Is_professional) ? new SqliteParameter("@val14", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val14", DbType.Int64) {Value = _is_professional});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Last_ranking_calculed) ? new SqliteParameter("@val15", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val15", DbType.Int64) {Value = _last_ranking_calculed});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life) ? new SqliteParameter("@val16", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val16", DbType.Int64) {Value = _life});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life_exp) ? new SqliteParameter("@val17", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val17", DbType.Single) {Value = _life_exp});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_exp) ? new SqliteParameter("@val18", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val18", DbType.Single) {Value = _main_exp});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_level) ? new SqliteParameter("@val19", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val19", DbType.Int64) {Value = _main_level});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Motivation) ? new SqliteParameter("@val20", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val20", DbType.Single) {Value = _motivation});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music) ? new SqliteParameter("@val21", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val21", DbType.Int64) {Value = _music});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music_exp) ? new SqliteParameter("@val22", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val22", DbType.Single) {Value = _music_exp});
+              // A null name is stored as NULL.
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Name) ? new SqliteParameter("@val23", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val23", DbType.String) {Value = _name});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Perk) ? new SqliteParameter("@val24", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val24", DbType.Int64) {Value = _perk});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Player_controlled) ? new SqliteParameter("@val25", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val25", DbType.Int64) {Value = _player_controlled});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Scripting) ? new SqliteParameter("@val26", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val26", DbType.Single) {Value = _scripting});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sex) ? new SqliteParameter("@val27", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val27", DbType.Int64) {Value = _sex});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Social_life) ? new SqliteParameter("@val28", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val28", DbType.Single) {Value = _social_life});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sound) ? new SqliteParameter("@val29", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val29", DbType.Single) {Value = _sound});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Talent_points) ? new SqliteParameter("@val30", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val30", DbType.Int64) {Value = _talent_points});
+              cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Voice_type) ? new SqliteParameter("@val31", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val31", DbType.Int64) {Value = _voice_type});
               var result = cmd.ExecuteScalar();
               // last_insert_rowid returns an integer, which is read back as the new Id. The
               // backing field is set directly so the null flags are not changed.
@@ -1795,37 +1795,37 @@ namespace DAOData
             // Same alphabetical column order as the insert. @val32 is the extra parameter for the
             // key.
             cmd.CommandText = "UPDATE [youtuber] SET [acting]=@val1,[cooking]=@val2,[cooking_exp]=@val3,[editing]=@val4,[effects]=@val5,[energy]=@val6,[fashion]=@val7,[fashion_exp]=@val8,[followers]=@val9,[gaming]=@val10,[gaming_exp]=@val11,[hunger]=@val12,[id_savegame]=@val13,[is_professional]=@val14,[last_ranking_calculed]=@val15,[life]=@val16,[life_exp]=@val17,[main_exp]=@val18,[main_level]=@val19,[motivation]=@val20,[music]=@val21,[music_exp]=@val22,[name]=@val23,[perk]=@val24,[player_controlled]=@val25,[scripting]=@val26,[sex]=@val27,[social_life]=@val28,[sound]=@val29,[talent_points]=@val30,[voice_type]=@val31 WHERE id=@val32";
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Acting) ? new SqliteParameter("@val1", DbType.Single) {Value = 0f} : new SqliteParameter("@val1", DbType.Single) {Value = _acting});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _cooking});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking_exp) ? new SqliteParameter("@val3", DbType.Single) {Value = 0f} : new SqliteParameter("@val3", DbType.Single) {Value = _cooking_exp});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Editing) ? new SqliteParameter("@val4", DbType.Single) {Value = 0f} : new SqliteParameter("@val4", DbType.Single) {Value = _editing});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Effects) ? new SqliteParameter("@val5", DbType.Single) {Value = 0f} : new SqliteParameter("@val5", DbType.Single) {Value = _effects});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Energy) ? new SqliteParameter("@val6", DbType.Single) {Value = 0f} : new SqliteParameter("@val6", DbType.Single) {Value = _energy});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion) ? new SqliteParameter("@val7", DbType.Int64) {Value = 0} : new SqliteParameter("@val7", DbType.Int64) {Value = _fashion});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion_exp) ? new SqliteParameter("@val8", DbType.Single) {Value = 0f} : new SqliteParameter("@val8", DbType.Single) {Value = _fashion_exp});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Followers) ? new SqliteParameter("@val9", DbType.Int64) {Value = 0} : new SqliteParameter("@val9", DbType.Int64) {Value = _followers});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming) ? new SqliteParameter("@val10", DbType.Int64) {Value = 0} : new SqliteParameter("@val10", DbType.Int64) {Value = _gaming});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming_exp) ? new SqliteParameter("@val11", DbType.Single) {Value = 0f} : new SqliteParameter("@val11", DbType.Single) {Value = _gaming_exp});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Hunger) ? new SqliteParameter("@val12", DbType.Single) {Value = 0f} : new SqliteParameter("@val12", DbType.Single) {Value = _hunger});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Id_savegame) ? new SqliteParameter("@val13", DbType.Int64) {Value = 0} : new SqliteParameter("@val13", DbType.Int64) {Value = _id_savegame});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Is_professional) ? new SqliteParameter("@val14", DbType.Int64) {Value = 0} : new SqliteParameter("@val14", DbType.Int64) {Value = _is_professional});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Last_ranking_calculed) ? new SqliteParameter("@val15", DbType.Int64) {Value = 0} : new SqliteParameter("@val15", DbType.Int64) {Value = _last_ranking_calculed});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life) ? new SqliteParameter("@val16", DbType.Int64) {Value = 0} : new SqliteParameter("@val16", DbType.Int64) {Value = _life});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life_exp) ? new SqliteParameter("@val17", DbType.Single) {Value = 0f} : new SqliteParameter("@val17", DbType.Single) {Value = _life_exp});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_exp) ? new SqliteParameter("@val18", DbType.Single) {Value = 0f} : new SqliteParameter("@val18", DbType.Single) {Value = _main_exp});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_level) ? new SqliteParameter("@val19", DbType.Int64) {Value = 0} : new SqliteParameter("@val19", DbType.Int64) {Value = _main_level});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Motivation) ? new SqliteParameter("@val20", DbType.Single) {Value = 0f} : new SqliteParameter("@val20", DbType.Single) {Value = _motivation});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music) ? new SqliteParameter("@val21", DbType.Int64) {Value = 0} : new SqliteParameter("@val21", DbType.Int64) {Value = _music});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music_exp) ? new SqliteParameter("@val22", DbType.Single) {Value = 0f} : new SqliteParameter("@val22", DbType.Single) {Value = _music_exp});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Name) ? new SqliteParameter("@val23", DbType.String) {Value = string.Empty} : new SqliteParameter("@val23", DbType.String) {Value = _name});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Perk) ? new SqliteParameter("@val24", DbType.Int64) {Value = 0} : new SqliteParameter("@val24", DbType.Int64) {Value = _perk});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Player_controlled) ? new SqliteParameter("@val25", DbType.Int64) {Value = 0} : new SqliteParameter("@val25", DbType.Int64) {Value = _player_controlled});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Scripting) ? new SqliteParameter("@val26", DbType.Single) {Value = 0f} : new SqliteParameter("@val26", DbType.Single) {Value = _scripting});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sex) ? new SqliteParameter("@val27", DbType.Int64) {Value = 0} : new SqliteParameter("@val27", DbType.Int64) {Value = _sex});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Social_life) ? new SqliteParameter("@val28", DbType.Single) {Value = 0f} : new SqliteParameter("@val28", DbType.Single) {Value = _social_life});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sound) ? new SqliteParameter("@val29", DbType.Single) {Value = 0f} : new SqliteParameter("@val29", DbType.Single) {Value = _sound});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Talent_points) ? new SqliteParameter("@val30", DbType.Int64) {Value = 0} : new SqliteParameter("@val30", DbType.Int64) {Value = _talent_points});
-            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Voice_type) ? new SqliteParameter("@val31", DbType.Int64) {Value = 0} : new SqliteParameter("@val31", DbType.Int64) {Value = _voice_type});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Acting) ? new SqliteParameter("@val1", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Single) {Value = _acting});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _cooking});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Cooking_exp) ? new SqliteParameter("@val3", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Single) {Value = _cooking_exp});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Editing) ? new SqliteParameter("@val4", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single) {Value = _editing});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Effects) ? new SqliteParameter("@val5", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Single) {Value = _effects});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Energy) ? new SqliteParameter("@val6", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Single) {Value = _energy});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion) ? new SqliteParameter("@val7", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Int64) {Value = _fashion});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Fashion_exp) ? new SqliteParameter("@val8", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val8", DbType.Single) {Value = _fashion_exp});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Followers) ? new SqliteParameter("@val9", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64) {Value = _followers});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming) ? new SqliteParameter("@val10", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Int64) {Value = _gaming});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Gaming_exp) ? new SqliteParameter("@val11", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val11", DbType.Single) {Value = _gaming_exp});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Hunger) ? new SqliteParameter("@val12", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val12", DbType.Single) {Value = _hunger});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Id_savegame) ? new SqliteParameter("@val13", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val13", DbType.Int64) {Value = _id_savegame});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Is_professional) ? new SqliteParameter("@val14", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val14", DbType.Int64) {Value = _is_professional});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Last_ranking_calculed) ? new SqliteParameter("@val15", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val15", DbType.Int64) {Value = _last_ranking_calculed});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life) ? new SqliteParameter("@val16", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val16", DbType.Int64) {Value = _life});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Life_exp) ? new SqliteParameter("@val17", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val17", DbType.Single) {Value = _life_exp});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_exp) ? new SqliteParameter("@val18", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val18", DbType.Single) {Value = _main_exp});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Main_level) ? new SqliteParameter("@val19", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val19", DbType.Int64) {Value = _main_level});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Motivation) ? new SqliteParameter("@val20", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val20", DbType.Single) {Value = _motivation});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music) ? new SqliteParameter("@val21", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val21", DbType.Int64) {Value = _music});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Music_exp) ? new SqliteParameter("@val22", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val22", DbType.Single) {Value = _music_exp});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Name) ? new SqliteParameter("@val23", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val23", DbType.String) {Value = _name});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Perk) ? new SqliteParameter("@val24", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val24", DbType.Int64) {Value = _perk});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Player_controlled) ? new SqliteParameter("@val25", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val25", DbType.Int64) {Value = _player_controlled});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Scripting) ? new SqliteParameter("@val26", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val26", DbType.Single) {Value = _scripting});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sex) ? new SqliteParameter("@val27", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val27", DbType.Int64) {Value = _sex});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Social_life) ? new SqliteParameter("@val28", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val28", DbType.Single) {Value = _social_life});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Sound) ? new SqliteParameter("@val29", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val29", DbType.Single) {Value = _sound});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Talent_points) ? new SqliteParameter("@val30", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val30", DbType.Int64) {Value = _talent_points});
+            cmd.Parameters.Add(IsNull(DAO.Youtuber.Fields.Voice_type) ? new SqliteParameter("@val31", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val31", DbType.Int64) {Value = _voice_type});
 
                 // The WHERE clause uses the key as it was when loaded or last saved, not the
                 // current Id.
