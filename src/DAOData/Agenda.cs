@@ -468,7 +468,7 @@ namespace DAOData
             {
                 // A column missing from the source row means the object holds only part of the
                 // record. It becomes read-only so that Save refuses to overwrite the unloaded
-                // columns with default values, unless forceSave is passed.
+                // columns with NULL, unless forceSave is passed.
                 _isReadOnly = true;
                 SetNull(Fields.Id);
             }
@@ -790,8 +790,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Flagging a field null counts as a change, so Save will write the field's default value
-        /// for it.
+        /// Flagging a field null counts as a change, so Save will write NULL for it.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -852,8 +851,8 @@ namespace DAOData
             }
 
             // Every field except Id is flagged null, and _isUpdate is cleared below. A later Save
-            // therefore inserts a new row, getting a new id, with default values for any fields
-            // not set again.
+            // therefore inserts a new row, getting a new id, with NULL for any fields not set
+            // again.
             ResetToDefault();
 
             _isDirty = false;
@@ -904,16 +903,15 @@ namespace DAOData
                         // The insert and the rowid query run as one command, so ExecuteScalar
                         // returns the id of the row just inserted on this same connection.
                         cmd.CommandText = "INSERT INTO [agenda] ([appear_day],[day],[extra_data],[id_savegame],[literal],[notificado],[type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
-                        // Fields flagged null are written as 0, 0f or an empty string, never as
-                        // database NULL. A row saved this way reloads with those values and
-                        // reports the fields as not null.
-                        cmd.Parameters.Add(IsNull(Fields.Appear_day) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _appear_day });
-                        cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _day });
-                        cmd.Parameters.Add(IsNull(Fields.Extra_data) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty } : new SqliteParameter("@val3", DbType.String) { Value = _extra_data });
-                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
-                        cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _literal });
-                        cmd.Parameters.Add(IsNull(Fields.Notificado) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _notificado });
-                        cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
+                        // Fields flagged null are written as database NULL, so a row saved this
+                        // way reloads with those fields reported as null.
+                        cmd.Parameters.Add(IsNull(Fields.Appear_day) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _appear_day });
+                        cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _day });
+                        cmd.Parameters.Add(IsNull(Fields.Extra_data) ? new SqliteParameter("@val3", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.String) { Value = _extra_data });
+                        cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+                        cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _literal });
+                        cmd.Parameters.Add(IsNull(Fields.Notificado) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _notificado });
+                        cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
 
                         object newId = cmd.ExecuteScalar();
                         // SQLite reports the rowid as a 64-bit integer, and the direct Int64 unbox
@@ -954,13 +952,13 @@ namespace DAOData
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [agenda] SET [appear_day]=@val1,[day]=@val2,[extra_data]=@val3,[id_savegame]=@val4,[literal]=@val5,[notificado]=@val6,[type]=@val7 WHERE id=@val8";
-                    cmd.Parameters.Add(IsNull(Fields.Appear_day) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _appear_day });
-                    cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _day });
-                    cmd.Parameters.Add(IsNull(Fields.Extra_data) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty } : new SqliteParameter("@val3", DbType.String) { Value = _extra_data });
-                    cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
-                    cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _literal });
-                    cmd.Parameters.Add(IsNull(Fields.Notificado) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _notificado });
-                    cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
+                    cmd.Parameters.Add(IsNull(Fields.Appear_day) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _appear_day });
+                    cmd.Parameters.Add(IsNull(Fields.Day) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _day });
+                    cmd.Parameters.Add(IsNull(Fields.Extra_data) ? new SqliteParameter("@val3", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.String) { Value = _extra_data });
+                    cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_savegame });
+                    cmd.Parameters.Add(IsNull(Fields.Literal) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _literal });
+                    cmd.Parameters.Add(IsNull(Fields.Notificado) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _notificado });
+                    cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _type });
                     // The WHERE clause matches on the key recorded at load or save time, not the
                     // current _id, so the update still finds the stored row after Id has been
                     // reassigned.
@@ -1167,8 +1165,8 @@ namespace DAOData
         /// <summary>
         /// The argument arrives boxed, so "is long" and "is float" match only those exact types.
         /// Any other value, an int included, falls through to its ToString() form and is written as
-        /// a length-prefixed string. A null is written as the empty string that Save stores for
-        /// it, so a null string and an empty string both give 1 byte.
+        /// a length-prefixed string. A null, as a string field loaded as NULL holds, is written as
+        /// the empty string, so a null string and an empty string both give 1 byte.
         /// </summary>
         private byte[] ObjectToByteArray(Object obj)
         {

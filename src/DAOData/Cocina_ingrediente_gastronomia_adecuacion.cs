@@ -507,7 +507,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// This marks the object dirty, so a later Save writes 0 for this field.
+        /// This marks the object dirty, so a later Save writes NULL for this field.
         /// </summary>
         public void SetNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields field)
         {
@@ -591,18 +591,18 @@ namespace DAOData
                         myCommand.Connection = myConnection;
                         myCommand.CommandType = CommandType.Text;
                         myCommand.CommandText = "INSERT INTO [cocina_ingrediente_gastronomia_adecuacion] ([adecuacion],[id_familia],[id_gastronomia]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-                        // A field flagged null is written as 0 and not as SQL NULL, so a null flag
-                        // does not survive a round trip through the database.
+                        // A field flagged null is written as SQL NULL, so a null flag survives a
+                        // round trip through the database.
                         if (IsNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields.Adecuacion))
-                            myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = 0 });
+                            myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value });
                         else
                             myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
                         if (IsNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields.Id_familia))
-                            myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = 0 });
+                            myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value });
                         else
                             myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = _id_familia });
                         if (IsNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields.Id_gastronomia))
-                            myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = 0 });
+                            myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value });
                         else
                             myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
 
@@ -642,15 +642,15 @@ namespace DAOData
                     // the current Id. This lets an update still find the row after the Id changes.
                     myCommand.CommandText = "UPDATE [cocina_ingrediente_gastronomia_adecuacion] SET [adecuacion]=@val1,[id_familia]=@val2,[id_gastronomia]=@val3 WHERE id=@val4";
                     if (IsNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields.Adecuacion))
-                        myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = 0 });
+                        myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value });
                     else
                         myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
                     if (IsNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields.Id_familia))
-                        myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = 0 });
+                        myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value });
                     else
                         myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", DbType.Int64) { Value = _id_familia });
                     if (IsNull(DAO.Cocina_ingrediente_gastronomia_adecuacion.Fields.Id_gastronomia))
-                        myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = 0 });
+                        myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value });
                     else
                         myCommand.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
 

@@ -205,8 +205,7 @@ public abstract class Cocina_receta
 		{ 
 			_name = value;  
 			_isDirty = true;
-			 // Assigning null to Name also flags the column null, which Save writes as an empty
-			 // string.
+			 // Assigning null to Name also flags the column null, which Save writes as NULL.
 			 if (value == null) { SetNull(Fields.Name); } else { UnsetNull(Fields.Name); }
 		} 
 	}
@@ -1051,8 +1050,8 @@ public abstract class Cocina_receta
 	}
 
 	/// <summary>
-	/// Flagging a field null leaves its backing value as is; Save writes the type default instead
-	/// of that value.
+	/// Flagging a field null leaves its backing value as is; Save writes NULL instead of that
+	/// value.
 	/// </summary>
 	public void SetNull(Fields field)
 	{
@@ -1139,7 +1138,7 @@ public abstract class Cocina_receta
 			return;
         }
 
-		// A partially loaded instance would overwrite unloaded columns with defaults, so saving it
+		// A partially loaded instance would overwrite unloaded columns with NULL, so saving it
 		// needs forceSave.
 		if(_isReadOnly && !forceSave)
 		{
@@ -1159,28 +1158,27 @@ public abstract class Cocina_receta
 					// declaration order of the fields; @val1..@val19 must stay matched to this
 					// list in both the INSERT and the UPDATE.
 					cmd.CommandText = @"INSERT INTO [cocina_receta] ([adecuacion],[hype],[id_gastronomia],[id_ingrediente1],[id_ingrediente2],[id_ingrediente3],[id_ingrediente4],[launch_date],[name],[peso],[retire_date],[special_image_id],[trending_current],[trending_date_change],[trending_decrease],[trending_grow],[trending_start],[user_created],[valoracion]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14,@val15,@val16,@val17,@val18,@val19); SELECT last_insert_rowid();";
-					// A field flagged null is written as a type default (0, 0f or an empty
-					// string), never as SQL NULL, so after a save and reload it reads back as not
-					// null.
-					cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _adecuacion });
-					cmd.Parameters.Add(IsNull(Fields.Hype) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _hype });
-					cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_ingrediente1 });
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_ingrediente2 });
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_ingrediente3 });
-					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _id_ingrediente4 });
-					cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val8", DbType.Single) { Value = 0f } : new SqliteParameter("@val8", DbType.Single) { Value = _launch_date });
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val9", DbType.String) { Value = string.Empty } : new SqliteParameter("@val9", DbType.String) { Value = _name });
-					cmd.Parameters.Add(IsNull(Fields.Peso) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _peso });
-					cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val11", DbType.Single) { Value = 0f } : new SqliteParameter("@val11", DbType.Single) { Value = _retire_date });
-					cmd.Parameters.Add(IsNull(Fields.Special_image_id) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _special_image_id });
-					cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f } : new SqliteParameter("@val13", DbType.Single) { Value = _trending_current });
-					cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val14", DbType.Single) { Value = 0f } : new SqliteParameter("@val14", DbType.Single) { Value = _trending_date_change });
-					cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val15", DbType.Single) { Value = 0f } : new SqliteParameter("@val15", DbType.Single) { Value = _trending_decrease });
-					cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new SqliteParameter("@val16", DbType.Single) { Value = 0f } : new SqliteParameter("@val16", DbType.Single) { Value = _trending_grow });
-					cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new SqliteParameter("@val17", DbType.Single) { Value = 0f } : new SqliteParameter("@val17", DbType.Single) { Value = _trending_start });
-					cmd.Parameters.Add(IsNull(Fields.User_created) ? new SqliteParameter("@val18", DbType.Int64) { Value = 0 } : new SqliteParameter("@val18", DbType.Int64) { Value = _user_created });
-					cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val19", DbType.Single) { Value = 0f } : new SqliteParameter("@val19", DbType.Single) { Value = _valoracion });
+					// A field flagged null is written as SQL NULL, so after a save and reload it
+					// reads back as null.
+					cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _adecuacion });
+					cmd.Parameters.Add(IsNull(Fields.Hype) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _hype });
+					cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_ingrediente1 });
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_ingrediente2 });
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_ingrediente3 });
+					cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _id_ingrediente4 });
+					cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val8", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Single) { Value = _launch_date });
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val9", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.String) { Value = _name });
+					cmd.Parameters.Add(IsNull(Fields.Peso) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _peso });
+					cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val11", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Single) { Value = _retire_date });
+					cmd.Parameters.Add(IsNull(Fields.Special_image_id) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _special_image_id });
+					cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Single) { Value = _trending_current });
+					cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val14", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.Single) { Value = _trending_date_change });
+					cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val15", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.Single) { Value = _trending_decrease });
+					cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new SqliteParameter("@val16", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.Single) { Value = _trending_grow });
+					cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new SqliteParameter("@val17", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.Single) { Value = _trending_start });
+					cmd.Parameters.Add(IsNull(Fields.User_created) ? new SqliteParameter("@val18", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val18", DbType.Int64) { Value = _user_created });
+					cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val19", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val19", DbType.Single) { Value = _valoracion });
 					
 					// The INSERT and last_insert_rowid() run as one batch; the scalar returned is
 					// the new row's rowid, which becomes both Id and the key for later updates.
@@ -1218,25 +1216,25 @@ public abstract class Cocina_receta
 				cmd.CommandType = CommandType.Text;
                 
 				cmd.CommandText = @"UPDATE [cocina_receta] SET [adecuacion]=@val1,[hype]=@val2,[id_gastronomia]=@val3,[id_ingrediente1]=@val4,[id_ingrediente2]=@val5,[id_ingrediente3]=@val6,[id_ingrediente4]=@val7,[launch_date]=@val8,[name]=@val9,[peso]=@val10,[retire_date]=@val11,[special_image_id]=@val12,[trending_current]=@val13,[trending_date_change]=@val14,[trending_decrease]=@val15,[trending_grow]=@val16,[trending_start]=@val17,[user_created]=@val18,[valoracion]=@val19 WHERE id=@val20";
-				cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _adecuacion });
-				cmd.Parameters.Add(IsNull(Fields.Hype) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _hype });
-				cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
-				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_ingrediente1 });
-				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_ingrediente2 });
-				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_ingrediente3 });
-				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _id_ingrediente4 });
-				cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val8", DbType.Single) { Value = 0f } : new SqliteParameter("@val8", DbType.Single) { Value = _launch_date });
-				cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val9", DbType.String) { Value = string.Empty } : new SqliteParameter("@val9", DbType.String) { Value = _name });
-				cmd.Parameters.Add(IsNull(Fields.Peso) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _peso });
-				cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val11", DbType.Single) { Value = 0f } : new SqliteParameter("@val11", DbType.Single) { Value = _retire_date });
-				cmd.Parameters.Add(IsNull(Fields.Special_image_id) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _special_image_id });
-				cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f } : new SqliteParameter("@val13", DbType.Single) { Value = _trending_current });
-				cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val14", DbType.Single) { Value = 0f } : new SqliteParameter("@val14", DbType.Single) { Value = _trending_date_change });
-				cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val15", DbType.Single) { Value = 0f } : new SqliteParameter("@val15", DbType.Single) { Value = _trending_decrease });
-				cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new SqliteParameter("@val16", DbType.Single) { Value = 0f } : new SqliteParameter("@val16", DbType.Single) { Value = _trending_grow });
-				cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new SqliteParameter("@val17", DbType.Single) { Value = 0f } : new SqliteParameter("@val17", DbType.Single) { Value = _trending_start });
-				cmd.Parameters.Add(IsNull(Fields.User_created) ? new SqliteParameter("@val18", DbType.Int64) { Value = 0 } : new SqliteParameter("@val18", DbType.Int64) { Value = _user_created });
-				cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val19", DbType.Single) { Value = 0f } : new SqliteParameter("@val19", DbType.Single) { Value = _valoracion });
+				cmd.Parameters.Add(IsNull(Fields.Adecuacion) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _adecuacion });
+				cmd.Parameters.Add(IsNull(Fields.Hype) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _hype });
+				cmd.Parameters.Add(IsNull(Fields.Id_gastronomia) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _id_gastronomia });
+				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente1) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_ingrediente1 });
+				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente2) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _id_ingrediente2 });
+				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente3) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _id_ingrediente3 });
+				cmd.Parameters.Add(IsNull(Fields.Id_ingrediente4) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _id_ingrediente4 });
+				cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val8", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Single) { Value = _launch_date });
+				cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val9", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.String) { Value = _name });
+				cmd.Parameters.Add(IsNull(Fields.Peso) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _peso });
+				cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val11", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Single) { Value = _retire_date });
+				cmd.Parameters.Add(IsNull(Fields.Special_image_id) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _special_image_id });
+				cmd.Parameters.Add(IsNull(Fields.Trending_current) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Single) { Value = _trending_current });
+				cmd.Parameters.Add(IsNull(Fields.Trending_date_change) ? new SqliteParameter("@val14", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.Single) { Value = _trending_date_change });
+				cmd.Parameters.Add(IsNull(Fields.Trending_decrease) ? new SqliteParameter("@val15", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.Single) { Value = _trending_decrease });
+				cmd.Parameters.Add(IsNull(Fields.Trending_grow) ? new SqliteParameter("@val16", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.Single) { Value = _trending_grow });
+				cmd.Parameters.Add(IsNull(Fields.Trending_start) ? new SqliteParameter("@val17", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.Single) { Value = _trending_start });
+				cmd.Parameters.Add(IsNull(Fields.User_created) ? new SqliteParameter("@val18", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val18", DbType.Int64) { Value = _user_created });
+				cmd.Parameters.Add(IsNull(Fields.Valoracion) ? new SqliteParameter("@val19", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val19", DbType.Single) { Value = _valoracion });
 				
 				// The WHERE clause uses the key captured at load or last save, not the current
 				// _id, so a row is still found after Id was changed through the protected setter.

@@ -91,8 +91,8 @@ namespace DAOData
             // A clean object is never written, so calling Save with no changes costs no database
             // access and cannot throw ReadOnlyException.
             if (!_isDirty) return;
-            // A partially loaded object would overwrite unloaded columns with 0; forceSave is the
-            // only way past this guard.
+            // A partially loaded object would overwrite unloaded columns with NULL; forceSave is
+            // the only way past this guard.
             if (_isReadOnly && !forceSave)
             {
                 throw new DAO.ReadOnlyException("course_state is in a read-only state because only partial fields have been loaded!");
@@ -108,21 +108,20 @@ namespace DAOData
                         command.CommandType = CommandType.Text;
                         command.CommandText = "INSERT INTO [course_state] ([course_type],[done],[id_savegame],[id_youtuber],[progress]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
 
-                        // A field flagged null is written as 0 rather than DBNull, so the table
-                        // never receives NULL from this class; reloading such a row gives 0 and
-                        // the field reads as not null.
-                        command.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = this.IsNull(Fields.Course_type) ? (object)0 : this._course_type });
+                        // A field flagged null is written as DBNull, so reloading such a row
+                        // gives a field that reads as null.
+                        command.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = this.IsNull(Fields.Course_type) ? (object)DBNull.Value : this._course_type });
                         command.Parameters.Add(new SqliteParameter("@val2", DbType.Int64)
                     {
                         Value = this.IsNull(Fields.Done)
-                            ? (object) 0
+                            ? (object) DBNull.Value
                             : this._done });
-                        command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = this.IsNull(Fields.Id_savegame) ? (object)0 : this._id_savegame });
-                        command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = this.IsNull(Fields.Id_youtuber) ? (object)0 : this._id_youtuber });
+                        command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = this.IsNull(Fields.Id_savegame) ? (object)DBNull.Value : this._id_savegame });
+                        command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = this.IsNull(Fields.Id_youtuber) ? (object)DBNull.Value : this._id_youtuber });
                         // Progress is bound as Double although it is held as float, so a stored
                         // value widens and may not read back bit-identical in the database, while
                         // Get narrows it again with Convert.ToSingle.
-                        command.Parameters.Add(new SqliteParameter("@val5", DbType.Double) { Value = this.IsNull(Fields.Progress) ? (object)0F : this._progress });
+                        command.Parameters.Add(new SqliteParameter("@val5", DbType.Double) { Value = this.IsNull(Fields.Progress) ? (object)DBNull.Value : this._progress });
 
                         // The INSERT and the SELECT run as one batch so last_insert_rowid()
                         // reports the row just written on this shared connection; ExecuteScalar
@@ -164,15 +163,15 @@ namespace DAOData
                     command.CommandType = CommandType.Text;
                     command.CommandText = "UPDATE [course_state] SET [course_type]=@val1,[done]=@val2,[id_savegame]=@val3,[id_youtuber]=@val4,[progress]=@val5 WHERE id=@val6";
 
-                    command.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = this.IsNull(Fields.Course_type) ? (object)0 : this._course_type });
+                    command.Parameters.Add(new SqliteParameter("@val1", DbType.Int64) { Value = this.IsNull(Fields.Course_type) ? (object)DBNull.Value : this._course_type });
                     command.Parameters.Add(new SqliteParameter("@val2", DbType.Int64)
                     {
                         Value = this.IsNull(Fields.Done)
-                            ? (object) 0
+                            ? (object) DBNull.Value
                             : this._done });
-                    command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = this.IsNull(Fields.Id_savegame) ? (object)0 : this._id_savegame });
-                    command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = this.IsNull(Fields.Id_youtuber) ? (object)0 : this._id_youtuber });
-                    command.Parameters.Add(new SqliteParameter("@val5", DbType.Double) { Value = this.IsNull(Fields.Progress) ? (object)0F : this._progress });
+                    command.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = this.IsNull(Fields.Id_savegame) ? (object)DBNull.Value : this._id_savegame });
+                    command.Parameters.Add(new SqliteParameter("@val4", DbType.Int64) { Value = this.IsNull(Fields.Id_youtuber) ? (object)DBNull.Value : this._id_youtuber });
+                    command.Parameters.Add(new SqliteParameter("@val5", DbType.Double) { Value = this.IsNull(Fields.Progress) ? (object)DBNull.Value : this._progress });
 
                     // The WHERE clause uses the key the row had when loaded or last saved, not the
                     // current Id, so a changed Id still updates the original row.
@@ -786,8 +785,8 @@ namespace DAOData
 
         public void SetNull(Fields field)
         {
-            // Setting a field to null marks the object dirty, so the next Save writes 0 for that
-            // column.
+            // Setting a field to null marks the object dirty, so the next Save writes NULL for
+            // that column.
             _isDirty = true;
             _nullDictionary[field] = true;
         }

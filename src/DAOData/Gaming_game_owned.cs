@@ -118,8 +118,8 @@ namespace DAOData
             _isUpdate = true;
             _isDirty = false;
             // A field list marks the object read-only, because Save writes all columns and fields
-            // that were not loaded would be overwritten with 0. A null or empty list loads every
-            // column.
+            // that were not loaded would be overwritten with NULL. A null or empty list loads
+            // every column.
             _isReadOnly = (fields != null && fields.Count > 0);
             Get(id, fields);
             _isDirty = false;
@@ -400,7 +400,7 @@ namespace DAOData
         
         public void SetNull(DAO.Gaming_game_owned.Fields field)
         {
-            // Setting a field null counts as a change so Save will write it, as 0.
+            // Setting a field null counts as a change so Save will write it, as NULL.
             _isDirty = true;
             _nullDictionary[field] = true;
         }
@@ -468,7 +468,7 @@ namespace DAOData
             if (!_isDirty)
                 return;
 
-            // A partial load, or a DataRow missing any column, would write 0 for every unloaded
+            // A partial load, or a DataRow missing any column, would write NULL for every unloaded
             // field. forceSave skips that protection.
             if (_isReadOnly && !forceSave)
                 throw new DAO.ReadOnlyException("gaming_game_owned is in a read-only state because only partial fields have been loaded!");
@@ -488,11 +488,11 @@ namespace DAOData
                         cmd.CommandText = "INSERT INTO [gaming_game_owned] ([id_game],[id_savegame],[purchasestate]" +
                             ") VALUES (@val1,@val2,@val3); " +
                             "SELECT last_insert_rowid();";
-                        // A field flagged null is written as 0, not as DBNull. Because of this, a
-                        // later load reads 0 and the null flag is cleared.
-                        cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_game) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) {Value = _id_game}); 
-                        cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame}); 
-                        cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) {Value = _purchasestate}); 
+                        // A field flagged null is written as DBNull, so a later load reads NULL
+                        // and the null flag is kept.
+                        cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_game) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) {Value = _id_game}); 
+                        cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) {Value = _id_savegame}); 
+                        cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) {Value = _purchasestate}); 
                         var newInsertId = cmd.ExecuteScalar();
                         _id = (Int64)newInsertId;
                         _oldPrimaryKeyValue = _id;
@@ -529,9 +529,9 @@ namespace DAOData
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [gaming_game_owned] SET [id_game]=@val1,[id_savegame]=@val2,[purchasestate]=@val3"+
                 " WHERE id=@val4";
-                    cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_game) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _id_game});
-                    cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = 0} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
-                    cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _purchasestate});
+                    cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_game) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _id_game});
+                    cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value = _id_savegame});
+                    cmd.Parameters.Add(IsNull(DAO.Gaming_game_owned.Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _purchasestate});
 
                     // The WHERE clause uses the key captured at load or insert, not the current
                     // _id. Id has a protected setter, so a subclass could move _id, and the row

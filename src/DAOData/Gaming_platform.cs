@@ -340,7 +340,7 @@ namespace DAOData
     }
     
     /// <summary>
-    /// A null string is tracked as a null field. Save then stores an empty string in its place.
+    /// A null string is tracked as a null field. Save then stores NULL in its place.
     /// </summary>
     public virtual string Name
     {
@@ -435,7 +435,7 @@ namespace DAOData
     
     /// <summary>
     /// Copies a DataRow into the fields. A column absent from the row leaves its field null and
-    /// makes the record read-only, so Save cannot overwrite that column with 0.
+    /// makes the record read-only, so Save cannot overwrite that column with NULL.
     /// </summary>
     protected void Fill(DataRow dr)
     {
@@ -904,8 +904,7 @@ namespace DAOData
     }
     
     /// <summary>
-    /// Marking a field null also makes the record dirty, so Save writes 0, 0f or an empty string
-    /// for it.
+    /// Marking a field null also makes the record dirty, so Save writes NULL for it.
     /// </summary>
     public void SetNull(Fields field)
     {
@@ -985,7 +984,7 @@ namespace DAOData
       if (!_isDirty)
         return;
       // forceSave lets a partially loaded record overwrite the row. Columns that were not loaded
-      // are then written as 0 or empty.
+      // are then written as NULL.
       if (_isReadOnly && !forceSave)
       {
         throw new DAO.ReadOnlyException("gaming_platform is in a read-only state because only partial fields have been loaded!");
@@ -1002,21 +1001,21 @@ namespace DAOData
             // The insert and the id query run as one command, so ExecuteScalar returns the rowid
             // SQLite assigned to the new row.
             cmd.CommandText = "INSERT INTO [gaming_platform] ([anounce_date],[anounce_retire_date],[digital_games],[id_company],[image],[is_mobile],[launch_date],[name],[physical_games],[platform_type],[price],[retire_date],[traction]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13); SELECT last_insert_rowid();";
-            // A field marked null is stored as 0, 0f or an empty string, never as a database NULL.
-            // Reloading the row therefore reports it as set.
-            cmd.Parameters.Add(IsNull(Fields.Anounce_date) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _anounce_date });
-            cmd.Parameters.Add(IsNull(Fields.Anounce_retire_date) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _anounce_retire_date });
-            cmd.Parameters.Add(IsNull(Fields.Digital_games) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _digital_games });
-            cmd.Parameters.Add(IsNull(Fields.Id_company) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_company });
-            cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _image });
-            cmd.Parameters.Add(IsNull(Fields.Is_mobile) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_mobile });
-            cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val7", DbType.Single) { Value = 0f } : new SqliteParameter("@val7", DbType.Single) { Value = _launch_date });
-            cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _name });
-            cmd.Parameters.Add(IsNull(Fields.Physical_games) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _physical_games });
-            cmd.Parameters.Add(IsNull(Fields.Platform_type) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _platform_type });
-            cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val11", DbType.Single) { Value = 0f } : new SqliteParameter("@val11", DbType.Single) { Value = _price });
-            cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val12", DbType.Single) { Value = 0f } : new SqliteParameter("@val12", DbType.Single) { Value = _retire_date });
-            cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f } : new SqliteParameter("@val13", DbType.Single) { Value = _traction });
+            // A field marked null is stored as a database NULL. Reloading the row therefore
+            // reports it as null.
+            cmd.Parameters.Add(IsNull(Fields.Anounce_date) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _anounce_date });
+            cmd.Parameters.Add(IsNull(Fields.Anounce_retire_date) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _anounce_retire_date });
+            cmd.Parameters.Add(IsNull(Fields.Digital_games) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _digital_games });
+            cmd.Parameters.Add(IsNull(Fields.Id_company) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_company });
+            cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _image });
+            cmd.Parameters.Add(IsNull(Fields.Is_mobile) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_mobile });
+            cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val7", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Single) { Value = _launch_date });
+            cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _name });
+            cmd.Parameters.Add(IsNull(Fields.Physical_games) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _physical_games });
+            cmd.Parameters.Add(IsNull(Fields.Platform_type) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _platform_type });
+            cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val11", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Single) { Value = _price });
+            cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val12", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Single) { Value = _retire_date });
+            cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Single) { Value = _traction });
             object obj = cmd.ExecuteScalar();
             // The rowid comes back as a long, which this direct unboxing cast requires.
             _id = (long) obj;
@@ -1052,19 +1051,19 @@ namespace DAOData
           // Every column is written on each update, not only the changed ones. That is why a
           // partially loaded record is refused above.
           cmd.CommandText = "UPDATE [gaming_platform] SET [anounce_date]=@val1,[anounce_retire_date]=@val2,[digital_games]=@val3,[id_company]=@val4,[image]=@val5,[is_mobile]=@val6,[launch_date]=@val7,[name]=@val8,[physical_games]=@val9,[platform_type]=@val10,[price]=@val11,[retire_date]=@val12,[traction]=@val13 WHERE id=@val14";
-          cmd.Parameters.Add(IsNull(Fields.Anounce_date) ? new SqliteParameter("@val1", DbType.Single) { Value = 0f } : new SqliteParameter("@val1", DbType.Single) { Value = _anounce_date });
-          cmd.Parameters.Add(IsNull(Fields.Anounce_retire_date) ? new SqliteParameter("@val2", DbType.Single) { Value = 0f } : new SqliteParameter("@val2", DbType.Single) { Value = _anounce_retire_date });
-          cmd.Parameters.Add(IsNull(Fields.Digital_games) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _digital_games });
-          cmd.Parameters.Add(IsNull(Fields.Id_company) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_company });
-          cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val5", DbType.String) { Value = string.Empty } : new SqliteParameter("@val5", DbType.String) { Value = _image });
-          cmd.Parameters.Add(IsNull(Fields.Is_mobile) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_mobile });
-          cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val7", DbType.Single) { Value = 0f } : new SqliteParameter("@val7", DbType.Single) { Value = _launch_date });
-          cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = string.Empty } : new SqliteParameter("@val8", DbType.String) { Value = _name });
-          cmd.Parameters.Add(IsNull(Fields.Physical_games) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _physical_games });
-          cmd.Parameters.Add(IsNull(Fields.Platform_type) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _platform_type });
-          cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val11", DbType.Single) { Value = 0f } : new SqliteParameter("@val11", DbType.Single) { Value = _price });
-          cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val12", DbType.Single) { Value = 0f } : new SqliteParameter("@val12", DbType.Single) { Value = _retire_date });
-          cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f } : new SqliteParameter("@val13", DbType.Single) { Value = _traction });
+          cmd.Parameters.Add(IsNull(Fields.Anounce_date) ? new SqliteParameter("@val1", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Single) { Value = _anounce_date });
+          cmd.Parameters.Add(IsNull(Fields.Anounce_retire_date) ? new SqliteParameter("@val2", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Single) { Value = _anounce_retire_date });
+          cmd.Parameters.Add(IsNull(Fields.Digital_games) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _digital_games });
+          cmd.Parameters.Add(IsNull(Fields.Id_company) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _id_company });
+          cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val5", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.String) { Value = _image });
+          cmd.Parameters.Add(IsNull(Fields.Is_mobile) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _is_mobile });
+          cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val7", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Single) { Value = _launch_date });
+          cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.String) { Value = _name });
+          cmd.Parameters.Add(IsNull(Fields.Physical_games) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _physical_games });
+          cmd.Parameters.Add(IsNull(Fields.Platform_type) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _platform_type });
+          cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val11", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Single) { Value = _price });
+          cmd.Parameters.Add(IsNull(Fields.Retire_date) ? new SqliteParameter("@val12", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Single) { Value = _retire_date });
+          cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Single) { Value = _traction });
           // The WHERE clause uses the key the row was loaded or saved under, so a changed Id still
           // targets the stored row.
           cmd.Parameters.AddWithValue("@val14", _oldPrimaryKeyValue);

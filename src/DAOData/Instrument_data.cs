@@ -139,7 +139,7 @@ namespace DAOData
 			_isUpdate = true;
 			_isDirty = false;
 			// Loading only some fields makes the record read-only, since a save would write
-			// defaults into the columns that were not loaded.
+			// NULL into the columns that were not loaded.
 			_isReadOnly = ( fields != null && fields.Count > 0 );
             _connectionString = ConnectionString;
 			_nullDictionary = new Dictionary<Fields, bool> {
@@ -430,7 +430,7 @@ namespace DAOData
 			{
 				_name = value;
 				_isDirty = true;
-                // A null string marks the field empty; on save it is stored as an empty string.
+                // A null string marks the field empty; on save it is stored as NULL.
                 if (value == null)
                     SetNull(Fields.Name);
                 else
@@ -536,7 +536,7 @@ namespace DAOData
 		/// <summary>
 		/// Copies one DataRow into the record. A column missing from the row marks the field empty
 		/// and puts the record into read-only mode, because saving would overwrite that column with
-		/// a default.
+		/// NULL.
 		/// </summary>
 		protected void Fill(DataRow dr)
 		{
@@ -943,7 +943,7 @@ namespace DAOData
 		}
 		
 		/// <summary>
-		/// Marking a field empty counts as a change, so the next save writes its default.
+		/// Marking a field empty counts as a change, so the next save writes NULL for it.
 		/// </summary>
 		public void SetNull( Fields field )
 		{
@@ -1021,8 +1021,8 @@ namespace DAOData
 				return;
 				
 			// A record loaded with a field list, or filled from a row missing columns, holds only
-			// part of the data; saving it would overwrite the missing columns with defaults, so it
-			// is refused unless forced.
+			// part of the data; saving it would overwrite the missing columns with NULL, so it is
+			// refused unless forced.
 			if ( _isReadOnly && forceSave == false )
 				throw new DAO.ReadOnlyException("instrument_data is in a read-only state because only partial fields have been loaded!");
 				
@@ -1045,20 +1045,19 @@ namespace DAOData
                         + "[instrument_size],[min_level],[name],[platform_type],[previous_instrument],[price],[req_talent],"
                         + "[traction]) VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
 						
-                        // A field marked empty is stored as an empty string for text or 0 for
-                        // numbers, never as SQL NULL; reloading such a row will therefore show it
-                        // as set.
-                        cmd.Parameters.Add( IsNull( Fields.Image ) ? new SqliteParameter( "@val1", DbType.String ) { Value = String.Empty } : new SqliteParameter( "@val1", DbType.String ) { Value = _image } );
-                        cmd.Parameters.Add( IsNull( Fields.Instrument_experience ) ? new SqliteParameter( "@val2", DbType.Int64 ) { Value = 0 } : new SqliteParameter( "@val2", DbType.Int64 ) { Value = _instrument_experience } );
-                        cmd.Parameters.Add( IsNull( Fields.Instrument_family ) ? new SqliteParameter( "@val3", DbType.Int64 ) { Value = 0 } : new SqliteParameter( "@val3", DbType.Int64 ) { Value = _instrument_family } );
-                        cmd.Parameters.Add( IsNull( Fields.Instrument_size ) ? new SqliteParameter( "@val4", DbType.Int64 ) { Value = 0 } : new SqliteParameter( "@val4", DbType.Int64 ) { Value = _instrument_size } );
-                        cmd.Parameters.Add( IsNull( Fields.Min_level ) ? new SqliteParameter( "@val5", DbType.Int64 ) { Value = 0 } : new SqliteParameter( "@val5", DbType.Int64 ) { Value = _min_level } );
-                        cmd.Parameters.Add( IsNull( Fields.Name ) ? new SqliteParameter( "@val6", DbType.String ) { Value = String.Empty } : new SqliteParameter( "@val6", DbType.String ) { Value = _name } );
-                        cmd.Parameters.Add( IsNull( Fields.Platform_type ) ? new SqliteParameter( "@val7", DbType.Int64 ) { Value = 0 } : new SqliteParameter( "@val7", DbType.Int64 ) { Value = _platform_type } );
-                        cmd.Parameters.Add( IsNull( Fields.Previous_instrument ) ? new SqliteParameter( "@val8", DbType.Int64 ) { Value = 0 } : new SqliteParameter( "@val8", DbType.Int64 ) { Value = _previous_instrument } );
-                        cmd.Parameters.Add( IsNull( Fields.Price ) ? new SqliteParameter( "@val9", DbType.Single ) { Value = 0f } : new SqliteParameter( "@val9", DbType.Single ) { Value = _price } );
-                        cmd.Parameters.Add( IsNull( Fields.Req_talent ) ? new SqliteParameter( "@val10", DbType.Int64 ) { Value = 0 } : new SqliteParameter( "@val10", DbType.Int64 ) { Value = _req_talent } );
-                        cmd.Parameters.Add( IsNull( Fields.Traction ) ? new SqliteParameter( "@val11", DbType.Single ) { Value = 0f } : new SqliteParameter( "@val11", DbType.Single ) { Value = _traction } );
+                        // A field marked empty is stored as SQL NULL; reloading such a row will
+                        // therefore show it as empty.
+                        cmd.Parameters.Add( IsNull( Fields.Image ) ? new SqliteParameter( "@val1", DbType.String ) { Value = DBNull.Value } : new SqliteParameter( "@val1", DbType.String ) { Value = _image } );
+                        cmd.Parameters.Add( IsNull( Fields.Instrument_experience ) ? new SqliteParameter( "@val2", DbType.Int64 ) { Value = DBNull.Value } : new SqliteParameter( "@val2", DbType.Int64 ) { Value = _instrument_experience } );
+                        cmd.Parameters.Add( IsNull( Fields.Instrument_family ) ? new SqliteParameter( "@val3", DbType.Int64 ) { Value = DBNull.Value } : new SqliteParameter( "@val3", DbType.Int64 ) { Value = _instrument_family } );
+                        cmd.Parameters.Add( IsNull( Fields.Instrument_size ) ? new SqliteParameter( "@val4", DbType.Int64 ) { Value = DBNull.Value } : new SqliteParameter( "@val4", DbType.Int64 ) { Value = _instrument_size } );
+                        cmd.Parameters.Add( IsNull( Fields.Min_level ) ? new SqliteParameter( "@val5", DbType.Int64 ) { Value = DBNull.Value } : new SqliteParameter( "@val5", DbType.Int64 ) { Value = _min_level } );
+                        cmd.Parameters.Add( IsNull( Fields.Name ) ? new SqliteParameter( "@val6", DbType.String ) { Value = DBNull.Value } : new SqliteParameter( "@val6", DbType.String ) { Value = _name } );
+                        cmd.Parameters.Add( IsNull( Fields.Platform_type ) ? new SqliteParameter( "@val7", DbType.Int64 ) { Value = DBNull.Value } : new SqliteParameter( "@val7", DbType.Int64 ) { Value = _platform_type } );
+                        cmd.Parameters.Add( IsNull( Fields.Previous_instrument ) ? new SqliteParameter( "@val8", DbType.Int64 ) { Value = DBNull.Value } : new SqliteParameter( "@val8", DbType.Int64 ) { Value = _previous_instrument } );
+                        cmd.Parameters.Add( IsNull( Fields.Price ) ? new SqliteParameter( "@val9", DbType.Single ) { Value = DBNull.Value } : new SqliteParameter( "@val9", DbType.Single ) { Value = _price } );
+                        cmd.Parameters.Add( IsNull( Fields.Req_talent ) ? new SqliteParameter( "@val10", DbType.Int64 ) { Value = DBNull.Value } : new SqliteParameter( "@val10", DbType.Int64 ) { Value = _req_talent } );
+                        cmd.Parameters.Add( IsNull( Fields.Traction ) ? new SqliteParameter( "@val11", DbType.Single ) { Value = DBNull.Value } : new SqliteParameter( "@val11", DbType.Single ) { Value = _traction } );
                         object newID = cmd.ExecuteScalar();
                         // SQLite returns last_insert_rowid as a 64-bit integer, so the cast to
                         // long matches.
@@ -1100,17 +1099,17 @@ namespace DAOData
                         "[instrument_size]=@val4,[min_level]=@val5,[name]=@val6,[platform_type]=@val7,[previous_instrument]=@val8," +
                         "[price]=@val9,[req_talent]=@val10,[traction]=@val11 WHERE " + LayerGenPrimaryKey + "=@val12";
 
-                    cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val1", DbType.String) { Value = String.Empty } : new SqliteParameter("@val1", DbType.String) { Value = _image });
-                    cmd.Parameters.Add(IsNull(Fields.Instrument_experience) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _instrument_experience });
-                    cmd.Parameters.Add(IsNull(Fields.Instrument_family) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _instrument_family });
-                    cmd.Parameters.Add(IsNull(Fields.Instrument_size) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _instrument_size });
-                    cmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _min_level });
-                    cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val6", DbType.String) { Value = String.Empty } : new SqliteParameter("@val6", DbType.String) { Value = _name });
-                    cmd.Parameters.Add(IsNull(Fields.Platform_type) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _platform_type });
-                    cmd.Parameters.Add(IsNull(Fields.Previous_instrument) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _previous_instrument });
-                    cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single) { Value = 0f } : new SqliteParameter("@val9", DbType.Single) { Value = _price });
-                    cmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 } : new SqliteParameter("@val10", DbType.Int64) { Value = _req_talent });
-                    cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val11", DbType.Single) { Value = 0f } : new SqliteParameter("@val11", DbType.Single) { Value = _traction });
+                    cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val1", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.String) { Value = _image });
+                    cmd.Parameters.Add(IsNull(Fields.Instrument_experience) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _instrument_experience });
+                    cmd.Parameters.Add(IsNull(Fields.Instrument_family) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _instrument_family });
+                    cmd.Parameters.Add(IsNull(Fields.Instrument_size) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _instrument_size });
+                    cmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _min_level });
+                    cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val6", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.String) { Value = _name });
+                    cmd.Parameters.Add(IsNull(Fields.Platform_type) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _platform_type });
+                    cmd.Parameters.Add(IsNull(Fields.Previous_instrument) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _previous_instrument });
+                    cmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Single) { Value = _price });
+                    cmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Int64) { Value = _req_talent });
+                    cmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val11", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Single) { Value = _traction });
 
 					// The WHERE uses the key the record was loaded with, not the current Id, so
 					// the row is found even if Id has changed since loading.

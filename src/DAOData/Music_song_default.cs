@@ -48,7 +48,7 @@ namespace DAOData
 		protected bool _isUpdate;
 		/// <summary>
 		/// Set when only some columns were loaded. Save then throws unless forceSave is passed,
-		/// because the unloaded columns would be written as defaults.
+		/// because the unloaded columns would be written as NULL.
 		/// </summary>
 		private bool _isReadOnly;
 		/// <summary>
@@ -67,8 +67,7 @@ namespace DAOData
 		private const string LayerGenValueNames = "@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14,@val15,@val16,@val17";
 		protected const string LayerGenPrimaryKey = "id";
 		/// <summary>
-		/// true means the field counts as NULL. Save then writes 0, 0f or an empty string instead
-		/// of the member value.
+		/// true means the field counts as NULL. Save then writes NULL instead of the member value.
 		/// </summary>
 		private readonly Dictionary<Fields, bool> _nullDictionary;
 		/// <summary>
@@ -631,7 +630,7 @@ namespace DAOData
 			set
 			{
 				// Value-type setters always clear the NULL mark, because a long or float cannot
-				// carry null. Use SetNull to store a default instead.
+				// carry null. Use SetNull to store NULL instead.
 				_id_genre = value;
 				_isDirty = true;
 				UnsetNull(Fields.Id_genre);
@@ -1464,7 +1463,7 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Marks the field as NULL; Save() writes its default value for it
+		/// Marks the field as NULL; Save() writes NULL for it
 		/// </summary>
 		/// <param name="field">[Fields]The enum named "Fields" in this class</param>
 		public void SetNull(Fields field)
@@ -1540,7 +1539,7 @@ namespace DAOData
 				}
 			}
 			// After deletion, the next Save inserts a new row, because _isUpdate becomes false.
-			// Any field set again first is written, and the rest take defaults.
+			// Any field set again first is written, and the rest are written as NULL.
 			ResetToDefault();
 			_isDirty = false;
 			_isUpdate = false;
@@ -1587,25 +1586,25 @@ namespace DAOData
 						// SQLite just assigned.
 						cmd.CommandText = "INSERT INTO [" + LayerGenTableName + "] (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + ");" +
 							" SELECT last_insert_rowid();";
-							// Each parameter falls back to 0, 0f or an empty string when its field
-							// is NULL, so the INSERT never binds a DB null.
-							cmd.Parameters.Add(IsNull(Fields.Composed)      ? new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = _composed});
-							cmd.Parameters.Add(IsNull(Fields.Core_data)      ? new SqliteParameter("@val2", System.Data.DbType.String)   {Value = string.Empty} : new SqliteParameter("@val2", System.Data.DbType.String)   {Value = _core_data});
-							cmd.Parameters.Add(IsNull(Fields.Duration)      ? new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = 0f} : new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = _duration});
-							cmd.Parameters.Add(IsNull(Fields.Hype)      ? new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = _hype});
-							cmd.Parameters.Add(IsNull(Fields.Id_company_artist)      ? new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = _id_company_artist});
-							cmd.Parameters.Add(IsNull(Fields.Id_company_discografica)      ? new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = _id_company_discografica});
-							cmd.Parameters.Add(IsNull(Fields.Id_genre)      ? new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = _id_genre});
-							cmd.Parameters.Add(IsNull(Fields.Launch_date)      ? new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = _launch_date});
-							cmd.Parameters.Add(IsNull(Fields.Name)      ? new SqliteParameter("@val9", System.Data.DbType.String)     {Value = string.Empty} : new SqliteParameter("@val9", System.Data.DbType.String)     {Value = _name});
-							cmd.Parameters.Add(IsNull(Fields.Price)      ? new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = 0f} : new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = _price});
-							cmd.Parameters.Add(IsNull(Fields.Rating)      ? new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = _rating});
-							cmd.Parameters.Add(IsNull(Fields.Royalties_level)      ? new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = _royalties_level});
-							cmd.Parameters.Add(IsNull(Fields.Trending_current)      ? new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = _trending_current});
-							cmd.Parameters.Add(IsNull(Fields.Trending_date_change)      ? new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = _trending_date_change});
-							cmd.Parameters.Add(IsNull(Fields.Trending_decrease)      ? new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = _trending_decrease});
-							cmd.Parameters.Add(IsNull(Fields.Trending_grow)      ? new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = _trending_grow});
-							cmd.Parameters.Add(IsNull(Fields.Trending_start)      ? new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = _trending_start});
+							// Each parameter binds DBNull when its field is NULL, so the INSERT
+							// stores a DB null for it.
+							cmd.Parameters.Add(IsNull(Fields.Composed)      ? new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = _composed});
+							cmd.Parameters.Add(IsNull(Fields.Core_data)      ? new SqliteParameter("@val2", System.Data.DbType.String)   {Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.String)   {Value = _core_data});
+							cmd.Parameters.Add(IsNull(Fields.Duration)      ? new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = _duration});
+							cmd.Parameters.Add(IsNull(Fields.Hype)      ? new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = _hype});
+							cmd.Parameters.Add(IsNull(Fields.Id_company_artist)      ? new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = _id_company_artist});
+							cmd.Parameters.Add(IsNull(Fields.Id_company_discografica)      ? new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = _id_company_discografica});
+							cmd.Parameters.Add(IsNull(Fields.Id_genre)      ? new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = _id_genre});
+							cmd.Parameters.Add(IsNull(Fields.Launch_date)      ? new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = _launch_date});
+							cmd.Parameters.Add(IsNull(Fields.Name)      ? new SqliteParameter("@val9", System.Data.DbType.String)     {Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.String)     {Value = _name});
+							cmd.Parameters.Add(IsNull(Fields.Price)      ? new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = _price});
+							cmd.Parameters.Add(IsNull(Fields.Rating)      ? new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = _rating});
+							cmd.Parameters.Add(IsNull(Fields.Royalties_level)      ? new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = _royalties_level});
+							cmd.Parameters.Add(IsNull(Fields.Trending_current)      ? new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = _trending_current});
+							cmd.Parameters.Add(IsNull(Fields.Trending_date_change)      ? new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = _trending_date_change});
+							cmd.Parameters.Add(IsNull(Fields.Trending_decrease)      ? new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = _trending_decrease});
+							cmd.Parameters.Add(IsNull(Fields.Trending_grow)      ? new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = _trending_grow});
+							cmd.Parameters.Add(IsNull(Fields.Trending_start)      ? new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = _trending_start});
 
 						object obj = cmd.ExecuteScalar();
 						// last_insert_rowid() comes back as a long. _id is assigned directly so
@@ -1648,23 +1647,23 @@ namespace DAOData
 					// and @val18 is the key.
 					cmd.CommandText = "UPDATE [" + LayerGenTableName + "] SET [composed]=@val1,[core_data]=@val2,[duration]=@val3,[hype]=@val4," +
 						"[id_company_artist]=@val5,[id_company_discografica]=@val6,[id_genre]=@val7,[launch_date]=@val8,[name]=@val9,[price]=@val10,[rating]=@val11,[royalties_level]=@val12,[trending_current]=@val13,[trending_date_change]=@val14,[trending_decrease]=@val15,[trending_grow]=@val16,[trending_start]=@val17 WHERE " + LayerGenPrimaryKey + "=@val18";
-							cmd.Parameters.Add(IsNull(Fields.Composed)      ? new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = _composed});
-							cmd.Parameters.Add(IsNull(Fields.Core_data)      ? new SqliteParameter("@val2", System.Data.DbType.String)   {Value = string.Empty} : new SqliteParameter("@val2", System.Data.DbType.String)   {Value = _core_data});
-							cmd.Parameters.Add(IsNull(Fields.Duration)      ? new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = 0f} : new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = _duration});
-							cmd.Parameters.Add(IsNull(Fields.Hype)      ? new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = _hype});
-							cmd.Parameters.Add(IsNull(Fields.Id_company_artist)      ? new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = _id_company_artist});
-							cmd.Parameters.Add(IsNull(Fields.Id_company_discografica)      ? new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = _id_company_discografica});
-							cmd.Parameters.Add(IsNull(Fields.Id_genre)      ? new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = _id_genre});
-							cmd.Parameters.Add(IsNull(Fields.Launch_date)      ? new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = _launch_date});
-							cmd.Parameters.Add(IsNull(Fields.Name)      ? new SqliteParameter("@val9", System.Data.DbType.String)     {Value = string.Empty} : new SqliteParameter("@val9", System.Data.DbType.String)     {Value = _name});
-							cmd.Parameters.Add(IsNull(Fields.Price)      ? new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = 0f} : new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = _price});
-							cmd.Parameters.Add(IsNull(Fields.Rating)      ? new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = _rating});
-							cmd.Parameters.Add(IsNull(Fields.Royalties_level)      ? new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = 0} : new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = _royalties_level});
-							cmd.Parameters.Add(IsNull(Fields.Trending_current)      ? new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = _trending_current});
-							cmd.Parameters.Add(IsNull(Fields.Trending_date_change)      ? new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = _trending_date_change});
-							cmd.Parameters.Add(IsNull(Fields.Trending_decrease)      ? new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = _trending_decrease});
-							cmd.Parameters.Add(IsNull(Fields.Trending_grow)      ? new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = _trending_grow});
-							cmd.Parameters.Add(IsNull(Fields.Trending_start)      ? new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = 0f} : new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = _trending_start});
+							cmd.Parameters.Add(IsNull(Fields.Composed)      ? new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int64)    {Value = _composed});
+							cmd.Parameters.Add(IsNull(Fields.Core_data)      ? new SqliteParameter("@val2", System.Data.DbType.String)   {Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.String)   {Value = _core_data});
+							cmd.Parameters.Add(IsNull(Fields.Duration)      ? new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Single)   {Value = _duration});
+							cmd.Parameters.Add(IsNull(Fields.Hype)      ? new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Single)    {Value = _hype});
+							cmd.Parameters.Add(IsNull(Fields.Id_company_artist)      ? new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Int64)    {Value = _id_company_artist});
+							cmd.Parameters.Add(IsNull(Fields.Id_company_discografica)      ? new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int64)    {Value = _id_company_discografica});
+							cmd.Parameters.Add(IsNull(Fields.Id_genre)      ? new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int64)    {Value = _id_genre});
+							cmd.Parameters.Add(IsNull(Fields.Launch_date)      ? new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.Single)    {Value = _launch_date});
+							cmd.Parameters.Add(IsNull(Fields.Name)      ? new SqliteParameter("@val9", System.Data.DbType.String)     {Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.String)     {Value = _name});
+							cmd.Parameters.Add(IsNull(Fields.Price)      ? new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Single)   {Value = _price});
+							cmd.Parameters.Add(IsNull(Fields.Rating)      ? new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val11", System.Data.DbType.Int64)    {Value = _rating});
+							cmd.Parameters.Add(IsNull(Fields.Royalties_level)      ? new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = DBNull.Value} : new SqliteParameter("@val12", System.Data.DbType.Int64)    {Value = _royalties_level});
+							cmd.Parameters.Add(IsNull(Fields.Trending_current)      ? new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val13", System.Data.DbType.Single)    {Value = _trending_current});
+							cmd.Parameters.Add(IsNull(Fields.Trending_date_change)      ? new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val14", System.Data.DbType.Single)    {Value = _trending_date_change});
+							cmd.Parameters.Add(IsNull(Fields.Trending_decrease)      ? new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val15", System.Data.DbType.Single)    {Value = _trending_decrease});
+							cmd.Parameters.Add(IsNull(Fields.Trending_grow)      ? new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val16", System.Data.DbType.Single)    {Value = _trending_grow});
+							cmd.Parameters.Add(IsNull(Fields.Trending_start)      ? new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = DBNull.Value} : new SqliteParameter("@val17", System.Data.DbType.Single)    {Value = _trending_start});
 							
 						// The key is the one from load time, so a changed Id moves that row to the
 						// new key.
@@ -1864,8 +1863,8 @@ namespace DAOData
 
 		/// <summary>
 		/// Encodes a value as a 4-byte length followed by its data. A long gives 4+8=12 bytes, a
-		/// float 4+4=8, and "abc" 4+3=7. A null value is encoded as an empty string (4 bytes), the
-		/// way Save stores it.
+		/// float 4+4=8, and "abc" 4+3=7. A null value, as a string field loaded as NULL holds, is
+		/// encoded as an empty string (4 bytes).
 		/// </summary>
 		private byte[] ObjectToByteArray(object obj)
 		{

@@ -93,7 +93,7 @@ namespace DAOData {
 			_isUpdate = true;
 			_isDirty = false;
 			// A non-empty field list makes the object read-only, because Save writes every column
-			// and would overwrite the columns that were not loaded with 0.
+			// and would overwrite the columns that were not loaded with NULL.
 			_isReadOnly = (fields != null && fields.Count != 0);
 			_connectionString = ConnectionString;
 			_nullDictionary = new Dictionary<DAO.Narrativa_pasos.Fields, bool>() {
@@ -487,7 +487,7 @@ namespace DAOData {
 		}
 		
 		/// <summary>
-		/// Marking a field null also dirties the object, so a Save writes 0 for it.
+		/// Marking a field null also dirties the object, so a Save writes NULL for it.
 		/// </summary>
 		public void SetNull(DAO.Narrativa_pasos.Fields field) {
 			_isDirty = true;
@@ -546,7 +546,7 @@ namespace DAOData {
 			if (!_isDirty) return;
 			
 			// forceSave lets a read-only object be written anyway. Fields that were not loaded are
-			// then stored as 0.
+			// then stored as NULL.
 			if (_isReadOnly && forceSave != true) {
 				throw new DAO.ReadOnlyException("narrativa_pasos is in a read-only state because only partial fields have been loaded!");
 			}
@@ -561,13 +561,12 @@ namespace DAOData {
 						cmd.CommandText = "INSERT INTO [narrativa_pasos] " +
 							"(" + LayerGenFieldNames + ") " +
 							"VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						// Completado, Id_savegame and Paso go in as 0, and Time as 0.0, whenever
-						// their field is marked null. So a null-tracked field never reaches the
-						// table as SQL NULL, and reloading the row shows it as not null.
-						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Completado) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _completado } );
-						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame } );
-						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Paso) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _paso } );
-						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Single) { Value = _time } );
+						// Completado, Id_savegame, Paso and Time go in as SQL NULL whenever their
+						// field is marked null, and reloading the row shows it as null.
+						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Completado) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _completado } );
+						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame } );
+						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Paso) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _paso } );
+						cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _time } );
 						
 						object rid = cmd.ExecuteScalar();
 						// ExecuteScalar returns the result of the trailing "SELECT
@@ -607,10 +606,10 @@ namespace DAOData {
 							"[paso]=@val3," +
 							"[time]=@val4" +
 							" WHERE id=@val5";
-					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Completado) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _completado } );
-					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame } );
-					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Paso) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _paso } );
-					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Single) { Value = 0.0f } : new SqliteParameter("@val4", DbType.Single) { Value = _time } );
+					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Completado) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _completado } );
+					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_savegame } );
+					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Paso) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _paso } );
+					cmd.Parameters.Add(IsNull(DAO.Narrativa_pasos.Fields.Time) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _time } );
 					
 					// The WHERE clause matches on the key as it was when last loaded or saved, not
 					// on the current _id. It is bound separately from the SET values for that

@@ -131,7 +131,7 @@ namespace DAOData
             _isDirty = false;
 
             // Loading only some fields makes the record read-only, since saving it would overwrite
-            // the columns that were not read with defaults.
+            // the columns that were not read with NULL.
             _isReadOnly = ( fields != null && fields.Count > 0 );
 
             _connectionString = ConnectionString;
@@ -824,8 +824,8 @@ namespace DAOData
         }
         
         /// <summary>
-        /// Marking a field null also makes the record dirty, so a later Save writes the default for
-        /// that column.
+        /// Marking a field null also makes the record dirty, so a later Save writes NULL for that
+        /// column.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -898,7 +898,7 @@ namespace DAOData
             // when forceSave is true.
             if (!_isDirty) return;
     
-            // A partially loaded record would write defaults over the columns it never read, so
+            // A partially loaded record would write NULL over the columns it never read, so
             // saving it needs forceSave.
             if(_isReadOnly && !forceSave)
             {
@@ -918,21 +918,19 @@ namespace DAOData
                         // ExecuteScalar returns the new row's id and the same connection is needed
                         // for it to be correct.
                         cmd.CommandText = "INSERT INTO [network] (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-                        // A field marked null is written as 0, or as an empty string for Name,
-                        // never as SQL NULL; a record saved with unset fields reads back with
-                        // those values and not as null.
-                        cmd.Parameters.Add(IsNull(Fields.Cond_encargos_month) ? new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = _cond_encargos_month});	
-                        cmd.Parameters.Add(IsNull(Fields.Cond_events_month) ? new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = _cond_events_month});	
-                        cmd.Parameters.Add(IsNull(Fields.Cond_subs_month) ? new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = _cond_subs_month});	
-                        cmd.Parameters.Add(IsNull(Fields.Cond_views_month) ? new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = _cond_views_month});	
-                        cmd.Parameters.Add(IsNull(Fields.Cpm) ? new SqliteParameter("@val5", System.Data.DbType.Single ){Value = 0f} : new SqliteParameter("@val5", System.Data.DbType.Single ){Value = _cpm});	
-                        cmd.Parameters.Add(IsNull(Fields.Encargos) ? new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = _encargos});	
-                        cmd.Parameters.Add(IsNull(Fields.Events) ? new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = _events});	
-                        // Name goes in as an empty string when null, so a later load sees a
-                        // non-null empty Name.
-                        cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String ){Value = string.Empty} : new SqliteParameter("@val8", System.Data.DbType.String ){Value = _name});	
-                        cmd.Parameters.Add(IsNull(Fields.Req_min_subs) ? new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = _req_min_subs});	
-                        cmd.Parameters.Add(IsNull(Fields.Strike_protection) ? new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = _strike_protection});		
+                        // A field marked null is written as SQL NULL; a record saved with unset
+                        // fields reads them back as null.
+                        cmd.Parameters.Add(IsNull(Fields.Cond_encargos_month) ? new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = _cond_encargos_month});	
+                        cmd.Parameters.Add(IsNull(Fields.Cond_events_month) ? new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = _cond_events_month});	
+                        cmd.Parameters.Add(IsNull(Fields.Cond_subs_month) ? new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = _cond_subs_month});	
+                        cmd.Parameters.Add(IsNull(Fields.Cond_views_month) ? new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = _cond_views_month});	
+                        cmd.Parameters.Add(IsNull(Fields.Cpm) ? new SqliteParameter("@val5", System.Data.DbType.Single ){Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Single ){Value = _cpm});	
+                        cmd.Parameters.Add(IsNull(Fields.Encargos) ? new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = _encargos});	
+                        cmd.Parameters.Add(IsNull(Fields.Events) ? new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = _events});	
+                        // Name goes in as SQL NULL when null, so a later load sees a null Name.
+                        cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String ){Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.String ){Value = _name});	
+                        cmd.Parameters.Add(IsNull(Fields.Req_min_subs) ? new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = _req_min_subs});	
+                        cmd.Parameters.Add(IsNull(Fields.Strike_protection) ? new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = _strike_protection});		
                         
                         object result = cmd.ExecuteScalar();
                         // SQLite reports the row id as a 64-bit integer, which is why the cast is
@@ -970,16 +968,16 @@ namespace DAOData
                     cmd.Connection = conn;
                     cmd.CommandType = System.Data.CommandType.Text;
                         cmd.CommandText = "UPDATE [network] SET [cond_encargos_month]=@val1,[cond_events_month]=@val2,[cond_subs_month]=@val3,[cond_views_month]=@val4,[cpm]=@val5,[encargos]=@val6,[events]=@val7,[name]=@val8,[req_min_subs]=@val9,[strike_protection]=@val10 WHERE id=@val11"; 
-                            cmd.Parameters.Add(IsNull(Fields.Cond_encargos_month) ? new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = _cond_encargos_month});	
-                            cmd.Parameters.Add(IsNull(Fields.Cond_events_month) ? new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = _cond_events_month});	
-                            cmd.Parameters.Add(IsNull(Fields.Cond_subs_month) ? new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = _cond_subs_month});	
-                            cmd.Parameters.Add(IsNull(Fields.Cond_views_month) ? new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = _cond_views_month});	
-                            cmd.Parameters.Add(IsNull(Fields.Cpm) ? new SqliteParameter("@val5", System.Data.DbType.Single ){Value = 0f} : new SqliteParameter("@val5", System.Data.DbType.Single ){Value = _cpm});	
-                            cmd.Parameters.Add(IsNull(Fields.Encargos) ? new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = _encargos});	
-                            cmd.Parameters.Add(IsNull(Fields.Events) ? new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = _events});	
-                            cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String ){Value = string.Empty} : new SqliteParameter("@val8", System.Data.DbType.String ){Value = _name});	
-                            cmd.Parameters.Add(IsNull(Fields.Req_min_subs) ? new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = _req_min_subs});	
-                            cmd.Parameters.Add(IsNull(Fields.Strike_protection) ? new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = 0} : new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = _strike_protection});	
+                            cmd.Parameters.Add(IsNull(Fields.Cond_encargos_month) ? new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val1", System.Data.DbType.Int32 ){Value = _cond_encargos_month});	
+                            cmd.Parameters.Add(IsNull(Fields.Cond_events_month) ? new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val2", System.Data.DbType.Int32 ){Value = _cond_events_month});	
+                            cmd.Parameters.Add(IsNull(Fields.Cond_subs_month) ? new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val3", System.Data.DbType.Int32 ){Value = _cond_subs_month});	
+                            cmd.Parameters.Add(IsNull(Fields.Cond_views_month) ? new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val4", System.Data.DbType.Int32 ){Value = _cond_views_month});	
+                            cmd.Parameters.Add(IsNull(Fields.Cpm) ? new SqliteParameter("@val5", System.Data.DbType.Single ){Value = DBNull.Value} : new SqliteParameter("@val5", System.Data.DbType.Single ){Value = _cpm});	
+                            cmd.Parameters.Add(IsNull(Fields.Encargos) ? new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val6", System.Data.DbType.Int32 ){Value = _encargos});	
+                            cmd.Parameters.Add(IsNull(Fields.Events) ? new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val7", System.Data.DbType.Int32 ){Value = _events});	
+                            cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val8", System.Data.DbType.String ){Value = DBNull.Value} : new SqliteParameter("@val8", System.Data.DbType.String ){Value = _name});	
+                            cmd.Parameters.Add(IsNull(Fields.Req_min_subs) ? new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val9", System.Data.DbType.Int32 ){Value = _req_min_subs});	
+                            cmd.Parameters.Add(IsNull(Fields.Strike_protection) ? new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = DBNull.Value} : new SqliteParameter("@val10", System.Data.DbType.Int32 ){Value = _strike_protection});	
                         // The WHERE clause uses the key the row was loaded or inserted with, so a
                         // row still updates under its stored id even after Id has been changed in
                         // memory.

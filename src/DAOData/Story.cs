@@ -65,7 +65,7 @@ namespace DAOData
 			_connectionString = ConnectionString;
 			
 			// Every field starts out flagged as null until a load or a setter supplies a value. A
-			// new object saved without setting any fields inserts zeros.
+			// new object saved without setting any fields inserts NULLs.
 			_nullDictionary = new System.Collections.Generic.Dictionary<Fields, bool>();
 			_nullDictionary.Add(Fields.Id, true);
 			_nullDictionary.Add(Fields.Type, true);
@@ -650,7 +650,7 @@ namespace DAOData
 		/// <summary>
 		/// Copies a DataRow into the fields. A column missing from the row leaves that field null
 		/// and makes the object read-only, because saving it would overwrite the stored value with
-		/// a default.
+		/// NULL.
 		/// </summary>
 		protected void Fill(DataRow dr)
 		{
@@ -1177,7 +1177,7 @@ namespace DAOData
 		}
 		
 		/// <summary>
-		/// Flagging a field as null marks the object dirty, so the next Save writes a 0 for it.
+		/// Flagging a field as null marks the object dirty, so the next Save writes NULL for it.
 		/// </summary>
 		public void SetNull(Fields field)
 		{
@@ -1240,7 +1240,7 @@ namespace DAOData
 				}
 
 			}
-			// Marks every non-key field as null, so a re-insert writes zeros unless fields are set
+			// Marks every non-key field as null, so a re-insert writes NULLs unless fields are set
 			// again. _id keeps its value.
 			ResetToDefault();
 			_isDirty = false;
@@ -1258,8 +1258,7 @@ namespace DAOData
 			if (!_isDirty) return;
 			
 			// A row loaded with only some of its fields holds defaults for the rest. Saving it
-			// without forceSave would overwrite the stored values with those defaults, so it is
-			// refused.
+			// without forceSave would overwrite the stored values with NULL, so it is refused.
 			if (_isReadOnly && !forceSave) throw new DAO.ReadOnlyException("story is in a read-only state because only partial fields have been loaded!");
 			
 			// A new object, or one whose row was deleted, is inserted. Anything loaded from the
@@ -1279,36 +1278,35 @@ namespace DAOData
 						// SQLite assigned to the new row. ExecuteScalar reads that value.
 						cmd.CommandText = @"INSERT INTO [story] ([complete],[creation_date],[experience],[finish_date],[id_channel],[id_savegame],[id_youtuber],[min_subs],[min_views],[money],[param1],[param2],[param3],[type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14); SELECT last_insert_rowid();";
 
-						// Fields flagged as null are written as 0 or 0f rather than as a database
-						// NULL. After a reload, a field set to null therefore reads back as a
-						// non-null zero.
-						cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _complete});
+						// Fields flagged as null are written as a database NULL. After a reload, a
+						// field set to null therefore reads back as null.
+						cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _complete});
 
-						cmd.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val2", DbType.Single){Value = 0f} : new SqliteParameter("@val2", DbType.Single){Value = _creation_date});
+						cmd.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val2", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Single){Value = _creation_date});
 
-						cmd.Parameters.Add(IsNull(Fields.Experience) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _experience});
+						cmd.Parameters.Add(IsNull(Fields.Experience) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _experience});
 
-						cmd.Parameters.Add(IsNull(Fields.Finish_date) ? new SqliteParameter("@val4", DbType.Single){Value = 0f} : new SqliteParameter("@val4", DbType.Single){Value = _finish_date});
+						cmd.Parameters.Add(IsNull(Fields.Finish_date) ? new SqliteParameter("@val4", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single){Value = _finish_date});
 
-						cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val5", DbType.Int64){Value = 0} : new SqliteParameter("@val5", DbType.Int64){Value = _id_channel});
+						cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _id_channel});
 
-						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
+						cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
 
-						cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val7", DbType.Int64){Value = 0} : new SqliteParameter("@val7", DbType.Int64){Value = _id_youtuber});
+						cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val7", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Int64){Value = _id_youtuber});
 
-						cmd.Parameters.Add(IsNull(Fields.Min_subs) ? new SqliteParameter("@val8", DbType.Int64){Value = 0} : new SqliteParameter("@val8", DbType.Int64){Value = _min_subs});
+						cmd.Parameters.Add(IsNull(Fields.Min_subs) ? new SqliteParameter("@val8", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", DbType.Int64){Value = _min_subs});
 
-						cmd.Parameters.Add(IsNull(Fields.Min_views) ? new SqliteParameter("@val9", DbType.Int64){Value = 0} : new SqliteParameter("@val9", DbType.Int64){Value = _min_views});
+						cmd.Parameters.Add(IsNull(Fields.Min_views) ? new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64){Value = _min_views});
 
-						cmd.Parameters.Add(IsNull(Fields.Money) ? new SqliteParameter("@val10", DbType.Int64){Value = 0} : new SqliteParameter("@val10", DbType.Int64){Value = _money});
+						cmd.Parameters.Add(IsNull(Fields.Money) ? new SqliteParameter("@val10", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Int64){Value = _money});
 
-						cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val11", DbType.Int64){Value = 0} : new SqliteParameter("@val11", DbType.Int64){Value = _param1});
+						cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val11", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val11", DbType.Int64){Value = _param1});
 
-						cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val12", DbType.Int64){Value = 0} : new SqliteParameter("@val12", DbType.Int64){Value = _param2});
+						cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val12", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val12", DbType.Int64){Value = _param2});
 
-						cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val13", DbType.Int64){Value = 0} : new SqliteParameter("@val13", DbType.Int64){Value = _param3});
+						cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val13", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val13", DbType.Int64){Value = _param3});
 
-						cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val14", DbType.Int64){Value = 0} : new SqliteParameter("@val14", DbType.Int64){Value = _type});
+						cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val14", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val14", DbType.Int64){Value = _type});
 						
 						// Call Execute		
 						object __myScalar = cmd.ExecuteScalar();
@@ -1355,33 +1353,33 @@ namespace DAOData
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = @"UPDATE [story] SET [complete]=@val1,[creation_date]=@val2,[experience]=@val3,[finish_date]=@val4,[id_channel]=@val5,[id_savegame]=@val6,[id_youtuber]=@val7,[min_subs]=@val8,[min_views]=@val9,[money]=@val10,[param1]=@val11,[param2]=@val12,[param3]=@val13,[type]=@val14 WHERE id=@val15";
 
-					cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value = 0} : new SqliteParameter("@val1", DbType.Int64){Value = _complete});
+					cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value = _complete});
 
-					cmd.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val2", DbType.Single){Value = 0f} : new SqliteParameter("@val2", DbType.Single){Value = _creation_date});
+					cmd.Parameters.Add(IsNull(Fields.Creation_date) ? new SqliteParameter("@val2", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Single){Value = _creation_date});
 
-					cmd.Parameters.Add(IsNull(Fields.Experience) ? new SqliteParameter("@val3", DbType.Int64){Value = 0} : new SqliteParameter("@val3", DbType.Int64){Value = _experience});
+					cmd.Parameters.Add(IsNull(Fields.Experience) ? new SqliteParameter("@val3", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value = _experience});
 
-					cmd.Parameters.Add(IsNull(Fields.Finish_date) ? new SqliteParameter("@val4", DbType.Single){Value = 0f} : new SqliteParameter("@val4", DbType.Single){Value = _finish_date});
+					cmd.Parameters.Add(IsNull(Fields.Finish_date) ? new SqliteParameter("@val4", DbType.Single){Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single){Value = _finish_date});
 
-					cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val5", DbType.Int64){Value = 0} : new SqliteParameter("@val5", DbType.Int64){Value = _id_channel});
+					cmd.Parameters.Add(IsNull(Fields.Id_channel) ? new SqliteParameter("@val5", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value = _id_channel});
 
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = 0} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val6", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64){Value = _id_savegame});
 
-					cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val7", DbType.Int64){Value = 0} : new SqliteParameter("@val7", DbType.Int64){Value = _id_youtuber});
+					cmd.Parameters.Add(IsNull(Fields.Id_youtuber) ? new SqliteParameter("@val7", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Int64){Value = _id_youtuber});
 
-					cmd.Parameters.Add(IsNull(Fields.Min_subs) ? new SqliteParameter("@val8", DbType.Int64){Value = 0} : new SqliteParameter("@val8", DbType.Int64){Value = _min_subs});
+					cmd.Parameters.Add(IsNull(Fields.Min_subs) ? new SqliteParameter("@val8", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val8", DbType.Int64){Value = _min_subs});
 
-					cmd.Parameters.Add(IsNull(Fields.Min_views) ? new SqliteParameter("@val9", DbType.Int64){Value = 0} : new SqliteParameter("@val9", DbType.Int64){Value = _min_views});
+					cmd.Parameters.Add(IsNull(Fields.Min_views) ? new SqliteParameter("@val9", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val9", DbType.Int64){Value = _min_views});
 
-					cmd.Parameters.Add(IsNull(Fields.Money) ? new SqliteParameter("@val10", DbType.Int64){Value = 0} : new SqliteParameter("@val10", DbType.Int64){Value = _money});
+					cmd.Parameters.Add(IsNull(Fields.Money) ? new SqliteParameter("@val10", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val10", DbType.Int64){Value = _money});
 
-					cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val11", DbType.Int64){Value = 0} : new SqliteParameter("@val11", DbType.Int64){Value = _param1});
+					cmd.Parameters.Add(IsNull(Fields.Param1) ? new SqliteParameter("@val11", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val11", DbType.Int64){Value = _param1});
 
-					cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val12", DbType.Int64){Value = 0} : new SqliteParameter("@val12", DbType.Int64){Value = _param2});
+					cmd.Parameters.Add(IsNull(Fields.Param2) ? new SqliteParameter("@val12", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val12", DbType.Int64){Value = _param2});
 
-					cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val13", DbType.Int64){Value = 0} : new SqliteParameter("@val13", DbType.Int64){Value = _param3});
+					cmd.Parameters.Add(IsNull(Fields.Param3) ? new SqliteParameter("@val13", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val13", DbType.Int64){Value = _param3});
 
-					cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val14", DbType.Int64){Value = 0} : new SqliteParameter("@val14", DbType.Int64){Value = _type});
+					cmd.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val14", DbType.Int64){Value = DBNull.Value} : new SqliteParameter("@val14", DbType.Int64){Value = _type});
 					// The WHERE clause matches on the key the row had when it was loaded or last
 					// saved, not on the current _id.
 					cmd.Parameters.AddWithValue("@val15", _oldPrimaryKeyValue);

@@ -617,7 +617,7 @@ namespace DAOData
 			// concurrency checks never run for it.
 			if (!_isDirty) return; //no changes to save!
 			// forceSave lets a partly loaded row be saved. Columns that were not loaded are still
-			// marked null, so they get written as 0.
+			// marked null, so they get written as NULL.
 			if (_isReadOnly && !forceSave) throw new DAO.ReadOnlyException("talent_tree_owned is in a read-only state because only partial fields have been loaded!");
 
 			if (!_isUpdate)
@@ -632,11 +632,11 @@ namespace DAOData
 
 						comm.CommandType = CommandType.Text;
 						comm.CommandText = "INSERT INTO [talent_tree_owned] ([id_savegame],[id_talent],[rank]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-						// A field marked null is written as 0, not as DBNull, so a null read back
-						// later comes in as 0 and is no longer marked null.
-						comm.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-						comm.Parameters.Add(IsNull(Fields.Id_talent) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
-						comm.Parameters.Add(IsNull(Fields.Rank) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
+						// A field marked null is written as DBNull, so a null read back later is
+						// still marked null.
+						comm.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+						comm.Parameters.Add(IsNull(Fields.Id_talent) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
+						comm.Parameters.Add(IsNull(Fields.Rank) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
 
                         var val = comm.ExecuteScalar();
 
@@ -677,9 +677,9 @@ namespace DAOData
 					command.CommandType = CommandType.Text;
 					command.CommandText = "UPDATE [talent_tree_owned] SET [id_savegame]=@val1,[id_talent]=@val2,[rank]=@val3 WHERE id=@val4";
 
-					command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
-					command.Parameters.Add(IsNull(Fields.Id_talent) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
-					command.Parameters.Add(IsNull(Fields.Rank) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
+					command.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_savegame });
+					command.Parameters.Add(IsNull(Fields.Id_talent) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _id_talent });
+					command.Parameters.Add(IsNull(Fields.Rank) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _rank });
 					// The WHERE clause uses the key captured at load time rather than _id, so the
 					// row is found by the key it was read with.
 					command.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);

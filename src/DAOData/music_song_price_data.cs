@@ -306,7 +306,7 @@ namespace DAOData
             else
             {
                 // A column missing from the table's schema makes the object read-only, because a
-                // later Save would write 0 for that column.
+                // later Save would write NULL for that column.
                 _isReadOnly = true;
                 SetNull(Fields.Id);
             }
@@ -505,7 +505,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Marking a field null also marks the object dirty. On Save that field is written as 0.
+        /// Marking a field null also marks the object dirty. On Save that field is written as NULL.
         /// </summary>
         public void SetNull(Fields field)
         {
@@ -573,7 +573,7 @@ namespace DAOData
                 return;
             }
             // A partial load sets the read-only flag, because saving it would overwrite the
-            // columns that were not loaded with zero. forceSave skips that guard.
+            // columns that were not loaded with NULL. forceSave skips that guard.
             if (_isReadOnly && !forceSave)
             {
                 throw new DAO.ReadOnlyException("music_song_price_data is in a read-only state because only partial fields have been loaded!");
@@ -592,11 +592,11 @@ namespace DAOData
                             @"INSERT INTO [music_song_price_data] (" + LayerGenFieldNames + @") VALUES (" + LayerGenValueNames + @");" + " SELECT last_insert_rowid();";
                         // Parameter numbers follow the alphabetical column order in
                         // LayerGenFieldNames, not the order of the properties. A field still
-                        // marked null is written as 0, so a database NULL is never inserted.
-                        command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_royalty });
-                        command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _max_price });
-                        command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _min_price });
-                        command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _song_stars });
+                        // marked null is written as a database NULL.
+                        command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_royalty });
+                        command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _max_price });
+                        command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _min_price });
+                        command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _song_stars });
 
                         Object newID = command.ExecuteScalar();
                         // After the insert the object switches to update mode, so the next Save
@@ -634,13 +634,13 @@ namespace DAOData
                     command.Connection = sqlConn;
                     command.CommandType = CommandType.Text;
                     command.CommandText = @"UPDATE [music_song_price_data] SET [id_royalty]=@val1,[max_price]=@val2,[min_price]=@val3,[song_stars]=@val4 WHERE id=@val5";
-                    command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_royalty });
+                    command.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _id_royalty });
                     // The WHERE uses the key captured at the last load or save, not _id, so the
                     // row that was read is the one rewritten; _oldPrimaryKeyValue is refreshed
                     // only after the write succeeds.
-                    command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _max_price });
-                    command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _min_price });
-                    command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 } : new SqliteParameter("@val4", DbType.Int64) { Value = _song_stars });
+                    command.Parameters.Add(IsNull(Fields.Max_price) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _max_price });
+                    command.Parameters.Add(IsNull(Fields.Min_price) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _min_price });
+                    command.Parameters.Add(IsNull(Fields.Song_stars) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Int64) { Value = _song_stars });
                     command.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);
                     // The check runs before the write and reloads the row by Id through a separate
                     // instance; if any of the five values differ from the snapshot taken at the

@@ -645,7 +645,7 @@ namespace DAOData {
 			}
 
 			// After a delete, the next Save inserts a new row. Each field must be set again first,
-			// or it is written as an empty string or zero.
+			// or it is written as NULL.
 			this.ResetToDefault();
 			_isDirty = false;
 			_isUpdate = false;
@@ -661,7 +661,7 @@ namespace DAOData {
 			// A clean object skips the database entirely, even when forceSave is true.
 			if (!_isDirty) return;
 			// An object loaded with only some columns would overwrite the missing columns with
-			// empty values. Only forceSave lets such a save through.
+			// NULL. Only forceSave lets such a save through.
 			if (_isReadOnly && !forceSave)
 				throw new DAO.ReadOnlyException("radio_station_data is in a read-only state because only partial fields have been loaded!");
 
@@ -687,15 +687,15 @@ namespace DAOData {
 						// _id, so the insert never uses an Id set beforehand.
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
 
-						// Null fields are stored as an empty string or zero, never as SQL NULL.
-						// After a reload, IsNull is therefore false for them.
-						cmd.Parameters.Add(IsNull(Fields.Genres) ? new SqliteParameter("@val1", DbType.String) {Value = string.Empty} : new SqliteParameter("@val1", DbType.String) {Value = _genres});
-						cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty} : new SqliteParameter("@val2", DbType.String) {Value = _image});
-						cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val3", DbType.Single) {Value = 0f} : new SqliteParameter("@val3", DbType.Single) {Value = _launch_date});
-						cmd.Parameters.Add(IsNull(Fields.Limit_songs) ? new SqliteParameter("@val4", DbType.Single) {Value = 0f} : new SqliteParameter("@val4", DbType.Single) {Value = _limit_songs});
-						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val5", DbType.String) {Value = string.Empty} : new SqliteParameter("@val5", DbType.String) {Value = _name});
-						cmd.Parameters.Add(IsNull(Fields.Update_frequency) ? new SqliteParameter("@val6", DbType.Int64) {Value = 0} : new SqliteParameter("@val6", DbType.Int64) {Value = _update_frequency});
-						cmd.Parameters.Add(IsNull(Fields.Value) ? new SqliteParameter("@val7", DbType.Single) {Value = 0f} : new SqliteParameter("@val7", DbType.Single) {Value = _value});
+						// Null fields are stored as SQL NULL. After a reload, IsNull is therefore
+						// true for them.
+						cmd.Parameters.Add(IsNull(Fields.Genres) ? new SqliteParameter("@val1", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.String) {Value = _genres});
+						cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String) {Value = _image});
+						cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val3", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Single) {Value = _launch_date});
+						cmd.Parameters.Add(IsNull(Fields.Limit_songs) ? new SqliteParameter("@val4", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single) {Value = _limit_songs});
+						cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val5", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.String) {Value = _name});
+						cmd.Parameters.Add(IsNull(Fields.Update_frequency) ? new SqliteParameter("@val6", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64) {Value = _update_frequency});
+						cmd.Parameters.Add(IsNull(Fields.Value) ? new SqliteParameter("@val7", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Single) {Value = _value});
 
 						// Execute the query
 						object val = cmd.ExecuteScalar();
@@ -749,13 +749,13 @@ namespace DAOData {
 					// parameter-building code.
 					cmd.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET " + "[genres]=@val1," + "[image]=@val2," + "[launch_date]=@val3," + "[limit_songs]=@val4," + "[name]=@val5," + "[update_frequency]=@val6," + "[value]=@val7 " + "WHERE id=@val8";
 
-					cmd.Parameters.Add(IsNull(Fields.Genres) ? new SqliteParameter("@val1", DbType.String) {Value = string.Empty} : new SqliteParameter("@val1", DbType.String) {Value = _genres});
-					cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val2", DbType.String) {Value = string.Empty} : new SqliteParameter("@val2", DbType.String) {Value = _image});
-					cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val3", DbType.Single) {Value = 0f} : new SqliteParameter("@val3", DbType.Single) {Value = _launch_date});
-					cmd.Parameters.Add(IsNull(Fields.Limit_songs) ? new SqliteParameter("@val4", DbType.Single) {Value = 0f} : new SqliteParameter("@val4", DbType.Single) {Value = _limit_songs});
-					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val5", DbType.String) {Value = string.Empty} : new SqliteParameter("@val5", DbType.String) {Value = _name});
-					cmd.Parameters.Add(IsNull(Fields.Update_frequency) ? new SqliteParameter("@val6", DbType.Int64) {Value = 0} : new SqliteParameter("@val6", DbType.Int64) {Value = _update_frequency});
-					cmd.Parameters.Add(IsNull(Fields.Value) ? new SqliteParameter("@val7", DbType.Single) {Value = 0f} : new SqliteParameter("@val7", DbType.Single) {Value = _value});
+					cmd.Parameters.Add(IsNull(Fields.Genres) ? new SqliteParameter("@val1", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.String) {Value = _genres});
+					cmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.String) {Value = _image});
+					cmd.Parameters.Add(IsNull(Fields.Launch_date) ? new SqliteParameter("@val3", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Single) {Value = _launch_date});
+					cmd.Parameters.Add(IsNull(Fields.Limit_songs) ? new SqliteParameter("@val4", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Single) {Value = _limit_songs});
+					cmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val5", DbType.String) {Value = DBNull.Value} : new SqliteParameter("@val5", DbType.String) {Value = _name});
+					cmd.Parameters.Add(IsNull(Fields.Update_frequency) ? new SqliteParameter("@val6", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val6", DbType.Int64) {Value = _update_frequency});
+					cmd.Parameters.Add(IsNull(Fields.Value) ? new SqliteParameter("@val7", DbType.Single) {Value = DBNull.Value} : new SqliteParameter("@val7", DbType.Single) {Value = _value});
 
 					// The where clause for the update statement
 					cmd.Parameters.AddWithValue("@val8", _oldPrimaryKeyValue);
@@ -929,8 +929,8 @@ namespace DAOData {
 			using (var writer = new System.IO.BinaryWriter(ms))
 			{
 				// Longs are written as 8 bytes and floats as 4 bytes. Strings are written with a
-				// length prefix, so "ab" gives 3 bytes. A null string is written as "", the value
-				// Save stores for it.
+				// length prefix, so "ab" gives 3 bytes. A null string, as a field loaded as NULL
+				// holds, is written as "".
 				if (obj is long)
 					writer.Write((long) obj);
 				else if (obj is float)
