@@ -104,7 +104,7 @@ protected Avatar_piece()
 {
 
 // New object: Save will INSERT. All fields start flagged null, so an insert without setters writes
-// 0 in every column.
+// NULL in every column.
 _concurrency = ConcurrencyOptions.Ignore;
 			_isUpdate = false;
 			_isDirty = false;
@@ -1257,7 +1257,7 @@ protected void Get(long id, List<Fields> fields)
             // the object dirty.
             if (!_isDirty) return;
             // A read-only object has not loaded every column, so writing it would overwrite the
-            // missing columns with 0. forceSave bypasses this check.
+            // missing columns with NULL. forceSave bypasses this check.
             if (_isReadOnly && forceSave == false) throw new DAO.ReadOnlyException("avatar_piece is in a read-only state because only partial fields have been loaded!");
             
             // _isUpdate decides between INSERT and UPDATE. It is true after any load or successful
@@ -1277,18 +1277,18 @@ protected void Get(long id, List<Fields> fields)
 						command.Connection = connection;
 						command.CommandType = CommandType.Text;
         				command.CommandText = sql;
-						// A field flagged null is sent as 0, not DBNull, so the stored column
-						// never holds NULL from this path.
-						command.Parameters.Add(IsNull(Fields.Color)?new SqliteParameter(@"@val1", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val1", DbType.Int64){Value=(object)_color});
-						command.Parameters.Add(IsNull(Fields.Default_color)?new SqliteParameter(@"@val2", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val2", DbType.Int64){Value=(object)_default_color});
-						command.Parameters.Add(IsNull(Fields.Default_type)?new SqliteParameter(@"@val3", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val3", DbType.Int64){Value=(object)_default_type});
-						command.Parameters.Add(IsNull(Fields.Default_variation)?new SqliteParameter(@"@val4", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val4", DbType.Int64){Value=(object)_default_variation});
-						command.Parameters.Add(IsNull(Fields.Enum_type)?new SqliteParameter(@"@val5", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val5", DbType.Int64){Value=(object)_enum_type});
-						command.Parameters.Add(IsNull(Fields.Id_cloth)?new SqliteParameter(@"@val6", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val6", DbType.Int64){Value=(object)_id_cloth});
-						command.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter(@"@val7", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val7", DbType.Int64){Value=(object)_id_savegame});
-						command.Parameters.Add(IsNull(Fields.Id_youtuber)?new SqliteParameter(@"@val8", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val8", DbType.Int64){Value=(object)_id_youtuber});
-						command.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter(@"@val9", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val9", DbType.Int64){Value=(object)_type});
-						command.Parameters.Add(IsNull(Fields.Variation)?new SqliteParameter(@"@val10", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val10", DbType.Int64){Value=(object)_variation});
+						// A field flagged null is sent as DBNull, so the stored column holds
+						// NULL.
+						command.Parameters.Add(IsNull(Fields.Color)?new SqliteParameter(@"@val1", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val1", DbType.Int64){Value=(object)_color});
+						command.Parameters.Add(IsNull(Fields.Default_color)?new SqliteParameter(@"@val2", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val2", DbType.Int64){Value=(object)_default_color});
+						command.Parameters.Add(IsNull(Fields.Default_type)?new SqliteParameter(@"@val3", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val3", DbType.Int64){Value=(object)_default_type});
+						command.Parameters.Add(IsNull(Fields.Default_variation)?new SqliteParameter(@"@val4", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val4", DbType.Int64){Value=(object)_default_variation});
+						command.Parameters.Add(IsNull(Fields.Enum_type)?new SqliteParameter(@"@val5", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val5", DbType.Int64){Value=(object)_enum_type});
+						command.Parameters.Add(IsNull(Fields.Id_cloth)?new SqliteParameter(@"@val6", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val6", DbType.Int64){Value=(object)_id_cloth});
+						command.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter(@"@val7", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val7", DbType.Int64){Value=(object)_id_savegame});
+						command.Parameters.Add(IsNull(Fields.Id_youtuber)?new SqliteParameter(@"@val8", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val8", DbType.Int64){Value=(object)_id_youtuber});
+						command.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter(@"@val9", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val9", DbType.Int64){Value=(object)_type});
+						command.Parameters.Add(IsNull(Fields.Variation)?new SqliteParameter(@"@val10", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val10", DbType.Int64){Value=(object)_variation});
 						object temp = command.ExecuteScalar();
 						// ExecuteScalar returns the value of last_insert_rowid(), which is an
 						// Int64. Reloading the primary key here lets a later Save take the UPDATE
@@ -1335,16 +1335,16 @@ protected void Get(long id, List<Fields> fields)
 					command.CommandType = CommandType.Text;
 					command.CommandText = sql;
 				
-					command.Parameters.Add(IsNull(Fields.Color)?new SqliteParameter(@"@val1", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val1", DbType.Int64){Value=(object)_color});
-					command.Parameters.Add(IsNull(Fields.Default_color)?new SqliteParameter(@"@val2", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val2", DbType.Int64){Value=(object)_default_color});
-					command.Parameters.Add(IsNull(Fields.Default_type)?new SqliteParameter(@"@val3", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val3", DbType.Int64){Value=(object)_default_type});
-					command.Parameters.Add(IsNull(Fields.Default_variation)?new SqliteParameter(@"@val4", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val4", DbType.Int64){Value=(object)_default_variation});
-					command.Parameters.Add(IsNull(Fields.Enum_type)?new SqliteParameter(@"@val5", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val5", DbType.Int64){Value=(object)_enum_type});
-					command.Parameters.Add(IsNull(Fields.Id_cloth)?new SqliteParameter(@"@val6", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val6", DbType.Int64){Value=(object)_id_cloth});
-					command.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter(@"@val7", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val7", DbType.Int64){Value=(object)_id_savegame});
-					command.Parameters.Add(IsNull(Fields.Id_youtuber)?new SqliteParameter(@"@val8", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val8", DbType.Int64){Value=(object)_id_youtuber});
-					command.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter(@"@val9", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val9", DbType.Int64){Value=(object)_type});
-					command.Parameters.Add(IsNull(Fields.Variation)?new SqliteParameter(@"@val10", DbType.Int64){Value=(object)(0)}:new SqliteParameter(@"@val10", DbType.Int64){Value=(object)_variation});
+					command.Parameters.Add(IsNull(Fields.Color)?new SqliteParameter(@"@val1", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val1", DbType.Int64){Value=(object)_color});
+					command.Parameters.Add(IsNull(Fields.Default_color)?new SqliteParameter(@"@val2", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val2", DbType.Int64){Value=(object)_default_color});
+					command.Parameters.Add(IsNull(Fields.Default_type)?new SqliteParameter(@"@val3", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val3", DbType.Int64){Value=(object)_default_type});
+					command.Parameters.Add(IsNull(Fields.Default_variation)?new SqliteParameter(@"@val4", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val4", DbType.Int64){Value=(object)_default_variation});
+					command.Parameters.Add(IsNull(Fields.Enum_type)?new SqliteParameter(@"@val5", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val5", DbType.Int64){Value=(object)_enum_type});
+					command.Parameters.Add(IsNull(Fields.Id_cloth)?new SqliteParameter(@"@val6", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val6", DbType.Int64){Value=(object)_id_cloth});
+					command.Parameters.Add(IsNull(Fields.Id_savegame)?new SqliteParameter(@"@val7", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val7", DbType.Int64){Value=(object)_id_savegame});
+					command.Parameters.Add(IsNull(Fields.Id_youtuber)?new SqliteParameter(@"@val8", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val8", DbType.Int64){Value=(object)_id_youtuber});
+					command.Parameters.Add(IsNull(Fields.Type)?new SqliteParameter(@"@val9", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val9", DbType.Int64){Value=(object)_type});
+					command.Parameters.Add(IsNull(Fields.Variation)?new SqliteParameter(@"@val10", DbType.Int64){Value=DBNull.Value}:new SqliteParameter(@"@val10", DbType.Int64){Value=(object)_variation});
 					command.Parameters.AddWithValue(@"@val11", _oldPrimaryKeyValue);
 
 					// The out-of-sync check runs before the write and costs one extra SELECT. On a

@@ -554,7 +554,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Flagging a field null counts as a change, so the next Save writes it as 0.
+        /// Flagging a field null counts as a change, so the next Save writes it as NULL.
         /// </summary>
         public void SetNull(DAO.Cocina_ingrediente_adecuacion.Fields field)
         {
@@ -646,18 +646,18 @@ namespace DAOData
                             "INSERT INTO [cocina_ingrediente_adecuacion] ([adecuacion],[id_familia1],[id_familia2]) VALUES " +
                             "(@val1,@val2,@val3); SELECT last_insert_rowid();";
 
-						// A field flagged null is stored as 0, not as SQL NULL, so after a save
-						// and reload it reads back as 0 and is no longer flagged null.
+						// A field flagged null is stored as SQL NULL, so after a save and reload
+						// it is still flagged null.
 						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_adecuacion.Fields.Adecuacion) ? 
-							new SqliteParameter("@val1", DbType.Int64) { Value = 0} : 
+							new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value} : 
 							new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
 
 						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_adecuacion.Fields.Id_familia1) ? 
-							new SqliteParameter("@val2", DbType.Int64) { Value = 0} : 
+							new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value} : 
 							new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia1 });
 
 						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_adecuacion.Fields.Id_familia2) ? 
-							new SqliteParameter("@val3", DbType.Int64) { Value = 0} : 
+							new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value} : 
 							new SqliteParameter("@val3", DbType.Int64) { Value = _id_familia2 });
 
 
@@ -705,15 +705,15 @@ namespace DAOData
                         "UPDATE [cocina_ingrediente_adecuacion] SET [adecuacion]=@val1,[id_familia1]=@val2,[id_familia2]=@val3 WHERE id=@val4";
 
 						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_adecuacion.Fields.Adecuacion) ? 
-							new SqliteParameter("@val1", DbType.Int64) { Value = 0} : 
+							new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value} : 
 							new SqliteParameter("@val1", DbType.Int64) { Value = _adecuacion });
 
 						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_adecuacion.Fields.Id_familia1) ? 
-							new SqliteParameter("@val2", DbType.Int64) { Value = 0} : 
+							new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value} : 
 							new SqliteParameter("@val2", DbType.Int64) { Value = _id_familia1 });
 
 						cmd.Parameters.Add(IsNull(DAO.Cocina_ingrediente_adecuacion.Fields.Id_familia2) ? 
-							new SqliteParameter("@val3", DbType.Int64) { Value = 0} : 
+							new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value} : 
 							new SqliteParameter("@val3", DbType.Int64) { Value = _id_familia2 });
 
 

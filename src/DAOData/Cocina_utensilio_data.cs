@@ -68,8 +68,8 @@ namespace DAOData
 			_isReadOnly = false;
 			_connectionString = ConnectionString;
 
-			// Every field starts flagged null. A blank instance therefore inserts zeros and empty
-			// strings until its properties are set.
+			// Every field starts flagged null. A blank instance therefore inserts NULLs until its
+			// properties are set.
 			_nullDictionary = new Dictionary<Fields, bool>
 			{
 				{Fields.Id, true},
@@ -1247,7 +1247,7 @@ namespace DAOData
 		/// </summary>
 		public void SetNull(Fields field)
 		{
-			// Flagging a field null counts as a change, so the next Save writes its default value.
+			// Flagging a field null counts as a change, so the next Save writes NULL.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -1339,8 +1339,8 @@ namespace DAOData
 			{
 				return;
 			}
-			// A partial load leaves unloaded columns at their defaults. Without forceSave those
-			// defaults would overwrite the stored values in the UPDATE.
+			// A partial load flags unloaded columns null. Without forceSave the UPDATE would
+			// overwrite their stored values with NULL.
 			if (_isReadOnly && !forceSave)
 			{
 				throw new DAO.ReadOnlyException("cocina_utensilio_data is in a read-only state because only partial fields have been loaded!");
@@ -1363,21 +1363,21 @@ namespace DAOData
 						// trailing SELECT returns the rowid SQLite assigned, which becomes the new
 						// primary key.
 						dbcmd.CommandText = "INSERT INTO [cocina_utensilio_data] ([id_companyia],[id_family],[image],[min_cooking_desk],[min_house],[min_level],[name],[previous_utensilio],[price],[req_talent],[size],[tipo_uso],[traction]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13); SELECT last_insert_rowid();";
-						// A field still flagged null is stored as 0, 0f or an empty string rather
-						// than SQL NULL, so a later load never reports it as null again.
-						dbcmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 }: new SqliteParameter("@val1", DbType.Int64) { Value = _id_companyia });
-						dbcmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 }: new SqliteParameter("@val2", DbType.Int64) { Value = _id_family });
-						dbcmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty }: new SqliteParameter("@val3", DbType.String) { Value = _image });
-						dbcmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 }: new SqliteParameter("@val4", DbType.Int64) { Value = _min_cooking_desk });
-						dbcmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 }: new SqliteParameter("@val5", DbType.Int64) { Value = _min_house });
-						dbcmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 }: new SqliteParameter("@val6", DbType.Int64) { Value = _min_level });
-						dbcmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty }: new SqliteParameter("@val7", DbType.String) { Value = _name });
-						dbcmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 }: new SqliteParameter("@val8", DbType.Int64) { Value = _previous_utensilio });
-						dbcmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single) { Value = 0f }: new SqliteParameter("@val9", DbType.Single) { Value = _price });
-						dbcmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 }: new SqliteParameter("@val10", DbType.Int64) { Value = _req_talent });
-						dbcmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 }: new SqliteParameter("@val11", DbType.Int64) { Value = _size });
-						dbcmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 }: new SqliteParameter("@val12", DbType.Int64) { Value = _tipo_uso });
-						dbcmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f }: new SqliteParameter("@val13", DbType.Single) { Value = _traction });
+						// A field still flagged null is stored as SQL NULL, so a later load
+						// reports it as null again.
+						dbcmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val1", DbType.Int64) { Value = _id_companyia });
+						dbcmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val2", DbType.Int64) { Value = _id_family });
+						dbcmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String) { Value = DBNull.Value }: new SqliteParameter("@val3", DbType.String) { Value = _image });
+						dbcmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val4", DbType.Int64) { Value = _min_cooking_desk });
+						dbcmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val5", DbType.Int64) { Value = _min_house });
+						dbcmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val6", DbType.Int64) { Value = _min_level });
+						dbcmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value }: new SqliteParameter("@val7", DbType.String) { Value = _name });
+						dbcmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val8", DbType.Int64) { Value = _previous_utensilio });
+						dbcmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single) { Value = DBNull.Value }: new SqliteParameter("@val9", DbType.Single) { Value = _price });
+						dbcmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val10", DbType.Int64) { Value = _req_talent });
+						dbcmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val11", DbType.Int64) { Value = _size });
+						dbcmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val12", DbType.Int64) { Value = _tipo_uso });
+						dbcmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value }: new SqliteParameter("@val13", DbType.Single) { Value = _traction });
 
 						object o = dbcmd.ExecuteScalar();
 
@@ -1421,19 +1421,19 @@ namespace DAOData
 					// The WHERE clause uses the key captured at load time, not the current _id, so
 					// the row is found even if Id was changed after loading.
 					dbcmd.CommandText = "UPDATE [cocina_utensilio_data] SET [id_companyia]=@val1,[id_family]=@val2,[image]=@val3,[min_cooking_desk]=@val4,[min_house]=@val5,[min_level]=@val6,[name]=@val7,[previous_utensilio]=@val8,[price]=@val9,[req_talent]=@val10,[size]=@val11,[tipo_uso]=@val12,[traction]=@val13 WHERE id=@val14";
-					dbcmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 }: new SqliteParameter("@val1", DbType.Int64) { Value = _id_companyia });
-					dbcmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 }: new SqliteParameter("@val2", DbType.Int64) { Value = _id_family });
-					dbcmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String) { Value = string.Empty }: new SqliteParameter("@val3", DbType.String) { Value = _image });
-					dbcmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64) { Value = 0 }: new SqliteParameter("@val4", DbType.Int64) { Value = _min_cooking_desk });
-					dbcmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 }: new SqliteParameter("@val5", DbType.Int64) { Value = _min_house });
-					dbcmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 }: new SqliteParameter("@val6", DbType.Int64) { Value = _min_level });
-					dbcmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = string.Empty }: new SqliteParameter("@val7", DbType.String) { Value = _name });
-					dbcmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 }: new SqliteParameter("@val8", DbType.Int64) { Value = _previous_utensilio });
-					dbcmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single) { Value = 0f }: new SqliteParameter("@val9", DbType.Single) { Value = _price });
-					dbcmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64) { Value = 0 }: new SqliteParameter("@val10", DbType.Int64) { Value = _req_talent });
-					dbcmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 }: new SqliteParameter("@val11", DbType.Int64) { Value = _size });
-					dbcmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 }: new SqliteParameter("@val12", DbType.Int64) { Value = _tipo_uso });
-					dbcmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f }: new SqliteParameter("@val13", DbType.Single) { Value = _traction });
+					dbcmd.Parameters.Add(IsNull(Fields.Id_companyia) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val1", DbType.Int64) { Value = _id_companyia });
+					dbcmd.Parameters.Add(IsNull(Fields.Id_family) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val2", DbType.Int64) { Value = _id_family });
+					dbcmd.Parameters.Add(IsNull(Fields.Image) ? new SqliteParameter("@val3", DbType.String) { Value = DBNull.Value }: new SqliteParameter("@val3", DbType.String) { Value = _image });
+					dbcmd.Parameters.Add(IsNull(Fields.Min_cooking_desk) ? new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val4", DbType.Int64) { Value = _min_cooking_desk });
+					dbcmd.Parameters.Add(IsNull(Fields.Min_house) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val5", DbType.Int64) { Value = _min_house });
+					dbcmd.Parameters.Add(IsNull(Fields.Min_level) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val6", DbType.Int64) { Value = _min_level });
+					dbcmd.Parameters.Add(IsNull(Fields.Name) ? new SqliteParameter("@val7", DbType.String) { Value = DBNull.Value }: new SqliteParameter("@val7", DbType.String) { Value = _name });
+					dbcmd.Parameters.Add(IsNull(Fields.Previous_utensilio) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val8", DbType.Int64) { Value = _previous_utensilio });
+					dbcmd.Parameters.Add(IsNull(Fields.Price) ? new SqliteParameter("@val9", DbType.Single) { Value = DBNull.Value }: new SqliteParameter("@val9", DbType.Single) { Value = _price });
+					dbcmd.Parameters.Add(IsNull(Fields.Req_talent) ? new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val10", DbType.Int64) { Value = _req_talent });
+					dbcmd.Parameters.Add(IsNull(Fields.Size) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val11", DbType.Int64) { Value = _size });
+					dbcmd.Parameters.Add(IsNull(Fields.Tipo_uso) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value }: new SqliteParameter("@val12", DbType.Int64) { Value = _tipo_uso });
+					dbcmd.Parameters.Add(IsNull(Fields.Traction) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value }: new SqliteParameter("@val13", DbType.Single) { Value = _traction });
 					// @val14 carries the old key. The thirteen value parameters must stay in the
 					// same order as the column list above.
 					dbcmd.Parameters.AddWithValue("@val14", _oldPrimaryKeyValue);
@@ -1659,8 +1659,8 @@ namespace DAOData
 			//Don't serialize empty object to byte array as it will throw an exception
 			if (obj == null)
 			{
-				// A null Name or Image is written as the empty string that Save stores, so both
-				// write the one-byte length prefix.
+				// A null Name or Image, as loaded from a NULL column, is written as the empty
+				// string, so both write the one-byte length prefix.
 				obj = string.Empty;
 			}
 			using (MemoryStream ms = new MemoryStream())

@@ -519,7 +519,7 @@ namespace DAOData
 		/// </summary>
 		public void SetNull(Fields field)
 		{
-			// Marking a field null also marks the object dirty, so the next Save writes it as 0.
+			// Marking a field null also marks the object dirty, so the next Save writes it as NULL.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -593,7 +593,7 @@ namespace DAOData
 			if( !_isDirty )
 				return;
 
-			// forceSave skips this check; columns that were never loaded are then written as 0.
+			// forceSave skips this check; columns that were never loaded are then written as NULL.
 			if( _isReadOnly && !forceSave )
 				throw new DAO.ReadOnlyException("decoration_owned is in a read-only state because only partial fields have been loaded!");
 
@@ -606,11 +606,11 @@ namespace DAOData
 					cmd.Connection = cnn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [decoration_owned] SET [id_decoration]=@val1,[id_savegame]=@val2,[purchasestate]=@val3 WHERE id=@val4";
-					// A null field is written as 0, not SQL NULL, so a later load reads it back as
-					// 0 with IsNull false.
-					cmd.Parameters.Add(IsNull(Fields.Id_decoration) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_id_decoration});
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_id_savegame});
-					cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_purchasestate});
+					// A null field is written as SQL NULL, so a later load reads it back with
+					// IsNull true.
+					cmd.Parameters.Add(IsNull(Fields.Id_decoration) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_id_decoration});
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_id_savegame});
+					cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_purchasestate});
 
 					// The WHERE uses the key captured at load or last save, not the current Id, so
 					// the row found is the one this object was read from.
@@ -659,9 +659,9 @@ namespace DAOData
 					// Both statements run in one command, so ExecuteScalar returns the rowid of
 					// the new row, which becomes the primary key.
 					cmd.CommandText = "INSERT INTO [decoration_owned] ([id_decoration],[id_savegame],[purchasestate]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-					cmd.Parameters.Add(IsNull(Fields.Id_decoration) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_id_decoration});
-					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_id_savegame});
-					cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_purchasestate});
+					cmd.Parameters.Add(IsNull(Fields.Id_decoration) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_id_decoration});
+					cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_id_savegame});
+					cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_purchasestate});
 
 					try
 				    {

@@ -333,7 +333,7 @@ namespace DAOData
 				_type = value;
 				_isDirty = true;
 				// Assigning any value clears the null flag, so a value of 0 set explicitly is kept
-				// apart from an unset field until it is saved.
+				// apart from an unset field, also once saved.
 				UnsetNull(DAO.Delivery_data.Fields.Type);
 			}
 		}
@@ -741,8 +741,8 @@ namespace DAOData
 		}
 
 		/// <summary>
-		/// Marking a field null also marks the object dirty. The next Save writes 0 for that field,
-		/// because Save substitutes 0 for null.
+		/// Marking a field null also marks the object dirty. The next Save writes NULL for that
+		/// field.
 		/// </summary>
 		public void SetNull(DAO.Delivery_data.Fields field)
 		{
@@ -833,18 +833,17 @@ namespace DAOData
 						cmd.Connection = conn;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "INSERT INTO [delivery_data] ([delivered],[delivery_day],[id_savegame],[reference_id1],[reference_id2],[reference_id3],[type]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7); SELECT last_insert_rowid();";
-						// A null field is written as 0 (or 0f) rather than DBNull, so the table
-						// never receives NULL from this class. A later load reads the field back
-						// as not null with value 0.
-						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivered) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val1"} : new SqliteParameter{Value = _delivered, DbType = DbType.Int64, ParameterName="@val1"});
+						// A null field is written as DBNull, so the table receives NULL. A later
+						// load reads the field back as null.
+						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivered) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val1"} : new SqliteParameter{Value = _delivered, DbType = DbType.Int64, ParameterName="@val1"});
 						// delivery_day is sent as Double even though it is held as a float, so it
 						// is widened on the way into the database.
-						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivery_day) ? new SqliteParameter{Value = 0f, DbType = DbType.Double, ParameterName="@val2"} : new SqliteParameter{Value = _delivery_day, DbType = DbType.Double, ParameterName="@val2"});
-						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Id_savegame) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val3"} : new SqliteParameter{Value = _id_savegame, DbType = DbType.Int64, ParameterName="@val3"});
-						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id1) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val4"} : new SqliteParameter{Value = _reference_id1, DbType = DbType.Int64, ParameterName="@val4"});
-						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id2) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val5"} : new SqliteParameter{Value = _reference_id2, DbType = DbType.Int64, ParameterName="@val5"});
-						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id3) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val6"} : new SqliteParameter{Value = _reference_id3, DbType = DbType.Int64, ParameterName="@val6"});
-						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Type) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val7"} : new SqliteParameter{Value = _type, DbType = DbType.Int64, ParameterName="@val7"});
+						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivery_day) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Double, ParameterName="@val2"} : new SqliteParameter{Value = _delivery_day, DbType = DbType.Double, ParameterName="@val2"});
+						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Id_savegame) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val3"} : new SqliteParameter{Value = _id_savegame, DbType = DbType.Int64, ParameterName="@val3"});
+						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id1) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val4"} : new SqliteParameter{Value = _reference_id1, DbType = DbType.Int64, ParameterName="@val4"});
+						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id2) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val5"} : new SqliteParameter{Value = _reference_id2, DbType = DbType.Int64, ParameterName="@val5"});
+						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id3) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val6"} : new SqliteParameter{Value = _reference_id3, DbType = DbType.Int64, ParameterName="@val6"});
+						cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Type) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val7"} : new SqliteParameter{Value = _type, DbType = DbType.Int64, ParameterName="@val7"});
 						Object rawId = cmd.ExecuteScalar();
 						// ExecuteScalar returns the value of the trailing SELECT
 						// last_insert_rowid(), so the new row's id is read back from this same
@@ -886,13 +885,13 @@ namespace DAOData
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [delivery_data] SET [delivered]=@val1,[delivery_day]=@val2,[id_savegame]=@val3,[reference_id1]=@val4,[reference_id2]=@val5,[reference_id3]=@val6,[type]=@val7 WHERE id=@val8";
-					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivered) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val1"} : new SqliteParameter{Value = _delivered, DbType = DbType.Int64, ParameterName="@val1"});
-					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivery_day) ? new SqliteParameter{Value = 0f, DbType = DbType.Double, ParameterName="@val2"} : new SqliteParameter{Value = _delivery_day, DbType = DbType.Double, ParameterName="@val2"});
-					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Id_savegame) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val3"} : new SqliteParameter{Value = _id_savegame, DbType = DbType.Int64, ParameterName="@val3"});
-					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id1) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val4"} : new SqliteParameter{Value = _reference_id1, DbType = DbType.Int64, ParameterName="@val4"});
-					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id2) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val5"} : new SqliteParameter{Value = _reference_id2, DbType = DbType.Int64, ParameterName="@val5"});
-					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id3) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val6"} : new SqliteParameter{Value = _reference_id3, DbType = DbType.Int64, ParameterName="@val6"});
-					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Type) ? new SqliteParameter{Value = 0, DbType = DbType.Int64, ParameterName="@val7"} : new SqliteParameter{Value = _type, DbType = DbType.Int64, ParameterName="@val7"});
+					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivered) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val1"} : new SqliteParameter{Value = _delivered, DbType = DbType.Int64, ParameterName="@val1"});
+					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Delivery_day) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Double, ParameterName="@val2"} : new SqliteParameter{Value = _delivery_day, DbType = DbType.Double, ParameterName="@val2"});
+					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Id_savegame) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val3"} : new SqliteParameter{Value = _id_savegame, DbType = DbType.Int64, ParameterName="@val3"});
+					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id1) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val4"} : new SqliteParameter{Value = _reference_id1, DbType = DbType.Int64, ParameterName="@val4"});
+					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id2) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val5"} : new SqliteParameter{Value = _reference_id2, DbType = DbType.Int64, ParameterName="@val5"});
+					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Reference_id3) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val6"} : new SqliteParameter{Value = _reference_id3, DbType = DbType.Int64, ParameterName="@val6"});
+					cmd.Parameters.Add(IsNull(DAO.Delivery_data.Fields.Type) ? new SqliteParameter{Value = DBNull.Value, DbType = DbType.Int64, ParameterName="@val7"} : new SqliteParameter{Value = _type, DbType = DbType.Int64, ParameterName="@val7"});
 					// The WHERE clause uses the key as last loaded or saved, not the current _id,
 					// because Id can be changed through the protected setter.
 					cmd.Parameters.AddWithValue("@val8",_oldPrimaryKeyValue);

@@ -54,7 +54,7 @@ namespace DAOData
 		protected bool _isUpdate;
 		/// <summary>
 		/// Set when only some columns were loaded; Save refuses to write unless forced, so unloaded
-		/// columns are not overwritten with defaults.
+		/// columns are not overwritten with NULL.
 		/// </summary>
 		private bool _isReadOnly;
 
@@ -1950,7 +1950,7 @@ namespace DAOData
 			}
 
 			// Objects loaded with a partial field list would overwrite unloaded columns with
-			// defaults, so saving them needs an explicit forceSave.
+			// NULL, so saving them needs an explicit forceSave.
 			if (_isReadOnly && !forceSave)
 			{
 				throw new DAO.ReadOnlyException("event_data is in a read-only state because only partial fields have been loaded!");
@@ -1968,30 +1968,30 @@ namespace DAOData
 						// The trailing SELECT returns the new rowid in the same command, so
 						// ExecuteScalar yields the generated key without a second round trip.
 						command.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-						command.Parameters.Add(IsNull(Fields.Cost_base) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _cost_base });
-						command.Parameters.Add(IsNull(Fields.Dresscode) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _dresscode });
-						command.Parameters.Add(IsNull(Fields.Dresscode_color) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _dresscode_color });
-						command.Parameters.Add(IsNull(Fields.Energy_per_hour) ? new SqliteParameter("@val4", DbType.Single) { Value = 0f } : new SqliteParameter("@val4", DbType.Single) { Value = _energy_per_hour });
-						command.Parameters.Add(IsNull(Fields.Enum_channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _enum_channel_type });
-						command.Parameters.Add(IsNull(Fields.Fame_max) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _fame_max });
-						command.Parameters.Add(IsNull(Fields.Fixed_day) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _fixed_day });
-						command.Parameters.Add(IsNull(Fields.Goal_promotion) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _goal_promotion });
-						command.Parameters.Add(IsNull(Fields.Goal_relation) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _goal_relation });
-						command.Parameters.Add(IsNull(Fields.Hunger_per_hour) ? new SqliteParameter("@val10", DbType.Single) { Value = 0f } : new SqliteParameter("@val10", DbType.Single) { Value = _hunger_per_hour });
-						command.Parameters.Add(IsNull(Fields.Level_req) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _level_req });
-						command.Parameters.Add(IsNull(Fields.Min_relation) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _min_relation });
-						command.Parameters.Add(IsNull(Fields.Motivation_per_hour) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f } : new SqliteParameter("@val13", DbType.Single) { Value = _motivation_per_hour });
-						command.Parameters.Add(IsNull(Fields.Name_literal) ? new SqliteParameter("@val14", DbType.String) { Value = String.Empty } : new SqliteParameter("@val14", DbType.String) { Value = _name_literal });
-						command.Parameters.Add(IsNull(Fields.Name_num_literals) ? new SqliteParameter("@val15", DbType.Int64) { Value = 0 } : new SqliteParameter("@val15", DbType.Int64) { Value = _name_num_literals });
-						command.Parameters.Add(IsNull(Fields.Num_friends) ? new SqliteParameter("@val16", DbType.Int64) { Value = 0 } : new SqliteParameter("@val16", DbType.Int64) { Value = _num_friends });
-						command.Parameters.Add(IsNull(Fields.Percent_professional) ? new SqliteParameter("@val17", DbType.Int64) { Value = 0 } : new SqliteParameter("@val17", DbType.Int64) { Value = _percent_professional });
-						command.Parameters.Add(IsNull(Fields.Regenerate) ? new SqliteParameter("@val18", DbType.Int64) { Value = 0 } : new SqliteParameter("@val18", DbType.Int64) { Value = _regenerate });
-						command.Parameters.Add(IsNull(Fields.Social_per_hour) ? new SqliteParameter("@val19", DbType.Single) { Value = 0f } : new SqliteParameter("@val19", DbType.Single) { Value = _social_per_hour });
-						command.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter("@val20", DbType.Single) { Value = 0f } : new SqliteParameter("@val20", DbType.Single) { Value = _time });
-						command.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val21", DbType.Int64) { Value = 0 } : new SqliteParameter("@val21", DbType.Int64) { Value = _type });
-						command.Parameters.Add(IsNull(Fields.Weight_dresscode) ? new SqliteParameter("@val22", DbType.Int64) { Value = 0 } : new SqliteParameter("@val22", DbType.Int64) { Value = _weight_dresscode });
-						command.Parameters.Add(IsNull(Fields.Weight_promotion) ? new SqliteParameter("@val23", DbType.Int64) { Value = 0 } : new SqliteParameter("@val23", DbType.Int64) { Value = _weight_promotion });
-						command.Parameters.Add(IsNull(Fields.Weight_relation) ? new SqliteParameter("@val24", DbType.Int64) { Value = 0 } : new SqliteParameter("@val24", DbType.Int64) { Value = _weight_relation });
+						command.Parameters.Add(IsNull(Fields.Cost_base) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _cost_base });
+						command.Parameters.Add(IsNull(Fields.Dresscode) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _dresscode });
+						command.Parameters.Add(IsNull(Fields.Dresscode_color) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _dresscode_color });
+						command.Parameters.Add(IsNull(Fields.Energy_per_hour) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _energy_per_hour });
+						command.Parameters.Add(IsNull(Fields.Enum_channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _enum_channel_type });
+						command.Parameters.Add(IsNull(Fields.Fame_max) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _fame_max });
+						command.Parameters.Add(IsNull(Fields.Fixed_day) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _fixed_day });
+						command.Parameters.Add(IsNull(Fields.Goal_promotion) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _goal_promotion });
+						command.Parameters.Add(IsNull(Fields.Goal_relation) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _goal_relation });
+						command.Parameters.Add(IsNull(Fields.Hunger_per_hour) ? new SqliteParameter("@val10", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Single) { Value = _hunger_per_hour });
+						command.Parameters.Add(IsNull(Fields.Level_req) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _level_req });
+						command.Parameters.Add(IsNull(Fields.Min_relation) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _min_relation });
+						command.Parameters.Add(IsNull(Fields.Motivation_per_hour) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Single) { Value = _motivation_per_hour });
+						command.Parameters.Add(IsNull(Fields.Name_literal) ? new SqliteParameter("@val14", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.String) { Value = _name_literal });
+						command.Parameters.Add(IsNull(Fields.Name_num_literals) ? new SqliteParameter("@val15", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.Int64) { Value = _name_num_literals });
+						command.Parameters.Add(IsNull(Fields.Num_friends) ? new SqliteParameter("@val16", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.Int64) { Value = _num_friends });
+						command.Parameters.Add(IsNull(Fields.Percent_professional) ? new SqliteParameter("@val17", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.Int64) { Value = _percent_professional });
+						command.Parameters.Add(IsNull(Fields.Regenerate) ? new SqliteParameter("@val18", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val18", DbType.Int64) { Value = _regenerate });
+						command.Parameters.Add(IsNull(Fields.Social_per_hour) ? new SqliteParameter("@val19", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val19", DbType.Single) { Value = _social_per_hour });
+						command.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter("@val20", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val20", DbType.Single) { Value = _time });
+						command.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val21", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val21", DbType.Int64) { Value = _type });
+						command.Parameters.Add(IsNull(Fields.Weight_dresscode) ? new SqliteParameter("@val22", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val22", DbType.Int64) { Value = _weight_dresscode });
+						command.Parameters.Add(IsNull(Fields.Weight_promotion) ? new SqliteParameter("@val23", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val23", DbType.Int64) { Value = _weight_promotion });
+						command.Parameters.Add(IsNull(Fields.Weight_relation) ? new SqliteParameter("@val24", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val24", DbType.Int64) { Value = _weight_relation });
 
 						object insertId = command.ExecuteScalar();
 						// The scalar is cast straight to long; the provider returns
@@ -2037,32 +2037,32 @@ namespace DAOData
 					// LayerGenFieldNames, not the property order; adding a column means
 					// renumbering both statements and all parameter lines.
 					command.CommandText = "UPDATE " + LayerGenTableNameDelimited + " SET [cost_base]=@val1,[dresscode]=@val2,[dresscode_color]=@val3,[energy_per_hour]=@val4,[enum_channel_type]=@val5,[fame_max]=@val6,[fixed_day]=@val7,[goal_promotion]=@val8,[goal_relation]=@val9,[hunger_per_hour]=@val10,[level_req]=@val11,[min_relation]=@val12,[motivation_per_hour]=@val13,[name_literal]=@val14,[name_num_literals]=@val15,[num_friends]=@val16,[percent_professional]=@val17,[regenerate]=@val18,[social_per_hour]=@val19,[time]=@val20,[type]=@val21,[weight_dresscode]=@val22,[weight_promotion]=@val23,[weight_relation]=@val24 WHERE " + LayerGenPrimaryKey + "=@val25";
-					// A field marked NULL is written as 0, 0f or an empty string rather than
-					// DBNull, so a round trip through Save turns NULL columns into zero values.
-					command.Parameters.Add(IsNull(Fields.Cost_base) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _cost_base });
-					command.Parameters.Add(IsNull(Fields.Dresscode) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _dresscode });
-					command.Parameters.Add(IsNull(Fields.Dresscode_color) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _dresscode_color });
-					command.Parameters.Add(IsNull(Fields.Energy_per_hour) ? new SqliteParameter("@val4", DbType.Single) { Value = 0f } : new SqliteParameter("@val4", DbType.Single) { Value = _energy_per_hour });
-					command.Parameters.Add(IsNull(Fields.Enum_channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _enum_channel_type });
-					command.Parameters.Add(IsNull(Fields.Fame_max) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _fame_max });
-					command.Parameters.Add(IsNull(Fields.Fixed_day) ? new SqliteParameter("@val7", DbType.Int64) { Value = 0 } : new SqliteParameter("@val7", DbType.Int64) { Value = _fixed_day });
-					command.Parameters.Add(IsNull(Fields.Goal_promotion) ? new SqliteParameter("@val8", DbType.Int64) { Value = 0 } : new SqliteParameter("@val8", DbType.Int64) { Value = _goal_promotion });
-					command.Parameters.Add(IsNull(Fields.Goal_relation) ? new SqliteParameter("@val9", DbType.Int64) { Value = 0 } : new SqliteParameter("@val9", DbType.Int64) { Value = _goal_relation });
-					command.Parameters.Add(IsNull(Fields.Hunger_per_hour) ? new SqliteParameter("@val10", DbType.Single) { Value = 0f } : new SqliteParameter("@val10", DbType.Single) { Value = _hunger_per_hour });
-					command.Parameters.Add(IsNull(Fields.Level_req) ? new SqliteParameter("@val11", DbType.Int64) { Value = 0 } : new SqliteParameter("@val11", DbType.Int64) { Value = _level_req });
-					command.Parameters.Add(IsNull(Fields.Min_relation) ? new SqliteParameter("@val12", DbType.Int64) { Value = 0 } : new SqliteParameter("@val12", DbType.Int64) { Value = _min_relation });
-					command.Parameters.Add(IsNull(Fields.Motivation_per_hour) ? new SqliteParameter("@val13", DbType.Single) { Value = 0f } : new SqliteParameter("@val13", DbType.Single) { Value = _motivation_per_hour });
-					command.Parameters.Add(IsNull(Fields.Name_literal) ? new SqliteParameter("@val14", DbType.String) { Value = String.Empty } : new SqliteParameter("@val14", DbType.String) { Value = _name_literal });
-					command.Parameters.Add(IsNull(Fields.Name_num_literals) ? new SqliteParameter("@val15", DbType.Int64) { Value = 0 } : new SqliteParameter("@val15", DbType.Int64) { Value = _name_num_literals });
-					command.Parameters.Add(IsNull(Fields.Num_friends) ? new SqliteParameter("@val16", DbType.Int64) { Value = 0 } : new SqliteParameter("@val16", DbType.Int64) { Value = _num_friends });
-					command.Parameters.Add(IsNull(Fields.Percent_professional) ? new SqliteParameter("@val17", DbType.Int64) { Value = 0 } : new SqliteParameter("@val17", DbType.Int64) { Value = _percent_professional });
-					command.Parameters.Add(IsNull(Fields.Regenerate) ? new SqliteParameter("@val18", DbType.Int64) { Value = 0 } : new SqliteParameter("@val18", DbType.Int64) { Value = _regenerate });
-					command.Parameters.Add(IsNull(Fields.Social_per_hour) ? new SqliteParameter("@val19", DbType.Single) { Value = 0f } : new SqliteParameter("@val19", DbType.Single) { Value = _social_per_hour });
-					command.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter("@val20", DbType.Single) { Value = 0f } : new SqliteParameter("@val20", DbType.Single) { Value = _time });
-					command.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val21", DbType.Int64) { Value = 0 } : new SqliteParameter("@val21", DbType.Int64) { Value = _type });
-					command.Parameters.Add(IsNull(Fields.Weight_dresscode) ? new SqliteParameter("@val22", DbType.Int64) { Value = 0 } : new SqliteParameter("@val22", DbType.Int64) { Value = _weight_dresscode });
-					command.Parameters.Add(IsNull(Fields.Weight_promotion) ? new SqliteParameter("@val23", DbType.Int64) { Value = 0 } : new SqliteParameter("@val23", DbType.Int64) { Value = _weight_promotion });
-					command.Parameters.Add(IsNull(Fields.Weight_relation) ? new SqliteParameter("@val24", DbType.Int64) { Value = 0 } : new SqliteParameter("@val24", DbType.Int64) { Value = _weight_relation });
+					// A field marked NULL is written as DBNull, so a round trip through Save
+					// keeps NULL columns NULL.
+					command.Parameters.Add(IsNull(Fields.Cost_base) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _cost_base });
+					command.Parameters.Add(IsNull(Fields.Dresscode) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _dresscode });
+					command.Parameters.Add(IsNull(Fields.Dresscode_color) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _dresscode_color });
+					command.Parameters.Add(IsNull(Fields.Energy_per_hour) ? new SqliteParameter("@val4", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.Single) { Value = _energy_per_hour });
+					command.Parameters.Add(IsNull(Fields.Enum_channel_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _enum_channel_type });
+					command.Parameters.Add(IsNull(Fields.Fame_max) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _fame_max });
+					command.Parameters.Add(IsNull(Fields.Fixed_day) ? new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val7", DbType.Int64) { Value = _fixed_day });
+					command.Parameters.Add(IsNull(Fields.Goal_promotion) ? new SqliteParameter("@val8", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val8", DbType.Int64) { Value = _goal_promotion });
+					command.Parameters.Add(IsNull(Fields.Goal_relation) ? new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val9", DbType.Int64) { Value = _goal_relation });
+					command.Parameters.Add(IsNull(Fields.Hunger_per_hour) ? new SqliteParameter("@val10", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val10", DbType.Single) { Value = _hunger_per_hour });
+					command.Parameters.Add(IsNull(Fields.Level_req) ? new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val11", DbType.Int64) { Value = _level_req });
+					command.Parameters.Add(IsNull(Fields.Min_relation) ? new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val12", DbType.Int64) { Value = _min_relation });
+					command.Parameters.Add(IsNull(Fields.Motivation_per_hour) ? new SqliteParameter("@val13", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val13", DbType.Single) { Value = _motivation_per_hour });
+					command.Parameters.Add(IsNull(Fields.Name_literal) ? new SqliteParameter("@val14", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val14", DbType.String) { Value = _name_literal });
+					command.Parameters.Add(IsNull(Fields.Name_num_literals) ? new SqliteParameter("@val15", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val15", DbType.Int64) { Value = _name_num_literals });
+					command.Parameters.Add(IsNull(Fields.Num_friends) ? new SqliteParameter("@val16", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val16", DbType.Int64) { Value = _num_friends });
+					command.Parameters.Add(IsNull(Fields.Percent_professional) ? new SqliteParameter("@val17", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val17", DbType.Int64) { Value = _percent_professional });
+					command.Parameters.Add(IsNull(Fields.Regenerate) ? new SqliteParameter("@val18", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val18", DbType.Int64) { Value = _regenerate });
+					command.Parameters.Add(IsNull(Fields.Social_per_hour) ? new SqliteParameter("@val19", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val19", DbType.Single) { Value = _social_per_hour });
+					command.Parameters.Add(IsNull(Fields.Time) ? new SqliteParameter("@val20", DbType.Single) { Value = DBNull.Value } : new SqliteParameter("@val20", DbType.Single) { Value = _time });
+					command.Parameters.Add(IsNull(Fields.Type) ? new SqliteParameter("@val21", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val21", DbType.Int64) { Value = _type });
+					command.Parameters.Add(IsNull(Fields.Weight_dresscode) ? new SqliteParameter("@val22", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val22", DbType.Int64) { Value = _weight_dresscode });
+					command.Parameters.Add(IsNull(Fields.Weight_promotion) ? new SqliteParameter("@val23", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val23", DbType.Int64) { Value = _weight_promotion });
+					command.Parameters.Add(IsNull(Fields.Weight_relation) ? new SqliteParameter("@val24", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val24", DbType.Int64) { Value = _weight_relation });
 					// Matches on the key the row had when loaded, so a changed Id still updates
 					// the original row; afterwards the old key catches up to the new Id.
 					command.Parameters.AddWithValue("@val25", _oldPrimaryKeyValue);

@@ -48,8 +48,8 @@ namespace DAOData
 			_isDirty = false;
             _isReadOnly = false;
             _connectionString = ConnectionString;
-            // Every field starts as null. Setters and loads clear the flags, and Save writes 0, 0f
-            // or an empty string for any field still flagged.
+            // Every field starts as null. Setters and loads clear the flags, and Save writes NULL
+            // for any field still flagged.
             _nullDictionary = new System.Collections.Generic.Dictionary<Fields, bool>
                                   {
                                       { Fields.Id, true }, 
@@ -140,7 +140,7 @@ namespace DAOData
 			_isDirty = false;
             // A non-empty field list means only some columns are loaded. Save writes every column,
             // so the object is marked read-only to stop it from overwriting the unloaded ones with
-            // defaults.
+            // NULL.
             _isReadOnly = ((fields != null) && (fields.Count > 0));
             _connectionString = ConnectionString;
             _nullDictionary = new System.Collections.Generic.Dictionary<Fields, bool>
@@ -506,7 +506,7 @@ namespace DAOData
                 _name = value;
                 _isDirty = true;
                 // Name is the only property whose setter can flag its field as null again. A null
-                // Name is saved as an empty string.
+                // Name is saved as NULL.
                 if (value == null)
                 {
                     SetNull(Fields.Name);
@@ -1055,7 +1055,7 @@ namespace DAOData
                 // Nothing to do
                 return;
             }
-            // A partial load would write 0 or empty into every column that was not loaded, because
+            // A partial load would write NULL into every column that was not loaded, because
             // Save always writes all eleven columns. forceSave accepts that.
             if (_isReadOnly && !forceSave)
             {
@@ -1077,40 +1077,40 @@ namespace DAOData
                         // assigned.
                         cmd.CommandText =
                             "INSERT INTO [" + LayerGenTableName + "] ([endless],[energy_reward],[house],[hunger_reward],[level],[motivation],[name],[price],[season],[solid],[type]) VALUES (" + LayerGenValueNames + "); SELECT last_insert_rowid();";
-                        // A field flagged as null is written as 0, 0f or an empty string, never as
-                        // SQL NULL, so reloading it later yields a non-null value.
+                        // A field flagged as null is written as SQL NULL, so reloading it later
+                        // yields a null value.
                         cmd.Parameters.Add(IsNull(Fields.Endless)
-                                               ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0}
+                                               ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value}
                                                : new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = _endless});
                         cmd.Parameters.Add(IsNull(Fields.Energy_reward)
-                                               ? new SqliteParameter("@val2", System.Data.DbType.Single) {Value = 0f}
+                                               ? new SqliteParameter("@val2", System.Data.DbType.Single) {Value = DBNull.Value}
                                                : new SqliteParameter("@val2", System.Data.DbType.Single) { Value = _energy_reward });
                         cmd.Parameters.Add(IsNull(Fields.House)
-                                               ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0}
+                                               ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value}
                                                : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _house });
                         cmd.Parameters.Add(IsNull(Fields.Hunger_reward)
-                                               ? new SqliteParameter("@val4", System.Data.DbType.Single) {Value = 0f}
+                                               ? new SqliteParameter("@val4", System.Data.DbType.Single) {Value = DBNull.Value}
                                                : new SqliteParameter("@val4", System.Data.DbType.Single) { Value = _hunger_reward });
                         cmd.Parameters.Add(IsNull(Fields.Level)
-                                               ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0}
+                                               ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = DBNull.Value}
                                                : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _level });
                         cmd.Parameters.Add(IsNull(Fields.Motivation)
-                                               ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0}
+                                               ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = DBNull.Value}
                                                : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _motivation });
                         cmd.Parameters.Add(IsNull(Fields.Name)
-                                               ? new SqliteParameter("@val7", System.Data.DbType.String) {Value = string.Empty}
+                                               ? new SqliteParameter("@val7", System.Data.DbType.String) {Value = DBNull.Value}
                                                : new SqliteParameter("@val7", System.Data.DbType.String) { Value = _name });
                         cmd.Parameters.Add(IsNull(Fields.Price)
-                                               ? new SqliteParameter("@val8", System.Data.DbType.Single) {Value = 0f}
+                                               ? new SqliteParameter("@val8", System.Data.DbType.Single) {Value = DBNull.Value}
                                                : new SqliteParameter("@val8", System.Data.DbType.Single) { Value = _price });
                         cmd.Parameters.Add(IsNull(Fields.Season)
-                                               ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = 0}
+                                               ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = DBNull.Value}
                                                : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _season });
                         cmd.Parameters.Add(IsNull(Fields.Solid)
-                                               ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0}
+                                               ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = DBNull.Value}
                                                : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _solid });
                         cmd.Parameters.Add(IsNull(Fields.Type)
-                                               ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = 0}
+                                               ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = DBNull.Value}
                                                : new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = _type });
                         var pk = cmd.ExecuteScalar();
                         // last_insert_rowid is an SQLite integer and comes back as a boxed Int64,
@@ -1151,37 +1151,37 @@ namespace DAOData
                     cmd.CommandText =
                         "UPDATE [" + LayerGenTableName + "] SET [endless]=@val1,[energy_reward]=@val2,[house]=@val3,[hunger_reward]=@val4,[level]=@val5,[motivation]=@val6,[name]=@val7,[price]=@val8,[season]=@val9,[solid]=@val10,[type]=@val11 WHERE id=@val12";
                     cmd.Parameters.Add(IsNull(Fields.Endless)
-                                           ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = 0}
+                                           ? new SqliteParameter("@val1", System.Data.DbType.Int64) {Value = DBNull.Value}
                                            : new SqliteParameter("@val1", System.Data.DbType.Int64) { Value = _endless });
                     cmd.Parameters.Add(IsNull(Fields.Energy_reward)
-                                           ? new SqliteParameter("@val2", System.Data.DbType.Single) {Value = 0f}
+                                           ? new SqliteParameter("@val2", System.Data.DbType.Single) {Value = DBNull.Value}
                                            : new SqliteParameter("@val2", System.Data.DbType.Single) { Value = _energy_reward });
                     cmd.Parameters.Add(IsNull(Fields.House)
-                                           ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = 0}
+                                           ? new SqliteParameter("@val3", System.Data.DbType.Int64) {Value = DBNull.Value}
                                            : new SqliteParameter("@val3", System.Data.DbType.Int64) { Value = _house });
                     cmd.Parameters.Add(IsNull(Fields.Hunger_reward)
-                                           ? new SqliteParameter("@val4", System.Data.DbType.Single) {Value = 0f}
+                                           ? new SqliteParameter("@val4", System.Data.DbType.Single) {Value = DBNull.Value}
                                            : new SqliteParameter("@val4", System.Data.DbType.Single) { Value = _hunger_reward });
                     cmd.Parameters.Add(IsNull(Fields.Level)
-                                           ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = 0}
+                                           ? new SqliteParameter("@val5", System.Data.DbType.Int64) {Value = DBNull.Value}
                                            : new SqliteParameter("@val5", System.Data.DbType.Int64) { Value = _level });
                     cmd.Parameters.Add(IsNull(Fields.Motivation)
-                                           ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = 0}
+                                           ? new SqliteParameter("@val6", System.Data.DbType.Int64) {Value = DBNull.Value}
                                            : new SqliteParameter("@val6", System.Data.DbType.Int64) { Value = _motivation });
                     cmd.Parameters.Add(IsNull(Fields.Name)
-                                           ? new SqliteParameter("@val7", System.Data.DbType.String) {Value = string.Empty}
+                                           ? new SqliteParameter("@val7", System.Data.DbType.String) {Value = DBNull.Value}
                                            : new SqliteParameter("@val7", System.Data.DbType.String) { Value = _name });
                     cmd.Parameters.Add(IsNull(Fields.Price)
-                                           ? new SqliteParameter("@val8", System.Data.DbType.Single) {Value = 0f}
+                                           ? new SqliteParameter("@val8", System.Data.DbType.Single) {Value = DBNull.Value}
                                            : new SqliteParameter("@val8", System.Data.DbType.Single) { Value = _price });
                     cmd.Parameters.Add(IsNull(Fields.Season)
-                                           ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = 0}
+                                           ? new SqliteParameter("@val9", System.Data.DbType.Int64) {Value = DBNull.Value}
                                            : new SqliteParameter("@val9", System.Data.DbType.Int64) { Value = _season });
                     cmd.Parameters.Add(IsNull(Fields.Solid)
-                                           ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = 0}
+                                           ? new SqliteParameter("@val10", System.Data.DbType.Int64) {Value = DBNull.Value}
                                            : new SqliteParameter("@val10", System.Data.DbType.Int64) { Value = _solid });
                     cmd.Parameters.Add(IsNull(Fields.Type)
-                                           ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = 0}
+                                           ? new SqliteParameter("@val11", System.Data.DbType.Int64) {Value = DBNull.Value}
                                            : new SqliteParameter("@val11", System.Data.DbType.Int64) { Value = _type });
 
                     // The WHERE clause uses the key the row had when it was loaded or last saved,
@@ -1394,7 +1394,7 @@ namespace DAOData
         }
 
         /// <summary>
-        /// Marks the object dirty, so the next Save writes the default value for this field.
+        /// Marks the object dirty, so the next Save writes NULL for this field.
         /// </summary>
         public void SetNull(Fields field)
         {

@@ -174,8 +174,8 @@ namespace DAOData
 			_isUpdate = true;
 			_isDirty = false;
 			// Loading a subset of columns marks the record read-only. Save then refuses unless
-			// forceSave is passed, because the columns that were not loaded would be written as 0
-			// or an empty string. A null or empty list loads every column and stays writable.
+			// forceSave is passed, because the columns that were not loaded would be written as
+			// NULL. A null or empty list loads every column and stays writable.
 			_isReadOnly = ((fields != null) && (fields.Count > 0));
 			_connectionString = ConnectionString;
 			_nullDictionary = new System.Collections.Generic.Dictionary<DAO.Gaming_game_default.Fields, bool>()
@@ -518,8 +518,7 @@ namespace DAOData
 			set
 			{
 				// A null name sets the null flag; any other string, including an empty one, clears
-				// it. On save, a null flag writes an empty string, so null and "" end up the same
-				// in the table.
+				// it. On save, a null flag writes NULL, so null and "" stay apart in the table.
 				_name = value;
 				_isDirty = true;
 				if (value == null) {
@@ -770,7 +769,7 @@ namespace DAOData
 		{
 			// Fill is applied column by column. A column that is present but DBNull only sets the
 			// null flag. A column that is absent also sets _isReadOnly, because saving would
-			// overwrite it with a default.
+			// overwrite it with NULL.
 			if (HasField(_internalNameDictionary[DAO.Gaming_game_default.Fields.Id], dr))
 			{
 				if (dr[_internalNameDictionary[DAO.Gaming_game_default.Fields.Id]] == System.DBNull.Value)
@@ -1273,8 +1272,8 @@ namespace DAOData
 		/// </summary>
 		public void SetNull(DAO.Gaming_game_default.Fields field)
 		{
-			// Marking a field null counts as a change, so the next Save writes the default value
-			// for that field.
+			// Marking a field null counts as a change, so the next Save writes NULL for that
+			// field.
 			_isDirty = true;
 			_nullDictionary[field] = true;
 		}
@@ -1367,7 +1366,7 @@ namespace DAOData
 			}
 			
 			// A partially loaded record can be saved only with forceSave. Every column is written,
-			// and those that were not loaded go out as 0 or an empty string.
+			// and those that were not loaded go out as NULL.
 			if (_isReadOnly && !forceSave)
 			{
 				throw new DAO.ReadOnlyException(LayerGenTableName + " is in a read-only state because only partial fields have been loaded!");
@@ -1389,12 +1388,12 @@ namespace DAOData
 						cmd.CommandText = "INSERT INTO " + LayerGenTableNameDelimited + " (" + LayerGenFieldNames + ") VALUES (" + LayerGenValueNames + "); " + "SELECT last_insert_rowid();";
 						
 						#region Set Parameters
-						// A field flagged as null is written as 0, or as an empty string for name,
-						// never as SQL NULL. Reading such a row back gives 0, not DBNull.
+						// A field flagged as null is written as SQL NULL. Reading such a row back
+						// gives DBNull.
 						if (IsNull(DAO.Gaming_game_default.Fields.Anounce_date))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1405,7 +1404,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Hype))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {
-								Value = 0});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1416,7 +1415,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Id_company))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {
-								Value = 0});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1427,7 +1426,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Id_genre))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {
-								Value = 0});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1438,7 +1437,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Id_platform))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {
-								Value = 0});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1449,7 +1448,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Launch_date))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1460,7 +1459,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Name))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {
-								Value = string.Empty});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1471,7 +1470,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Price))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1482,7 +1481,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Rating))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {
-								Value = 0});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1493,7 +1492,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Retire_date))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1504,7 +1503,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Trending_date_change))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1515,7 +1514,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Trending_decrease))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1526,7 +1525,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Trending_grow))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1537,7 +1536,7 @@ namespace DAOData
 						if (IsNull(DAO.Gaming_game_default.Fields.Trending_start))
 						{
 							cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single) {
-								Value = 0f});
+								Value = System.DBNull.Value});
 						}
 						else
 						{
@@ -1597,7 +1596,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Anounce_date))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val1", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1608,7 +1607,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Hype))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val2", System.Data.DbType.Int64) {
-							Value = 0});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1619,7 +1618,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Id_company))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val3", System.Data.DbType.Int64) {
-							Value = 0});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1630,7 +1629,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Id_genre))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val4", System.Data.DbType.Int64) {
-							Value = 0});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1641,7 +1640,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Id_platform))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val5", System.Data.DbType.Int64) {
-							Value = 0});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1652,7 +1651,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Launch_date))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val6", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1663,7 +1662,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Name))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val7", System.Data.DbType.String) {
-							Value = string.Empty});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1674,7 +1673,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Price))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val8", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1685,7 +1684,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Rating))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val9", System.Data.DbType.Int64) {
-							Value = 0});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1696,7 +1695,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Retire_date))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val10", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1707,7 +1706,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Trending_date_change))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val11", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1718,7 +1717,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Trending_decrease))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val12", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1729,7 +1728,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Trending_grow))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val13", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{
@@ -1740,7 +1739,7 @@ namespace DAOData
 					if (IsNull(DAO.Gaming_game_default.Fields.Trending_start))
 					{
 						cmd.Parameters.Add(new Mono.Data.Sqlite.SqliteParameter("@val14", System.Data.DbType.Single) {
-							Value = 0f});
+							Value = System.DBNull.Value});
 					}
 					else
 					{

@@ -46,8 +46,8 @@ namespace DAOData {
 		private const string LayerGenValueNames = "@val1,@val2,@val3,@val4";
 
 		/// <summary>
-		/// Every field starts flagged null until it is loaded or assigned, and inserts write 0 for
-		/// any field still flagged.
+		/// Every field starts flagged null until it is loaded or assigned, and inserts write NULL
+		/// for any field still flagged.
 		/// </summary>
 		private readonly Dictionary<DAO.Instrument_owned.Fields, bool> _nullDictionary = new Dictionary<DAO.Instrument_owned.Fields, bool> {
 			{DAO.Instrument_owned.Fields.Id, true},
@@ -406,7 +406,7 @@ namespace DAOData {
 			_nullDictionary[field] = false;
 		}
 		public void SetNull(Fields field) {
-			// Marking a field null also marks the row dirty, so Save will write 0 for it.
+			// Marking a field null also marks the row dirty, so Save will write NULL for it.
 			// UnsetNull does not touch the dirty flag, because every property setter already sets
 			// it.
 			_isDirty = true;
@@ -475,12 +475,12 @@ namespace DAOData {
 						cmd.Connection = connection;
 						cmd.CommandType = CommandType.Text;
 						cmd.CommandText = "INSERT INTO [instrument_owned] ([id_group],[id_instrument],[id_savegame],[purchase_state]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-						// A field still flagged null is written as 0, never as SQL NULL. A new
-						// object that sets no values inserts 0 in all four columns.
-						cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group}  );
-						cmd.Parameters.Add( IsNull(Fields.Id_instrument) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_instrument}  );
-						cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame}  );
-						cmd.Parameters.Add( IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state}  );
+						// A field still flagged null is written as SQL NULL. A new object that
+						// sets no values inserts NULL in all four columns.
+						cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group}  );
+						cmd.Parameters.Add( IsNull(Fields.Id_instrument) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_instrument}  );
+						cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame}  );
+						cmd.Parameters.Add( IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state}  );
 
 						var newId = cmd.ExecuteScalar();
 						// The command text runs the INSERT and then returns last_insert_rowid(),
@@ -517,10 +517,10 @@ namespace DAOData {
 					cmd.Connection = connection;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [instrument_owned] SET [id_group]=@val1,[id_instrument]=@val2,[id_savegame]=@val3,[purchase_state]=@val4 WHERE id=@val5";
-					cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group}  );
-					cmd.Parameters.Add( IsNull(Fields.Id_instrument) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_instrument}  );
-					cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame}  );
-					cmd.Parameters.Add( IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state}  );
+					cmd.Parameters.Add( IsNull(Fields.Id_group) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_group}  );
+					cmd.Parameters.Add( IsNull(Fields.Id_instrument) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_instrument}  );
+					cmd.Parameters.Add( IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _id_savegame}  );
+					cmd.Parameters.Add( IsNull(Fields.Purchase_state) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _purchase_state}  );
 					// The WHERE clause uses the key cached at load or insert time, so the UPDATE
 					// targets the row that was loaded.
 					cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);

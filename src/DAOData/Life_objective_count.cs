@@ -84,7 +84,7 @@ public abstract class Life_objective_count
 		_isUpdate = true;
 		_isDirty = false;
 		// Loading only some columns makes the object read-only, so a plain Save cannot write
-		// defaults over the columns that were never read.
+		// NULL over the columns that were never read.
 		_isReadOnly = fields != null && fields.Count > 0;
 		_connectionString = ConnectionString;
 		_nullDictionary = new Dictionary<Fields, bool> { {Fields.Id, true}
@@ -236,7 +236,7 @@ public abstract class Life_objective_count
 	{
 		get { return _id_savegame; }
 		// Each public setter clears the field's null flag, so a value assigned in code is written
-		// rather than replaced by 0.
+		// rather than replaced by NULL.
 		set { _id_savegame = value; _isDirty = true; UnsetNull(Fields.Id_savegame); }
 	}
 
@@ -549,7 +549,7 @@ public abstract class Life_objective_count
 	}
 	
 	/// <summary>
-	/// Flagging a field null also marks the object dirty, so Save will write it, as 0.
+	/// Flagging a field null also marks the object dirty, so Save will write it, as NULL.
 	/// </summary>
 	public void SetNull(Fields field)
 	{
@@ -635,16 +635,15 @@ public abstract class Life_objective_count
 				{
 					cmd.Connection = cnn1;
 					cmd.CommandType = CommandType.Text;
-				// Fields flagged null are written as 0 (0f for progress), never as NULL, so a null
-				// field reads back as 0 and no longer as null. The trailing SELECT returns the new
-				// rowid in the same call.
+				// Fields flagged null are written as NULL, so a null field reads back as null. The
+				// trailing SELECT returns the new rowid in the same call.
 				cmd.CommandText = @"INSERT INTO [life_objective_count] ([complete],[id_objetivo],[id_savegame],[progress],[tier]) VALUES (@val1,@val2,@val3,@val4,@val5); SELECT last_insert_rowid();";
 				// add parameters
-				cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_complete});
-				cmd.Parameters.Add(IsNull(Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_id_objetivo});
-				cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_id_savegame});
-				cmd.Parameters.Add(IsNull(Fields.Progress) ? new SqliteParameter("@val4", DbType.Single){Value=0f} : new SqliteParameter("@val4", DbType.Single){Value=_progress});
-				cmd.Parameters.Add(IsNull(Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64){Value=0} : new SqliteParameter("@val5", DbType.Int64){Value=_tier});
+				cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_complete});
+				cmd.Parameters.Add(IsNull(Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_id_objetivo});
+				cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_id_savegame});
+				cmd.Parameters.Add(IsNull(Fields.Progress) ? new SqliteParameter("@val4", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Single){Value=_progress});
+				cmd.Parameters.Add(IsNull(Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value=_tier});
 		
 				// return primary key value
 				var newID = cmd.ExecuteScalar();
@@ -687,16 +686,16 @@ public abstract class Life_objective_count
 			cmd.Connection = cnn1;
 			cmd.CommandType = CommandType.Text;
 			// The row is found by _oldPrimaryKeyValue, the key it was loaded or inserted with, so
-			// a changed _id cannot redirect the update. Nulls are written as 0, the same as on
+			// a changed _id cannot redirect the update. Nulls are written as NULL, the same as on
 			// insert.
 			cmd.CommandText = @"UPDATE [life_objective_count] SET [complete]=@val1,[id_objetivo]=@val2,[id_savegame]=@val3,[progress]=@val4,[tier]=@val5 WHERE id=@val6";
 			
 			// add parameters
-			cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value=0} : new SqliteParameter("@val1", DbType.Int64){Value=_complete});
-			cmd.Parameters.Add(IsNull(Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64){Value=0} : new SqliteParameter("@val2", DbType.Int64){Value=_id_objetivo});
-			cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64){Value=0} : new SqliteParameter("@val3", DbType.Int64){Value=_id_savegame});
-			cmd.Parameters.Add(IsNull(Fields.Progress) ? new SqliteParameter("@val4", DbType.Single){Value=0f} : new SqliteParameter("@val4", DbType.Single){Value=_progress});
-			cmd.Parameters.Add(IsNull(Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64){Value=0} : new SqliteParameter("@val5", DbType.Int64){Value=_tier});
+			cmd.Parameters.Add(IsNull(Fields.Complete) ? new SqliteParameter("@val1", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val1", DbType.Int64){Value=_complete});
+			cmd.Parameters.Add(IsNull(Fields.Id_objetivo) ? new SqliteParameter("@val2", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val2", DbType.Int64){Value=_id_objetivo});
+			cmd.Parameters.Add(IsNull(Fields.Id_savegame) ? new SqliteParameter("@val3", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val3", DbType.Int64){Value=_id_savegame});
+			cmd.Parameters.Add(IsNull(Fields.Progress) ? new SqliteParameter("@val4", DbType.Single){Value=DBNull.Value} : new SqliteParameter("@val4", DbType.Single){Value=_progress});
+			cmd.Parameters.Add(IsNull(Fields.Tier) ? new SqliteParameter("@val5", DbType.Int64){Value=DBNull.Value} : new SqliteParameter("@val5", DbType.Int64){Value=_tier});
 			// primary key for where clause
 			cmd.Parameters.AddWithValue("@val6", _oldPrimaryKeyValue);
 			

@@ -115,7 +115,7 @@ namespace DAOData
 			_isUpdate = true;
 			_isDirty = false;
             // Loading only some fields makes the object read-only. Save then throws unless
-            // forceSave is passed, because unloaded fields would be written as 0.
+            // forceSave is passed, because unloaded fields would be written as NULL.
             _isReadOnly = (fields != null && fields.Count > 0);
 			_connectionString = ConnectionString;
 			Get(id, fields);
@@ -604,7 +604,7 @@ namespace DAOData
         /// </summary>
         public void SetNull(DAO.Mission.Fields field)
         {
-            // Making a field empty counts as a change, so Save will write 0 for that field.
+            // Making a field empty counts as a change, so Save will write NULL for that field.
             _isDirty = true;
             _nullDictionary[field] = true;
         }
@@ -706,15 +706,14 @@ namespace DAOData
 	                    // The insert and a SELECT of last_insert_rowid() run as one batch, so
 	                    // ExecuteScalar returns the rowid that SQLite assigned to the new row.
 	                    cmd.CommandText = "INSERT INTO [mission] ([claimed],[completed],[id_mission],[id_savegame],[progress],[progress_extra]) VALUES (" + "@val" + 1 + "," + "@val" + 2 + "," + "@val" + 3 + "," + "@val" + 4 + "," + "@val" + 5 + "," + "@val" + 6 + ")" + "; SELECT last_insert_rowid();";
-	                    // An empty field is written as 0, not as SQL NULL. A record saved with
-	                    // empty fields therefore reads back with those fields set to 0 and no
-	                    // longer empty.
-	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Claimed] ? new SqliteParameter("@val" + 1, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 1, DbType.Int64) {Value = _claimed});
-	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Completed] ? new SqliteParameter("@val" + 2, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 2, DbType.Int64) {Value = _completed});
-	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_mission] ? new SqliteParameter("@val" + 3, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 3, DbType.Int64) {Value = _id_mission});
-	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_savegame] ? new SqliteParameter("@val" + 4, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 4, DbType.Int64) {Value = _id_savegame});
-	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress] ? new SqliteParameter("@val" + 5, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 5, DbType.Int64) {Value = _progress});
-	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress_extra] ? new SqliteParameter("@val" + 6, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 6, DbType.Int64) {Value = _progress_extra});
+	                    // An empty field is written as SQL NULL. A record saved with empty
+	                    // fields therefore reads back with those fields still empty.
+	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Claimed] ? new SqliteParameter("@val" + 1, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 1, DbType.Int64) {Value = _claimed});
+	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Completed] ? new SqliteParameter("@val" + 2, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 2, DbType.Int64) {Value = _completed});
+	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_mission] ? new SqliteParameter("@val" + 3, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 3, DbType.Int64) {Value = _id_mission});
+	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_savegame] ? new SqliteParameter("@val" + 4, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 4, DbType.Int64) {Value = _id_savegame});
+	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress] ? new SqliteParameter("@val" + 5, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 5, DbType.Int64) {Value = _progress});
+	                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress_extra] ? new SqliteParameter("@val" + 6, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 6, DbType.Int64) {Value = _progress_extra});
 
 						object result = cmd.ExecuteScalar();
 						// The new key is stored straight into the field rather than through the Id
@@ -756,12 +755,12 @@ namespace DAOData
                     cmd.Connection = OpenConnection;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [mission] SET [claimed]=@val1,[completed]=@val2,[id_mission]=@val3,[id_savegame]=@val4,[progress]=@val5,[progress_extra]=@val6 WHERE id=@val7";
-                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Claimed] ? new SqliteParameter("@val" + 1, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 1, DbType.Int64) {Value = _claimed});
-                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Completed] ? new SqliteParameter("@val" + 2, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 2, DbType.Int64) {Value = _completed});
-                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_mission] ? new SqliteParameter("@val" + 3, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 3, DbType.Int64) {Value = _id_mission});
-                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_savegame] ? new SqliteParameter("@val" + 4, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 4, DbType.Int64) {Value = _id_savegame});
-                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress] ? new SqliteParameter("@val" + 5, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 5, DbType.Int64) {Value = _progress});
-                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress_extra] ? new SqliteParameter("@val" + 6, DbType.Int64) {Value = 0} : new SqliteParameter("@val" + 6, DbType.Int64) {Value = _progress_extra});
+                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Claimed] ? new SqliteParameter("@val" + 1, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 1, DbType.Int64) {Value = _claimed});
+                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Completed] ? new SqliteParameter("@val" + 2, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 2, DbType.Int64) {Value = _completed});
+                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_mission] ? new SqliteParameter("@val" + 3, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 3, DbType.Int64) {Value = _id_mission});
+                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Id_savegame] ? new SqliteParameter("@val" + 4, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 4, DbType.Int64) {Value = _id_savegame});
+                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress] ? new SqliteParameter("@val" + 5, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 5, DbType.Int64) {Value = _progress});
+                    cmd.Parameters.Add(_nullDictionary[DAO.Mission.Fields.Progress_extra] ? new SqliteParameter("@val" + 6, DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val" + 6, DbType.Int64) {Value = _progress_extra});
 					// The row is located by the key held at load or insert time, not by the
 					// current Id. If Id changed since then, this still updates the row the object
 					// came from.

@@ -501,7 +501,7 @@ namespace DAOData {
 			// Save throws here only when the record is marked read-only; a partial Get or a Fill
 			// from a DataRow missing any column sets that mark. forceSave skips the check, and
 			// since Save always writes all four columns, any column that was not loaded is written
-			// as 0.
+			// as NULL.
 			if ((_isReadOnly) && (!forceSave)) throw new DAO.ReadOnlyException("music_song_owned is in a read-only state because only partial fields have been loaded!");
 	
 			if (!_isUpdate) {
@@ -515,12 +515,12 @@ namespace DAOData {
 						// shared connection, so the generated id is read back with the row that
 						// was just written.
 						cmd.CommandText = "INSERT INTO [music_song_owned] ([id_royalty],[id_song],[purchasestate],[remaining_views]) VALUES (@val1,@val2,@val3,@val4); SELECT last_insert_rowid();";
-						// A field still flagged null is written as 0, not as SQL NULL, so a later
-						// read returns 0 and the null flag is lost after a round trip.
-						cmd.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64) {Value = 0} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_royalty});
-						cmd.Parameters.Add(IsNull(Fields.Id_song) ? new SqliteParameter("@val2", DbType.Int64) {Value = 0} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_song});
-						cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64) {Value = 0} : new SqliteParameter("@val3", DbType.Int64) {Value = _purchasestate});
-						cmd.Parameters.Add(IsNull(Fields.Remaining_views) ? new SqliteParameter("@val4", DbType.Int64) {Value = 0} : new SqliteParameter("@val4", DbType.Int64) {Value = _remaining_views});
+						// A field still flagged null is written as SQL NULL, so a later read
+						// returns NULL and the null flag survives a round trip.
+						cmd.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1", DbType.Int64) {Value = _id_royalty});
+						cmd.Parameters.Add(IsNull(Fields.Id_song) ? new SqliteParameter("@val2", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2", DbType.Int64) {Value = _id_song});
+						cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3", DbType.Int64) {Value = _purchasestate});
+						cmd.Parameters.Add(IsNull(Fields.Remaining_views) ? new SqliteParameter("@val4", DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4", DbType.Int64) {Value = _remaining_views});
 						object objId = cmd.ExecuteScalar();
 						// ExecuteScalar returns the rowid as a boxed long, so a direct unboxing
 						// cast is used; the new id becomes the key for the next UPDATE.
@@ -549,10 +549,10 @@ namespace DAOData {
 					cmd.Connection = conn;
 					cmd.CommandType = CommandType.Text;
 					cmd.CommandText = "UPDATE [music_song_owned] SET [id_royalty]=@val1,[id_song]=@val2,[purchasestate]=@val3,[remaining_views]=@val4 WHERE id=@val5";
-					cmd.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1",DbType.Int64) {Value = 0} : new SqliteParameter("@val1",DbType.Int64) {Value = _id_royalty});
-					cmd.Parameters.Add(IsNull(Fields.Id_song) ? new SqliteParameter("@val2",DbType.Int64) {Value = 0} : new SqliteParameter("@val2",DbType.Int64) {Value = _id_song});
-					cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3",DbType.Int64) {Value = 0} : new SqliteParameter("@val3",DbType.Int64) {Value = _purchasestate});
-					cmd.Parameters.Add(IsNull(Fields.Remaining_views) ? new SqliteParameter("@val4",DbType.Int64) {Value = 0} : new SqliteParameter("@val4",DbType.Int64) {Value = _remaining_views});
+					cmd.Parameters.Add(IsNull(Fields.Id_royalty) ? new SqliteParameter("@val1",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val1",DbType.Int64) {Value = _id_royalty});
+					cmd.Parameters.Add(IsNull(Fields.Id_song) ? new SqliteParameter("@val2",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val2",DbType.Int64) {Value = _id_song});
+					cmd.Parameters.Add(IsNull(Fields.Purchasestate) ? new SqliteParameter("@val3",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val3",DbType.Int64) {Value = _purchasestate});
+					cmd.Parameters.Add(IsNull(Fields.Remaining_views) ? new SqliteParameter("@val4",DbType.Int64) {Value = DBNull.Value} : new SqliteParameter("@val4",DbType.Int64) {Value = _remaining_views});
 					// The WHERE clause uses _oldPrimaryKeyValue, not _id, so the row is still
 					// found if Id changed after it was loaded.
 					cmd.Parameters.AddWithValue("@val5", _oldPrimaryKeyValue);

@@ -464,8 +464,7 @@ namespace DAOData {
         }
 
         /// <summary>
-        /// Public so callers can mark a field null; a null field is saved as 0 rather than as a
-        /// database NULL.
+        /// Public so callers can mark a field null; a null field is saved as a database NULL.
         /// </summary>
         public void SetNull(DAO.Radio_station_song.Fields field)
         {
@@ -531,7 +530,7 @@ namespace DAOData {
                 return;
 
             // Objects loaded with a field list or from a row missing columns are read-only,
-            // because saving would overwrite the unloaded columns with 0. forceSave writes anyway.
+            // because saving would overwrite the unloaded columns with NULL. forceSave writes anyway.
             if (_isReadOnly && !forceSave)
                 throw new DAO.ReadOnlyException("radio_station_song is in a read-only state because only partial fields have been loaded!");
 
@@ -551,11 +550,11 @@ namespace DAOData {
                         // The insert and the id lookup share one command so last_insert_rowid
                         // returns the row created here on the same connection.
                         cmd.CommandText = "INSERT INTO [radio_station_song] ([date_added],[id_radio],[id_song]) VALUES (@val1,@val2,@val3); SELECT last_insert_rowid();";
-                        // A field still marked null is written as 0, not as a database NULL, so a
-                        // null field and an explicit 0 read back the same.
-                        cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = IsNull(DAO.Radio_station_song.Fields.Date_added) ? (object)(float)0 : _date_added });
-                        cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_radio) ? (object)0 : _id_radio });
-                        cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_song) ? (object)0 : _id_song });
+                        // A field still marked null is written as a database NULL, so a null field
+                        // and an explicit 0 read back apart.
+                        cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = IsNull(DAO.Radio_station_song.Fields.Date_added) ? (object)DBNull.Value : _date_added });
+                        cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_radio) ? (object)DBNull.Value : _id_radio });
+                        cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_song) ? (object)DBNull.Value : _id_song });
 
                         object objId = cmd.ExecuteScalar();
                         // ExecuteScalar returns the new rowid as a boxed long; the cast throws if
@@ -593,9 +592,9 @@ namespace DAOData {
                     cmd.Connection = conn;
                     cmd.CommandType = CommandType.Text;
                     cmd.CommandText = "UPDATE [radio_station_song] SET [date_added]=@val1,[id_radio]=@val2,[id_song]=@val3 WHERE id=@val4";
-                    cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = IsNull(DAO.Radio_station_song.Fields.Date_added) ? (object)(float)0 : _date_added });
-                    cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_radio) ? (object)0 : _id_radio });
-                    cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_song) ? (object)0 : _id_song });
+                    cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single) { Value = IsNull(DAO.Radio_station_song.Fields.Date_added) ? (object)DBNull.Value : _date_added });
+                    cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_radio) ? (object)DBNull.Value : _id_radio });
+                    cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64) { Value = IsNull(DAO.Radio_station_song.Fields.Id_song) ? (object)DBNull.Value : _id_song });
                     // The WHERE clause uses the key as it was when loaded or last saved, so the
                     // row is found even if Id has changed since.
                     cmd.Parameters.AddWithValue("@val4", _oldPrimaryKeyValue);

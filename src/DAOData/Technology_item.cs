@@ -1239,7 +1239,7 @@ namespace DAOData
         public void SetNull(DAO.Technology_item.Fields field)
         {
             // Setting a field to null makes the object dirty, so the next Save writes that
-            // column's default value.
+            // column as NULL.
             _isDirty = true;
             _nullDictionary[field] = true;
         }
@@ -1331,8 +1331,8 @@ namespace DAOData
             }
 
             // Objects loaded with only some columns, or filled from a DataRow that lacks columns,
-            // are read-only. Saving them would write 0 or an empty string over the columns that
-            // were never loaded, unless forceSave is given.
+            // are read-only. Saving them would write NULL over the columns that were never
+            // loaded, unless forceSave is given.
             if ((_isReadOnly == true) && (forceSave == false))
             {
                 throw new DAO.ReadOnlyException(
@@ -1388,56 +1388,55 @@ namespace DAOData
 
             // Parameters are numbered in the alphabetical column order of the INSERT, not the
             // order the fields are declared. @val1 must stay channel_type, and so on. A field
-            // marked null is written as 0, or as an empty string for image_path, never as SQL
-            // NULL.
+            // marked null is written as SQL NULL.
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Channel_type)
                                       ? new SqliteParameter("@val1", DbType.Int64) {Value = _channel_type}
-                                      : new SqliteParameter("@val1", DbType.Int64) {Value = 0});
+                                      : new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value});
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Image_path)
                                       ? new SqliteParameter("@val2", DbType.String) {Value = _image_path}
-                                      : new SqliteParameter("@val2", DbType.String) {Value = String.Empty});
+                                      : new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value});
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Level)
                                       ? new SqliteParameter("@val3", DbType.Int64) {Value = _level}
-                                      : new SqliteParameter("@val3", DbType.Int64) {Value = 0});
+                                      : new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value});
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Life_time)
                                       ? new SqliteParameter("@val4", DbType.Int64) {Value = _life_time}
-                                      : new SqliteParameter("@val4", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Model)
                                       ? new SqliteParameter("@val5", DbType.Int64) {Value = _model}
-                                      : new SqliteParameter("@val5", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Model_level)
                                       ? new SqliteParameter("@val6", DbType.Int64) {Value = _model_level}
-                                      : new SqliteParameter("@val6", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Num_house)
                                       ? new SqliteParameter("@val7", DbType.Int64) {Value = _num_house}
-                                      : new SqliteParameter("@val7", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Price)
                                       ? new SqliteParameter("@val8", DbType.Single) {Value = _price}
-                                      : new SqliteParameter("@val8", DbType.Single) { Value = 0f });
+                                      : new SqliteParameter("@val8", DbType.Single) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_audio)
                                       ? new SqliteParameter("@val9", DbType.Int64) {Value = _reward_audio}
-                                      : new SqliteParameter("@val9", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_edition)
                                       ? new SqliteParameter("@val10", DbType.Int64) {Value = _reward_edition}
-                                      : new SqliteParameter("@val10", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_effects)
                                       ? new SqliteParameter("@val11", DbType.Int64) {Value = _reward_effects}
-                                      : new SqliteParameter("@val11", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_interpret)
                                       ? new SqliteParameter("@val12", DbType.Int64) {Value = _reward_interpret}
-                                      : new SqliteParameter("@val12", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_rendering)
                                       ? new SqliteParameter("@val13", DbType.Int64) {Value = _reward_rendering}
-                                      : new SqliteParameter("@val13", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val13", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_script)
                                       ? new SqliteParameter("@val14", DbType.Int64) {Value = _reward_script}
-                                      : new SqliteParameter("@val14", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val14", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Special_feature_1)
                                       ? new SqliteParameter("@val15", DbType.Int64) {Value = _special_feature_1}
-                                      : new SqliteParameter("@val15", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val15", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Special_feature_2)
                                       ? new SqliteParameter("@val16", DbType.Int64) {Value = _special_feature_2}
-                                      : new SqliteParameter("@val16", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val16", DbType.Int64) { Value = DBNull.Value });
 
                         // The batch ends with SELECT last_insert_rowid(), so the scalar result is
                         // the new row's key. The cast to long assumes the value comes back as an
@@ -1499,55 +1498,55 @@ namespace DAOData
                                          " WHERE id=@val17";
 
             // The numbering matches the SET list above and is the same as in the insert branch.
-            // Null fields are again written as 0 or as an empty string.
+            // Null fields are again written as SQL NULL.
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Channel_type)
                                       ? new SqliteParameter("@val1", DbType.Int64) {Value = _channel_type}
-                                      : new SqliteParameter("@val1", DbType.Int64) {Value = 0});
+                                      : new SqliteParameter("@val1", DbType.Int64) {Value = DBNull.Value});
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Image_path)
                                       ? new SqliteParameter("@val2", DbType.String) {Value = _image_path}
-                                      : new SqliteParameter("@val2", DbType.String) {Value = String.Empty});
+                                      : new SqliteParameter("@val2", DbType.String) {Value = DBNull.Value});
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Level)
                                       ? new SqliteParameter("@val3", DbType.Int64) {Value = _level}
-                                      : new SqliteParameter("@val3", DbType.Int64) {Value = 0});
+                                      : new SqliteParameter("@val3", DbType.Int64) {Value = DBNull.Value});
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Life_time)
                                       ? new SqliteParameter("@val4", DbType.Int64) {Value = _life_time}
-                                      : new SqliteParameter("@val4", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val4", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Model)
                                       ? new SqliteParameter("@val5", DbType.Int64) {Value = _model}
-                                      : new SqliteParameter("@val5", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Model_level)
                                       ? new SqliteParameter("@val6", DbType.Int64) {Value = _model_level}
-                                      : new SqliteParameter("@val6", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Num_house)
                                       ? new SqliteParameter("@val7", DbType.Int64) {Value = _num_house}
-                                      : new SqliteParameter("@val7", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val7", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Price)
                                       ? new SqliteParameter("@val8", DbType.Single) {Value = _price}
-                                      : new SqliteParameter("@val8", DbType.Single) { Value = 0f });
+                                      : new SqliteParameter("@val8", DbType.Single) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_audio)
                                       ? new SqliteParameter("@val9", DbType.Int64) {Value = _reward_audio}
-                                      : new SqliteParameter("@val9", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val9", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_edition)
                                       ? new SqliteParameter("@val10", DbType.Int64) {Value = _reward_edition}
-                                      : new SqliteParameter("@val10", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val10", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_effects)
                                       ? new SqliteParameter("@val11", DbType.Int64) {Value = _reward_effects}
-                                      : new SqliteParameter("@val11", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val11", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_interpret)
                                       ? new SqliteParameter("@val12", DbType.Int64) {Value = _reward_interpret}
-                                      : new SqliteParameter("@val12", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val12", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_rendering)
                                       ? new SqliteParameter("@val13", DbType.Int64) {Value = _reward_rendering}
-                                      : new SqliteParameter("@val13", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val13", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Reward_script)
                                       ? new SqliteParameter("@val14", DbType.Int64) {Value = _reward_script}
-                                      : new SqliteParameter("@val14", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val14", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Special_feature_1)
                                       ? new SqliteParameter("@val15", DbType.Int64) {Value = _special_feature_1}
-                                      : new SqliteParameter("@val15", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val15", DbType.Int64) { Value = DBNull.Value });
             myComm.Parameters.Add(!IsNull(DAO.Technology_item.Fields.Special_feature_2)
                                       ? new SqliteParameter("@val16", DbType.Int64) {Value = _special_feature_2}
-                                      : new SqliteParameter("@val16", DbType.Int64) { Value = 0 });
+                                      : new SqliteParameter("@val16", DbType.Int64) { Value = DBNull.Value });
             // The WHERE clause uses the key the row had when it was loaded or last saved, not the
             // current _id.
             myComm.Parameters.AddWithValue("@val17", _oldPrimaryKeyValue);

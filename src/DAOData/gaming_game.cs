@@ -1423,91 +1423,90 @@ namespace DAOData {
 					// The column list and the @val1..@val21 numbers must line up one to one with
 					// the parameters added below. Both are in alphabetical column order.
 					cmd.CommandText = @"INSERT INTO [gaming_game] ([anounce_date],[edition],[hype],[id_company],[id_default],[id_genre],[id_platform],[id_savegame],[launch_date],[name],[num_types_video_done],[price],[rating],[retire_date],[sales],[state],[trending_current],[trending_date_change],[trending_decrease],[trending_grow],[trending_start]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6,@val7,@val8,@val9,@val10,@val11,@val12,@val13,@val14,@val15,@val16,@val17,@val18,@val19,@val20,@val21); SELECT last_insert_rowid();";
-					// A field flagged null is written as 0, 0f or an empty string, never as SQL
-					// NULL. After a save and reload the flag therefore reads as not null, with a
-					// zero or empty value.
+					// A field flagged null is written as SQL NULL. After a save and reload the
+					// flag therefore still reads as null.
 					if(IsNull(DAO.Gaming_game.Fields.Anounce_date))
-						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single){ Value = _anounce_date });
 					if(IsNull(DAO.Gaming_game.Fields.Edition))
-						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){ Value = _edition });
 					if(IsNull(DAO.Gaming_game.Fields.Hype))
-						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){ Value = _hype });
 					if(IsNull(DAO.Gaming_game.Fields.Id_company))
-						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){ Value = _id_company });
 					if(IsNull(DAO.Gaming_game.Fields.Id_default))
-						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){ Value = _id_default });
 					if(IsNull(DAO.Gaming_game.Fields.Id_genre))
-						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){ Value = _id_genre });
 					if(IsNull(DAO.Gaming_game.Fields.Id_platform))
-						cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){ Value = _id_platform });
 					if(IsNull(DAO.Gaming_game.Fields.Id_savegame))
-						cmd.Parameters.Add(new SqliteParameter("@val8", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val8", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val8", DbType.Int64){ Value = _id_savegame });
 					if(IsNull(DAO.Gaming_game.Fields.Launch_date))
-						cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Single){ Value = _launch_date });
 					if(IsNull(DAO.Gaming_game.Fields.Name))
-						cmd.Parameters.Add(new SqliteParameter("@val10", DbType.String){ Value = string.Empty });
+						cmd.Parameters.Add(new SqliteParameter("@val10", DbType.String){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val10", DbType.String){ Value = _name });
 					if(IsNull(DAO.Gaming_game.Fields.Num_types_video_done))
-						cmd.Parameters.Add(new SqliteParameter("@val11", DbType.String){ Value = string.Empty });
+						cmd.Parameters.Add(new SqliteParameter("@val11", DbType.String){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val11", DbType.String){ Value = _num_types_video_done });
 					if(IsNull(DAO.Gaming_game.Fields.Price))
-						cmd.Parameters.Add(new SqliteParameter("@val12", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val12", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val12", DbType.Single){ Value = _price });
 					if(IsNull(DAO.Gaming_game.Fields.Rating))
-						cmd.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){ Value = _rating });
 					if(IsNull(DAO.Gaming_game.Fields.Retire_date))
-						cmd.Parameters.Add(new SqliteParameter("@val14", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val14", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val14", DbType.Single){ Value = _retire_date });
 					if(IsNull(DAO.Gaming_game.Fields.Sales))
-						cmd.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){ Value = _sales });
 					if(IsNull(DAO.Gaming_game.Fields.State))
-						cmd.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){ Value = 0 });
+						cmd.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){ Value = _state });
 					if(IsNull(DAO.Gaming_game.Fields.Trending_current))
-						cmd.Parameters.Add(new SqliteParameter("@val17", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val17", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val17", DbType.Single){ Value = _trending_current });
 					if(IsNull(DAO.Gaming_game.Fields.Trending_date_change))
-						cmd.Parameters.Add(new SqliteParameter("@val18", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val18", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val18", DbType.Single){ Value = _trending_date_change });
 					if(IsNull(DAO.Gaming_game.Fields.Trending_decrease))
-						cmd.Parameters.Add(new SqliteParameter("@val19", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val19", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val19", DbType.Single){ Value = _trending_decrease });
 					if(IsNull(DAO.Gaming_game.Fields.Trending_grow))
-						cmd.Parameters.Add(new SqliteParameter("@val20", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val20", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val20", DbType.Single){ Value = _trending_grow });
 					if(IsNull(DAO.Gaming_game.Fields.Trending_start))
-						cmd.Parameters.Add(new SqliteParameter("@val21", DbType.Single){ Value = 0f });
+						cmd.Parameters.Add(new SqliteParameter("@val21", DbType.Single){ Value = DBNull.Value });
 					else
 						cmd.Parameters.Add(new SqliteParameter("@val21", DbType.Single){ Value = _trending_start });
 					object pk = cmd.ExecuteScalar();
@@ -1550,87 +1549,87 @@ namespace DAOData {
 				// is the key.
 				cmd.CommandText = @"UPDATE [gaming_game] SET [anounce_date]=@val1,[edition]=@val2,[hype]=@val3,[id_company]=@val4,[id_default]=@val5,[id_genre]=@val6,[id_platform]=@val7,[id_savegame]=@val8,[launch_date]=@val9,[name]=@val10,[num_types_video_done]=@val11,[price]=@val12,[rating]=@val13,[retire_date]=@val14,[sales]=@val15,[state]=@val16,[trending_current]=@val17,[trending_date_change]=@val18,[trending_decrease]=@val19,[trending_grow]=@val20,[trending_start]=@val21 WHERE id=@val22";
 				if(IsNull(DAO.Gaming_game.Fields.Anounce_date))
-					cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val1", DbType.Single){ Value = _anounce_date });
 				if(IsNull(DAO.Gaming_game.Fields.Edition))
-					cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val2", DbType.Int64){ Value = _edition });
 				if(IsNull(DAO.Gaming_game.Fields.Hype))
-					cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val3", DbType.Int64){ Value = _hype });
 				if(IsNull(DAO.Gaming_game.Fields.Id_company))
-					cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val4", DbType.Int64){ Value = _id_company });
 				if(IsNull(DAO.Gaming_game.Fields.Id_default))
-					cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val5", DbType.Int64){ Value = _id_default });
 				if(IsNull(DAO.Gaming_game.Fields.Id_genre))
-					cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val6", DbType.Int64){ Value = _id_genre });
 				if(IsNull(DAO.Gaming_game.Fields.Id_platform))
-					cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val7", DbType.Int64){ Value = _id_platform });
 				if(IsNull(DAO.Gaming_game.Fields.Id_savegame))
-					cmd.Parameters.Add(new SqliteParameter("@val8", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val8", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val8", DbType.Int64){ Value = _id_savegame });
 				if(IsNull(DAO.Gaming_game.Fields.Launch_date))
-					cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val9", DbType.Single){ Value = _launch_date });
 				if(IsNull(DAO.Gaming_game.Fields.Name))
-					cmd.Parameters.Add(new SqliteParameter("@val10", DbType.String){ Value = string.Empty });
+					cmd.Parameters.Add(new SqliteParameter("@val10", DbType.String){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val10", DbType.String){ Value = _name });
 				if(IsNull(DAO.Gaming_game.Fields.Num_types_video_done))
-					cmd.Parameters.Add(new SqliteParameter("@val11", DbType.String){ Value = string.Empty });
+					cmd.Parameters.Add(new SqliteParameter("@val11", DbType.String){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val11", DbType.String){ Value = _num_types_video_done });
 				if(IsNull(DAO.Gaming_game.Fields.Price))
-					cmd.Parameters.Add(new SqliteParameter("@val12", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val12", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val12", DbType.Single){ Value = _price });
 				if(IsNull(DAO.Gaming_game.Fields.Rating))
-					cmd.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val13", DbType.Int64){ Value = _rating });
 				if(IsNull(DAO.Gaming_game.Fields.Retire_date))
-					cmd.Parameters.Add(new SqliteParameter("@val14", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val14", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val14", DbType.Single){ Value = _retire_date });
 				if(IsNull(DAO.Gaming_game.Fields.Sales))
-					cmd.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val15", DbType.Int64){ Value = _sales });
 				if(IsNull(DAO.Gaming_game.Fields.State))
-					cmd.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){ Value = 0 });
+					cmd.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val16", DbType.Int64){ Value = _state });
 				if(IsNull(DAO.Gaming_game.Fields.Trending_current))
-					cmd.Parameters.Add(new SqliteParameter("@val17", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val17", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val17", DbType.Single){ Value = _trending_current });
 				if(IsNull(DAO.Gaming_game.Fields.Trending_date_change))
-					cmd.Parameters.Add(new SqliteParameter("@val18", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val18", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val18", DbType.Single){ Value = _trending_date_change });
 				if(IsNull(DAO.Gaming_game.Fields.Trending_decrease))
-					cmd.Parameters.Add(new SqliteParameter("@val19", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val19", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val19", DbType.Single){ Value = _trending_decrease });
 				if(IsNull(DAO.Gaming_game.Fields.Trending_grow))
-					cmd.Parameters.Add(new SqliteParameter("@val20", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val20", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val20", DbType.Single){ Value = _trending_grow });
 				if(IsNull(DAO.Gaming_game.Fields.Trending_start))
-					cmd.Parameters.Add(new SqliteParameter("@val21", DbType.Single){ Value = 0f });
+					cmd.Parameters.Add(new SqliteParameter("@val21", DbType.Single){ Value = DBNull.Value });
 				else
 					cmd.Parameters.Add(new SqliteParameter("@val21", DbType.Single){ Value = _trending_start });
 				// The WHERE clause uses the key the row was loaded or last saved with, so the

@@ -106,7 +106,7 @@ namespace DAOData
             _isUpdate = true;
 			_isDirty = false;
 			// A non-empty field list means a partial load, so Save(false) will refuse to write and
-			// risk overwriting unloaded columns with defaults.
+			// risk overwriting unloaded columns with NULL.
 			_isReadOnly = (fields != null && fields.Count > 0);
 			_connectionString = ConnectionString;
 			_nullDictionary = new Dictionary<DAO.Gaming_name_generation.Fields,bool>() {
@@ -293,8 +293,8 @@ namespace DAOData
             set { 
 					_name = value; 
 					_isDirty = true;
-        			// A null Name is recorded in the null flag, but on save it is stored as an
-        			// empty string.
+        			// A null Name is recorded in the null flag, and on save it is stored as
+        			// NULL.
         			if (value == null) {
 						SetNull(DAO.Gaming_name_generation.Fields.Name);
 					} else {					
@@ -574,7 +574,7 @@ namespace DAOData
 		}
 		
 		/// <summary>
-		/// Setting a field to null counts as a change, so Save will write it, as 0 or "".
+		/// Setting a field to null counts as a change, so Save will write it, as NULL.
 		/// </summary>
 		public void SetNull(DAO.Gaming_name_generation.Fields field) {
             _isDirty = true;
@@ -654,15 +654,14 @@ namespace DAOData
                         // ExecuteScalar returns the new row's id, and the cast to long on the next
                         // lines depends on that result being an Int64.
                         dbcmd.CommandText = @"INSERT INTO [gaming_name_generation] ([channel_type],[genre],[group],[name],[name_type],[position]) VALUES (@val1,@val2,@val3,@val4,@val5,@val6); SELECT last_insert_rowid();";
-						// A field flagged null is written as 0, or as an empty string for Name,
-						// never as SQL NULL. After a save and reload, that field reads back as 0
-						// or "" and its null flag is false.
-						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
-						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
-						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Group) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _group });
-						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name) ? new SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", DbType.String) { Value = _name });
-						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _name_type });
-						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Position) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _position });
+						// A field flagged null is written as SQL NULL. After a save and reload,
+						// that field reads back as NULL and its null flag is true.
+						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
+						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
+						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Group) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _group });
+						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name) ? new SqliteParameter("@val4", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.String) { Value = _name });
+						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _name_type });
+						dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Position) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _position });
 
 						object insertResult = dbcmd.ExecuteScalar();
 						_id = (long)insertResult;
@@ -698,12 +697,12 @@ namespace DAOData
                     // still finds the stored row if Id was changed on this object since it was
                     // loaded.
                     dbcmd.CommandText = @"UPDATE [gaming_name_generation] SET [channel_type]=@val1,[genre]=@val2,[group]=@val3,[name]=@val4,[name_type]=@val5,[position]=@val6 WHERE id=@val7";
-					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = 0 } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
-					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = 0 } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
-					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Group) ? new SqliteParameter("@val3", DbType.Int64) { Value = 0 } : new SqliteParameter("@val3", DbType.Int64) { Value = _group });
-					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name) ? new SqliteParameter("@val4", DbType.String) { Value = string.Empty } : new SqliteParameter("@val4", DbType.String) { Value = _name });
-					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = 0 } : new SqliteParameter("@val5", DbType.Int64) { Value = _name_type });
-					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Position) ? new SqliteParameter("@val6", DbType.Int64) { Value = 0 } : new SqliteParameter("@val6", DbType.Int64) { Value = _position });
+					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Channel_type) ? new SqliteParameter("@val1", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val1", DbType.Int64) { Value = _channel_type });
+					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Genre) ? new SqliteParameter("@val2", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val2", DbType.Int64) { Value = _genre });
+					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Group) ? new SqliteParameter("@val3", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val3", DbType.Int64) { Value = _group });
+					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name) ? new SqliteParameter("@val4", DbType.String) { Value = DBNull.Value } : new SqliteParameter("@val4", DbType.String) { Value = _name });
+					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Name_type) ? new SqliteParameter("@val5", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val5", DbType.Int64) { Value = _name_type });
+					dbcmd.Parameters.Add(IsNull(DAO.Gaming_name_generation.Fields.Position) ? new SqliteParameter("@val6", DbType.Int64) { Value = DBNull.Value } : new SqliteParameter("@val6", DbType.Int64) { Value = _position });
 					dbcmd.Parameters.AddWithValue("@val7", _oldPrimaryKeyValue);
 
                     // The concurrency check runs before ExecuteNonQuery, so an out-of-sync row
@@ -878,7 +877,7 @@ namespace DAOData
 			} else {
 				// A non-null value that is not a long is written with a leading byte of 1. For
 				// example, "ab" becomes [1, 0x61, 0x62]. A null gives an empty array, so a null
-				// Name is passed in as "", the value Save stores for it.
+				// Name is passed in as "", giving the same bytes as an empty Name.
 				byte[] text = Encoding.UTF8.GetBytes(obj.ToString());
 				byte[] result = new byte[text.Length + 1];
 				result[0] = 1;
